@@ -1,0 +1,200 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using WinCtls;
+
+namespace AppClient
+{
+    partial class EqControl
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EqControl));
+            this.cob_SlvQ = new WinCtls.MyComboBox();
+            this.txt_Gain = new WinCtls.MyUpDownText();
+            this.txt_Q = new WinCtls.MyUpDownText();
+            this.cob_Type = new WinCtls.MyComboBox();
+            this.txt_Freq = new WinCtls.MyUpDownText();
+            this.btn_Bypass = new SelectButton();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_Bypass)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // cob_SlvQ
+            // 
+            this.cob_SlvQ.BackColor = System.Drawing.Color.Transparent;
+            this.cob_SlvQ.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cob_SlvQ.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cob_SlvQ.InputTypeSet = WinCtls.MyBaseTextBox.Inputtype.CommNum;
+            this.cob_SlvQ.ItemHeight = 21;
+            this.cob_SlvQ.Items = new string[] {
+        "0.71",
+        "1.00"};
+            this.cob_SlvQ.ItemWidth = 118;
+            this.cob_SlvQ.Lines = new string[] {
+        "0.71"};
+            this.cob_SlvQ.Location = new System.Drawing.Point(208, 2);
+            this.cob_SlvQ.MaxLength = 32767;
+            this.cob_SlvQ.MinimumSize = new System.Drawing.Size(20, 24);
+            this.cob_SlvQ.Name = "cob_SlvQ";
+            this.cob_SlvQ.ReadOnly = true;
+            this.cob_SlvQ.SelectedIndex = 0;
+            this.cob_SlvQ.Size = new System.Drawing.Size(82, 24);
+            this.cob_SlvQ.TabIndex = 9;
+            this.cob_SlvQ.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.cob_SlvQ.Visible = false;
+            this.cob_SlvQ.WaterColor = System.Drawing.Color.DarkGray;
+            this.cob_SlvQ.WaterText = "";
+            // 
+            // txt_Gain
+            // 
+            this.txt_Gain.BackColor = System.Drawing.Color.Transparent;
+            this.txt_Gain.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txt_Gain.Increment = 0.1F;
+            this.txt_Gain.Location = new System.Drawing.Point(296, 2);
+            this.txt_Gain.MaxValue = 15F;
+            this.txt_Gain.MinValue = -15F;
+            this.txt_Gain.Name = "txt_Gain";
+            this.txt_Gain.Places = 2;
+            this.txt_Gain.ReadOnly = false;
+            this.txt_Gain.ShowDownButton = false;
+            this.txt_Gain.ShowUpDown = false;
+            this.txt_Gain.Size = new System.Drawing.Size(82, 25);
+            this.txt_Gain.TabIndex = 4;
+            this.txt_Gain.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txt_Gain.Unit = "dB";
+            this.txt_Gain.Value = 0F;
+            // 
+            // txt_Q
+            // 
+            this.txt_Q.BackColor = System.Drawing.Color.Transparent;
+            this.txt_Q.Increment = 0.1F;
+            this.txt_Q.Location = new System.Drawing.Point(207, 2);
+            this.txt_Q.MaxValue = 50F;
+            this.txt_Q.MinValue = 0.3F;
+            this.txt_Q.Name = "txt_Q";
+            this.txt_Q.Places = 1;
+            this.txt_Q.ReadOnly = false;
+            this.txt_Q.ShowDownButton = false;
+            this.txt_Q.ShowUpDown = false;
+            this.txt_Q.Size = new System.Drawing.Size(82, 24);
+            this.txt_Q.TabIndex = 3;
+            this.txt_Q.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txt_Q.Unit = "dB";
+            this.txt_Q.Value = 0.3F;
+            // 
+            // cob_Type
+            // 
+            this.cob_Type.BackColor = System.Drawing.Color.Transparent;
+            this.cob_Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cob_Type.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cob_Type.InputTypeSet = WinCtls.MyBaseTextBox.Inputtype.CommNum;
+            this.cob_Type.ItemHeight = 21;
+            this.cob_Type.Items = new string[] {
+        "PEQ",
+        "LSLV",
+        "HSLV",
+        "ALLPASS-1",
+        "ALLPASS-2"};
+            this.cob_Type.ItemWidth = 118;
+            this.cob_Type.Lines = new string[0];
+            this.cob_Type.Location = new System.Drawing.Point(29, 2);
+            this.cob_Type.MaxLength = 32767;
+            this.cob_Type.MinimumSize = new System.Drawing.Size(20, 24);
+            this.cob_Type.Name = "cob_Type";
+            this.cob_Type.ReadOnly = true;
+            this.cob_Type.SelectedIndex = -1;
+            this.cob_Type.Size = new System.Drawing.Size(82, 24);
+            this.cob_Type.TabIndex = 1;
+            this.cob_Type.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.cob_Type.WaterColor = System.Drawing.Color.DarkGray;
+            this.cob_Type.WaterText = "";
+            // 
+            // txt_Freq
+            // 
+            this.txt_Freq.BackColor = System.Drawing.Color.Transparent;
+            this.txt_Freq.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txt_Freq.Increment = 1F;
+            this.txt_Freq.Location = new System.Drawing.Point(118, 2);
+            this.txt_Freq.MaxValue = 22000F;
+            this.txt_Freq.MinValue = 20F;
+            this.txt_Freq.Name = "txt_Freq";
+            this.txt_Freq.Places = 2;
+            this.txt_Freq.ReadOnly = false;
+            this.txt_Freq.ShowDownButton = false;
+            this.txt_Freq.ShowUpDown = false;
+            this.txt_Freq.Size = new System.Drawing.Size(82, 25);
+            this.txt_Freq.TabIndex = 2;
+            this.txt_Freq.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txt_Freq.Unit = "Hz";
+            this.txt_Freq.Value = 20F;
+            // 
+            // btn_Bypass
+            // 
+            this.btn_Bypass.BackColor = System.Drawing.Color.Transparent;
+            this.btn_Bypass.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Bypass.DisEnableImage = null;
+            this.btn_Bypass.FontColor = System.Drawing.SystemColors.ControlText;
+            this.btn_Bypass.IsEnabled = true;
+            this.btn_Bypass.Location = new System.Drawing.Point(10, 9);
+            this.btn_Bypass.Name = "btn_Bypass";
+            this.btn_Bypass.NormalHoverImage = ((System.Drawing.Image)(resources.GetObject("btn_Bypass.NormalHoverImage")));
+            this.btn_Bypass.NormalImage = ((System.Drawing.Image)(resources.GetObject("btn_Bypass.NormalImage")));
+            this.btn_Bypass.Selected = false;
+            this.btn_Bypass.SelectedImage = ((System.Drawing.Image)(resources.GetObject("btn_Bypass.SelectedImage")));
+            this.btn_Bypass.SelectHoverImage = ((System.Drawing.Image)(resources.GetObject("btn_Bypass.SelectHoverImage")));
+            this.btn_Bypass.Size = new System.Drawing.Size(13, 13);
+            this.btn_Bypass.TabIndex = 11;
+            this.btn_Bypass.TabStop = false;
+            this.btn_Bypass.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btn_Bypass.ToolTipText = null;
+            // 
+            // EqControl
+            // 
+            this.Controls.Add(this.btn_Bypass);
+            this.Controls.Add(this.cob_SlvQ);
+            this.Controls.Add(this.txt_Gain);
+            this.Controls.Add(this.txt_Q);
+            this.Controls.Add(this.cob_Type);
+            this.Controls.Add(this.txt_Freq);
+            this.Name = "EqControl";
+            this.Size = new System.Drawing.Size(382, 31);
+            ((System.ComponentModel.ISupportInitialize)(this.btn_Bypass)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private WinCtls.MyUpDownText txt_Freq;
+        private WinCtls.MyComboBox cob_Type;
+        private WinCtls.MyUpDownText txt_Q;
+        private WinCtls.MyUpDownText txt_Gain;
+        private WinCtls.MyComboBox cob_SlvQ;
+        private SelectButton btn_Bypass;
+    }
+
+}

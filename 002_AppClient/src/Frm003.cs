@@ -1,0 +1,221 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data;
+
+using WinCtls;
+using DevOpt;
+
+namespace AppClient
+{
+    public partial class Frm003 : BaseForm, IForm
+    {
+        private string _chn = "Out0";
+
+        public Frm003()
+        {
+            InitializeComponent();
+            // These override the designer's Places of 1, so most bars show whole numbers and the
+            // ratio shows two decimals.
+            com_Attack.Places = 0;
+            com_Ratio.Places  = 2;
+            com_Ratio.Unit = "";
+            com_Release.Places = 0;
+            com_Knee.Places = 0;
+            com_Knee.Unit = "";
+            com_Thrd.Places = 0;
+            clip_Thrd.Places = 0;
+            foreach (Control c in pnl_Limiter.Controls)
+            {
+                if (!(c is MyNiceTextBar)) continue;
+                var ctb = c as MyNiceTextBar;
+                // The name prefix picks the handler: any bar without "com_" in its name is treated
+                // as a clipper control.
+                if (ctb.Name.Contains("com_")) ctb.ValueChanged += com_ValueChanged;
+                else                           ctb.ValueChanged += clip_ValueChanged;
+            }
+            foreach (Control c in pnl_Chn.Controls)
+            {
+                if (!(c is LimitBypass)) continue;
+                var lb = c as LimitBypass;
+                lb.BypassClick += lb_BypassClick;
+                lb.ChnClick += lb_ChnClick;
+            }
+            clip_Release.Places = 0;
+            tm_Send.Elapsed     += tm_Send_Elapsed;
+            tm_Com_Send.Elapsed += tm_Com_Send_Elapsed;
+        }
+        private DataRow ac = null;
+        public DataRow DevRow
+        {
+            get { return ac; }
+            set { ac = value; }
+        }
+        public void InitiForm()
+        {
+            if (DevRow == null) return;
+            var DevMess = DevRow["mess"] as DevMess;
+            
+            _chn = "Out0";
+            foreach (Control c in pnl_Chn.Controls)
+            {
+                if (!(c is LimitBypass)) continue;
+                var lb = c as LimitBypass;
+                // Bypass controls must be named "Out" plus a number, or int.Parse throws.
+                int Id = int.Parse(lb.Name.Replace("Out", ""));
+                lb.Visible = DevMess.ClipBypassList.ContainsKey(lb.Name);
+                // With four bypass entries the row starts at 213; otherwise it starts at 374. Each
+                // step is width + 57, for example 106 + 57 = 163, so Out1 sits at 213 + 163 = 376.
+                if (DevMess.ClipBypassList.Count == 4)
+                     lb.Left = 213 + Id * (lb.Width + 57);
+                else lb.Left = 374 + Id * (lb.Width + 57);
+            }
+        }
+
+        public void RefreshForm()
+        {
+            if (DevRow == null) return;
+            var DevMess = DevRow["mess"] as DevMess;
+
+            com_Attack.Value = DevMess.CompList[_chn].RmsDrc.Attack;
+            com_Ratio.Value = DevMess.CompList[_chn].RmsDrc.Ratio;
+            com_Release.Value = DevMess.CompList[_chn].RmsDrc.Release;
+            com_Knee.Value = (float)DevMess.CompList[_chn].RmsDrc.Knee;
+            com_Thrd.Value = DevMess.CompList[_chn].RmsDrc.Thrd;
+
+            clip_Release.Value = (float)DevMess.ClipList[_chn].PeakDrc.Release;
+            clip_Thrd.Value = DevMess.ClipList[_chn].PeakDrc.Thrd;
+            foreach (Control c in pnl_Chn.Controls)
+            {
+                if (!(c is LimitBypass)) continue;
+                var lb = c as LimitBypass;
+                // Outputs without a bypass entry are hidden and keep their current state.
+                if (!DevMess.ClipBypassList.ContainsKey(lb.Name)) continue;
+                lb.Bypass = (byte)DevMess.ClipBypassList[lb.Name].Bypass.BpValue;
+            }
+        }
+        private void clip_ValueChanged(object sender, EventArgs e)
+        {
+            if (DevRow == null) return;
+            // Meter reading is paused while an edit is pending; the send timer turns it back on
+            // after the frame is built.
+            CSysMess.IsReadVu = false;
+
+            var DevMess = DevRow["mess"] as DevMess;
+            var Clip = sender as MyNiceTextBar;
+
+            switch (Clip.ChannelName)
+            {
+                case "Thrd":
+                    // The clipper threshold is never allowed below the compressor threshold, so
+                    // lowering it pulls the compressor down too and schedules a compressor send as
+                    // well. For example, clip -5 dB with com 0 dB sets com to -5 dB.
+                    var c = pnl_Limiter.Controls[Clip.Name.Replace("clip", "com")] as MyNiceTextBar;
+                    if (Clip.Value < c.Value) 
+                    {
+                        c.Value = Clip.Value;
+                        DevMess.CompList[_chn].RmsDrc.Thrd = Clip.Value;
+                        tm_Com_Send.Channel = _chn;
+                        tm_Com_Send.Enabled = true;
+                    }
+                    DevMess.ClipList[_chn].PeakDrc.Thrd = Clip.Value;
+                    break;
+                case "Release":
+                    DevMess.ClipList[_chn].PeakDrc.Release = (uint)Clip.Value;
+                    break;
+            }
+            // The channel is captured on the timer, so a frame sent after the user switches
+            // outputs still goes to the edited channel. The send happens once the 150 ms interval
+            // elapses.
+            tm_Send.Channel = _chn;
+            tm_Send.Enabled = true;
+        }
+        private void tm_Send_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            // Disabled first so each edit burst builds a single frame.
+            tm_Send.Enabled = false;
+            if (DevRow == null) return;
+            var DevMess = DevRow["mess"] as DevMess;
+
+            FrameBuild.BuildFrame(DevRow, DevMess.ClipList[tm_Send.Channel], 6, false);
+            CSysMess.IsReadVu = true;
+        }
+
+        private void com_ValueChanged(object sender, EventArgs e)
+        {
+            if (DevRow == null) return;
+            CSysMess.IsReadVu = false;
+
+            var DevMess = DevRow["mess"] as DevMess;
+            var Com = sender as MyNiceTextBar;
+
+            switch (Com.ChannelName)
+            {
+                case "Thrd":
+                    var c = pnl_Limiter.Controls[Com.Name.Replace("com", "clip")] as MyNiceTextBar;
+                    // Mirror of the clipper rule: the compressor threshold is capped at the
+                    // current clipper threshold.
+                    if (c.Value < Com.Value) Com.Value = c.Value;
+                    DevMess.CompList[_chn].RmsDrc.Thrd = Com.Value;
+                    break;
+                case "Release":
+                    // Release is kept at or above attack; a lower release snaps up to the attack
+                    // value.
+                    if (Com.Value < com_Attack.Value) Com.Value = com_Attack.Value;
+                    DevMess.CompList[_chn].RmsDrc.Release = (uint)Com.Value;
+                    break;
+                case "Attack":
+                    // Raising attack above release drags release up with it, and the stored
+                    // release is updated, so the pair stays ordered.
+                    if (com_Release.Value < Com.Value)
+                    {
+                        com_Release.Value = Com.Value;
+                        DevMess.CompList[_chn].RmsDrc.Release = (uint)com_Release.Value;
+                    }
+                    DevMess.CompList[_chn].RmsDrc.Attack = (uint)Com.Value;
+                    break;
+                case "Ratio":
+                    DevMess.CompList[_chn].RmsDrc.Ratio = Com.Value;
+                    break;
+                case "Knee":
+                    DevMess.CompList[_chn].RmsDrc.Knee = (uint)Com.Value;
+                    break;
+            }
+            tm_Com_Send.Channel = _chn;
+            tm_Com_Send.Enabled = true;
+        }
+        private void tm_Com_Send_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            tm_Com_Send.Enabled = false;
+            if (DevRow == null) return;
+            CSysMess.IsReadVu = false;
+
+            var DevMess = DevRow["mess"] as DevMess;
+
+            FrameBuild.BuildFrame(DevRow, DevMess.CompList[tm_Com_Send.Channel], 0x6,false);
+            CSysMess.IsReadVu = true;
+        }
+        private void lb_BypassClick(object sender, EventArgs e)
+        {
+            var lb = sender as LimitBypass;
+            if (DevRow == null) return;
+            var DevMess = DevRow["mess"] as DevMess;
+            DevMess.ClipBypassList[lb.Name].Bypass.BpValue = lb.Bypass;
+            FrameBuild.BuildFrame(DevRow, DevMess.ClipBypassList[lb.Name], 0x6, false);
+        }
+        private void lb_ChnClick(object sender, EventArgs e)
+        {
+            var lb = sender as LimitBypass;
+            _chn = lb.Name;
+            foreach (Control c in pnl_Chn.Controls)
+            {
+                if (!(c is LimitBypass)) continue;
+                var b = c as LimitBypass;
+                // Exactly one output shows as selected: the one clicked.
+                b.Selected = lb.Name == b.Name;
+            }
+            // Reload every bar from the newly selected channel's stored values.
+            RefreshForm();
+        }
+    }
+}
