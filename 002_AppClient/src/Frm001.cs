@@ -1143,7 +1143,7 @@ namespace AppClient
 
             CSysMess.IsReadVu = false;
 
-            _isRead = true;
+            _getPrest = true;
 
             ProPresetInfoGet t_Pro2 = new ProPresetInfoGet();
             FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro2,

@@ -10,6 +10,8 @@ namespace AppClient
             InitializeComponent();
         }
 
+        public System.Data.DataRow DevRow { get; set; }
+
         #region IForm 成员
 
         public void RefreshForm()

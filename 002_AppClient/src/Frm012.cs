@@ -24,6 +24,8 @@ namespace AppClient
             tm_Send.Elapsed += new System.Timers.ElapsedEventHandler(tm_Send_Elapsed);
         }
 
+        public System.Data.DataRow DevRow { get; set; }
+
         public string HotChn
         {
             get { return hotChn; }

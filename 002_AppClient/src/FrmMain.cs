@@ -146,6 +146,7 @@ namespace AppClient
             DataReceive.InitiEvents += InitiEvents;
             DataSend.DevOffLine += Broadcast_Event;
             DataSend.DevReconnect += Broadcast_Event;
+            tm.Elapsed += tm_Elapsed;
             tm_OnlineTest.Elapsed += tm_OnlineTest_Elapsed;
             DataReceive.RecAckEvents += ReadForAck;
             DataReceive.PresetRecCallBack += PresetRecCallBack;

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using DevOpt;
+using Xunit;
+
+public class DatabaseTests : IDisposable
+{
+    static readonly string Dir = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
+    const string ModeSql = "select * from DevMode where isenable = 'T' and proid=6 order by xc";
+    readonly string tempDb = Path.GetTempFileName();
+    readonly DbOleCtrl db;
+
+    // Writes go to a copy of database.dll.
+    public DatabaseTests()
+    {
+        File.Copy(Path.Combine(Dir, "database.dll"), tempDb, true);
+        db = new DbOleCtrl(DbOpt.GetDBTypeString("", tempDb, "", "", DataBaseUseType.Normal));
+    }
+
+    public void Dispose() { File.Delete(tempDb); }
+
+    [Fact]
+    public void StartQueriesBuildTheD8N()
+    {
+        // As Program.Main: the path is built with a backslash.
+        DbOleCtrl start = new DbOleCtrl(DbOpt.GetDBTypeString("", Dir + @"\database.dll", "", "", DataBaseUseType.Normal));
+        DataTable text = start.ExecSql("select * from SysLang where langid='L003'", true);
+        Assert.Equal("Information", text.Select("frm='FrmMessBox' and cname='T0001'")[0]["ctext"]);
+        DataRow dev = Assert.Single(start.ExecSql("select * from DevList where isused='T' order by proid").Rows.Cast<DataRow>());
+        DataSet ds = start.ExecSqlList(new List<string> { "select * from ModIndex where proId=" + dev["proId"], "select * from Param where proId=" + dev["proId"] });
+        Assert.Equal(6u, Convert.ToUInt32(dev["proId"].ToString()));
+
+        DevHelper.InlitTable();
+        DevMess mess = DevHelper.InlitDevMess(ds.Tables[0], ds.Tables[1], CSysMess.ProjectDt.NewRow());
+        string[] outs = { "Out0", "Out1", "Out2", "Out3" };
+        Assert.Equal(new[] { "In0", "In1" }.Concat(outs), mess.GainList.Keys);
+        Assert.Equal(new[] { "In A", "In B" }, mess.InputNames.Values);
+        Assert.Equal(new[] { "Out 1", "Out 2", "Out 3", "Out 4" }, mess.OutputNames.Values);
+        Assert.Equal(6, mess.PeqList.Count);
+        Assert.All(mess.PeqList.Values, bands => Assert.Equal(5, bands.Count(b => b != null)));
+        Assert.Equal(outs, mess.HpfList.Keys);
+        Assert.Equal(outs, mess.LpfList.Keys);
+    }
+
+    [Fact]
+    public void DevModeRowsAreAddedChangedAndDeleted()
+    {
+        Assert.Equal("", db.OneExecSql("select Max(xc) from DevMode where proid=6"));
+        DataTable dt = db.ExecSql(ModeSql, false);
+        dt.Rows.Add(6, 1, "AUTO", "T");
+        dt.Rows.Add(6, 2, "NIGHT", "T");
+        Assert.True(db.NoExecSqlList(CCommon.AutoSql("DevMode", dt, "proid,xc")));
+
+        dt = db.ExecSql(ModeSql, false);
+        dt.Rows[0]["mode"] = "Bob's";
+        dt.Rows[1].Delete();
+        Assert.True(db.NoExecSqlList(CCommon.AutoSql("DevMode", dt, "proid,xc")));
+
+        DataRow row = Assert.Single(db.ExecSql(ModeSql, false).Rows.Cast<DataRow>());
+        Assert.Equal("Bob's", row["mode"]);
+        Assert.Equal("1", db.OneExecSql("select Max(xc) from DevMode where proid=6"));
+    }
+
+    [Fact]
+    public void FailingStatementKeepsTheTable()
+    {
+        DataTable dt = db.ExecSql(ModeSql, false);
+        dt.Rows.Add(6, 1, "AUTO", "T");
+        dt.Rows.Add(6, 1, "AGAIN", "T");
+        Assert.False(db.NoExecSqlList(CCommon.AutoSql("DevMode", dt, "proid,xc")));
+        Assert.Empty(db.ExecSql(ModeSql, false).Rows);
+    }
+}
