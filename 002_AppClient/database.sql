@@ -184,3 +184,10 @@ INSERT INTO SysLang (langid, frm, cname, ctext, texttype) VALUES
 ('L003', 'FrmMessBox', 'M0029', 'A device of group @ has gone offline.', 1),
 ('L003', 'FrmMessBox', 'M0056', 'Delete the selected EQ preset?', 1),
 ('L003', 'Control', 'C0014', ' Curve Preset', 2);
+
+-- Texts of the screens Frm002a (M0057: Delete asks before clearing a preset slot) and Frm008
+-- (the Device Mode confirm, caption and question; texttype 0).
+INSERT INTO SysLang (langid, frm, cname, ctext, texttype) VALUES
+('L003', 'FrmMessBox', 'M0057', 'Delete the selected preset?', 1),
+('L003', 'Frm008', 'Frm008', 'Device Mode', 0),
+('L003', 'Frm008', 'lbl_Info', 'Device Mode management changes the model of the device. Continue?', 0);

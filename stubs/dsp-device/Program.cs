@@ -75,7 +75,8 @@ namespace DspDevice
                 if (args[i] == "--log") _log = new StreamWriter(args[i + 1], true) { AutoFlush = true };
             }
             for (int i = 0; i < count; i++) _devs.Add(new Device(0x5A000001u + (uint)i));
-            _port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 4096);
+            // Unbuffered: Mono's buffered FileStream on a tty writes the bytes it has read back out with the next write.
+            _port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             Log("ready: " + count + " device(s) on " + args[0]);
             var buf = new List<byte>();
             var chunk = new byte[4096];

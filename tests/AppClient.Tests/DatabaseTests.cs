@@ -8,7 +8,7 @@ using Xunit;
 
 public class DatabaseTests : IDisposable
 {
-    static readonly string Dir = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
+    static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
     const string ModeSql = "select * from DevMode where isenable = 'T' and proid=6 order by xc";
     readonly string tempDb = Path.GetTempFileName();
     readonly DbOleCtrl db;
@@ -22,10 +22,9 @@ public class DatabaseTests : IDisposable
 
     public void Dispose() { File.Delete(tempDb); }
 
-    [Fact]
-    public void StartQueriesBuildTheD8N()
+    // As Program.Main: the path is built with a backslash.
+    static DevMess StartD8N()
     {
-        // As Program.Main: the path is built with a backslash.
         DbOleCtrl start = new DbOleCtrl(DbOpt.GetDBTypeString("", Dir + @"\database.dll", "", "", DataBaseUseType.Normal));
         DataTable text = start.ExecSql("select * from SysLang where langid='L003'", true);
         Assert.Equal("Information", text.Select("frm='FrmMessBox' and cname='T0001'")[0]["ctext"]);
@@ -34,7 +33,13 @@ public class DatabaseTests : IDisposable
         Assert.Equal(6u, Convert.ToUInt32(dev["proId"].ToString()));
 
         DevHelper.InlitTable();
-        DevMess mess = DevHelper.InlitDevMess(ds.Tables[0], ds.Tables[1], CSysMess.ProjectDt.NewRow());
+        return DevHelper.InlitDevMess(ds.Tables[0], ds.Tables[1], CSysMess.ProjectDt.NewRow());
+    }
+
+    [Fact]
+    public void StartQueriesBuildTheD8N()
+    {
+        DevMess mess = StartD8N();
         string[] outs = { "Out0", "Out1", "Out2", "Out3" };
         Assert.Equal(new[] { "In0", "In1" }.Concat(outs), mess.GainList.Keys);
         Assert.Equal(new[] { "In A", "In B" }, mess.InputNames.Values);
@@ -43,6 +48,19 @@ public class DatabaseTests : IDisposable
         Assert.All(mess.PeqList.Values, bands => Assert.Equal(5, bands.Count(b => b != null)));
         Assert.Equal(outs, mess.HpfList.Keys);
         Assert.Equal(outs, mess.LpfList.Keys);
+        Assert.Equal(0f, mess.GainList["In1"].Gain.Value);
+        Assert.Equal(4000u, mess.PeqList["Out2"][3].Peq.Fc);
+        Assert.Equal(0, mess.MixerList["In0-Out2"].Mixer.Mute);
+        Assert.Equal(1, mess.MixerList["In0-Out1"].Mixer.Mute);
+    }
+
+    [Fact]
+    public void CloneDoesNotShareInnerValue()
+    {
+        ProGain live = StartD8N().GainList["Out0"];
+        ProGain copy = (ProGain)live.Clone();
+        live.Gain.Value = -10f;
+        Assert.Equal(0f, copy.Gain.Value);
     }
 
     [Fact]

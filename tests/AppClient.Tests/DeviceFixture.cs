@@ -25,6 +25,8 @@ public class DeviceFixture : IDisposable
     public DeviceFixture()
     {
         Start(1);
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+        if ((DataSend.SendThd.ThreadState & System.Threading.ThreadState.Unstarted) == 0) return;
         DataSend.SendThd.IsBackground = true;
         DataSend.SendThreadStart();
     }

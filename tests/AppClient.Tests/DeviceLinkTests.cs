@@ -43,7 +43,7 @@ public class DeviceLinkTests
     }
 
     /// <summary>Gives the device the address (as InitiNewDev does) and returns its row.</summary>
-    static DataRow Addressed(byte addr, Action<ProAck> onAck = null)
+    static DataRow Addressed(byte addr)
     {
         DataRow row = AddRow(addr, true);
         string key = row["guid"].ToString();
@@ -53,7 +53,7 @@ public class DeviceLinkTests
         FrameBuild.SendEditAddrFrame(row, addr);
         Assert.True(Wait(() => ack != null));
         DataReceive.FoundCallBack -= h;
-        onAck?.Invoke(ack);
+        Assert.Equal(0u, ack.Ack.AmIndex);
         return row;
     }
 
@@ -74,9 +74,7 @@ public class DeviceLinkTests
     [Fact]
     public void EditAddrGivesTheDeviceItsAddress()
     {
-        ProAck ack = null;
-        DataRow row = Addressed(3, a => ack = a);
-        Assert.Equal(0u, ack.Ack.AmIndex);
+        DataRow row = Addressed(3);
         string key = row["guid"].ToString(), answered = null;
         DataReceive.RecEvents h = k => answered = k;
         DataReceive.OnLineState += h;
@@ -122,11 +120,12 @@ public class DeviceLinkTests
     [Fact]
     public void SilentDeviceIsMarkedOffline()
     {
-        DataRow row = AddRow(200, true);
+        DataRow row = Addressed(6);
+        FrameBuild.SendEditAddrFrame(row, 7); // the device moves on; the row still sends to 6
         string key = row["guid"].ToString(), off = null;
         DataSend.OffLine h = k => off = k;
         DataSend.DevOffLine += h;
-        FrameBuild.BuildFrame(row, new ProPresetInfoGet(), (byte)CmdList.Cmd_PresetInfoGet, false);
+        DataSend.DevFrameList[key].Enqueue(FrameBuild.OnlineTest(row));
         Assert.True(Wait(() => off == key));
         DataSend.DevOffLine -= h;
         Assert.False(((DevMess)row["mess"]).Online);
