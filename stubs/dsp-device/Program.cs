@@ -75,14 +75,15 @@ namespace DspDevice
                 if (args[i] == "--log") _log = new StreamWriter(args[i + 1], true) { AutoFlush = true };
             }
             for (int i = 0; i < count; i++) _devs.Add(new Device(0x5A000001u + (uint)i));
-            // Unbuffered: Mono's buffered FileStream on a tty writes the bytes it has read back out with the next write.
-            _port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            // one stream each way: Mono's ReadWrite FileStream on a tty writes the bytes it has read back out
+            var input = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            _port = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
             Log("ready: " + count + " device(s) on " + args[0]);
             var buf = new List<byte>();
             var chunk = new byte[4096];
             while (true)
             {
-                int n = _port.Read(chunk, 0, chunk.Length);
+                int n = input.Read(chunk, 0, chunk.Length);
                 if (n <= 0) { System.Threading.Thread.Sleep(10); continue; }
                 buf.AddRange(chunk.Take(n));
                 while (true)
