@@ -14,10 +14,6 @@ namespace AppClient
     {
         string _chn = "In0";
         Frm012 f12;
-        /// <summary>
-        /// Set while RefreshForm writes the rows, so their ValueChanged sends nothing.
-        /// </summary>
-        bool _refresh = false;
 
         /// <summary>
         /// The shown input, "In0" or "In1".
@@ -74,7 +70,6 @@ namespace AppClient
             f12.HotChn = _chn;
             f12.RefreshForm();
             if (pnl_Eq.Controls.Count != dm.PeqList[_chn].Length) InitiForm();
-            _refresh = true;
             foreach (Control c in pnl_Eq.Controls)
             {
                 EqControl eq = c as EqControl;
@@ -85,7 +80,6 @@ namespace AppClient
                 eq.GainValue = p.Gain;
                 eq.ByPassValue = p.Bypass;
             }
-            _refresh = false;
         }
 
         /// <summary>
@@ -94,7 +88,7 @@ namespace AppClient
         /// </summary>
         private void eq_ValueChanged(object sender, EventArgs e)
         {
-            if (DevRow == null || _refresh) return;
+            if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
             EqControl eq = sender as EqControl;
             Peq p = dm.PeqList[_chn][eq.EqIndex].Peq;

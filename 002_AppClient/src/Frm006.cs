@@ -12,10 +12,6 @@ namespace AppClient
     public partial class Frm006 : BaseForm, IForm
     {
         string _chn = "Out0";
-        /// <summary>
-        /// Set while RefreshForm writes the rows, so their ValueChanged sends nothing.
-        /// </summary>
-        bool _refresh = false;
 
         /// <summary>
         /// The shown output, "Out0".."Out3".
@@ -64,7 +60,6 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             lbl_Title.Text = dm.OutputNames[_chn] + " PEQ";
             if (pnl_Eq.Controls.Count != dm.PeqList[_chn].Length) InitiForm();
-            _refresh = true;
             foreach (Control c in pnl_Eq.Controls)
             {
                 EqControl eq = c as EqControl;
@@ -75,7 +70,6 @@ namespace AppClient
                 eq.GainValue = p.Gain;
                 eq.ByPassValue = p.Bypass;
             }
-            _refresh = false;
         }
 
         /// <summary>
@@ -84,7 +78,7 @@ namespace AppClient
         /// </summary>
         private void eq_ValueChanged(object sender, EventArgs e)
         {
-            if (DevRow == null || _refresh) return;
+            if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
             EqControl eq = sender as EqControl;
             Peq p = dm.PeqList[_chn][eq.EqIndex].Peq;

@@ -306,6 +306,7 @@ namespace AppClient
                     }
 
                     string key = CSysMess.ProjectDt.Rows[0]["guid"].ToString();
+                    _netStart = true;
                     FrameBuild.Broadcast(key);
                 }
             }

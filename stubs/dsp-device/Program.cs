@@ -1,7 +1,8 @@
 // Stand-in for the DSP device (product id 6, mode "D8N", version 1.0.0), one or two of them behind one
 // serial line. It answers the client's frames on the device end of a virtual serial port as
 // shared/docs/PROTOCOL.md §9 describes, and prints each frame it gets and what it did, one line each.
-// Usage: mono DspDevice.exe DEVICE-END-PATH [--devices N] [--log FILE]   (started by start.sh)
+// Usage: mono DspDevice.exe DEVICE-END-PATH [--devices N] [--log FILE] [--discovery]   (started by start.sh)
+// --discovery: unbound devices answer broadcasts from the start (a device that is already on the line)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -69,6 +70,7 @@ namespace DspDevice
         static void Main(string[] args)
         {
             int count = 1;
+            _discovery = args.Contains("--discovery");
             for (int i = 1; i < args.Length - 1; i++)
             {
                 if (args[i] == "--devices") count = int.Parse(args[i + 1]);

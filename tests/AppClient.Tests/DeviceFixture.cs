@@ -31,14 +31,14 @@ public class DeviceFixture : IDisposable
         DataSend.SendThreadStart();
     }
 
-    /// <summary>Starts the stand-in with the given number of devices and opens the port.</summary>
-    public void Start(int devices)
+    /// <summary>Starts the stand-in with the given number of devices (and options) and opens the port.</summary>
+    public void Start(int devices, string options = "")
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
         while (!File.Exists(Path.Combine(dir, "AppClient.sln"))) dir = Path.GetDirectoryName(dir);
         int ready = ReadyLines();
         _dev = Process.Start(new ProcessStartInfo("setsid", dir + "/stubs/dsp-device/start.sh --port " + PortName
-            + " --devices " + devices + " --log " + LogPath) { UseShellExecute = false });
+            + " --devices " + devices + " --log " + LogPath + " " + options) { UseShellExecute = false });
         for (int i = 0; i < 1200 && ReadyLines() == ready; i++) Thread.Sleep(100);
         if (!PortHelper.OpenComPort(PortName, 115200, 8))
             throw new InvalidOperationException("cannot open " + PortName + " (LD_PRELOAD=stubs/pty/libptyfix.so?)");

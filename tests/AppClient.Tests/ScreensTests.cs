@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AppClient;
@@ -57,6 +58,14 @@ public class ScreensTests : IDisposable
         while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
     }
 
+    /// <summary>Types a number into a box of the row and presses Enter.</summary>
+    static void Type(Control row, string box, string text)
+    {
+        Control c = row.Controls.Find(box, true)[0];
+        MethodInfo press = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+        foreach (char ch in text + "\r") press.Invoke(c, new object[] { new KeyPressEventArgs(ch) });
+    }
+
     static void Click(Form f, string button) { ((Button)f.Controls.Find(button, true)[0]).PerformClick(); }
 
     /// <summary>
@@ -72,7 +81,9 @@ public class ScreensTests : IDisposable
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
             if (q.Count == 0) { t.Stop(); return; }
             if (top == null || top.GetType() != q.Peek().type) return;
-            q.Dequeue().act(top);
+            // Run outside the tick: Mono does not tick a timer again while its Tick runs.
+            Action<Form> act = q.Dequeue().act;
+            top.BeginInvoke((Action)(() => act(top)));
         };
         t.Start();
     }
@@ -105,7 +116,7 @@ public class ScreensTests : IDisposable
         Assert.Equal(1200f, rows[2].FreqValue);
         Assert.Empty(Frames);
 
-        rows[3].GainValue = -6;
+        Type(rows[3], "txt_Gain", "-6");
         Pump(400);
         Assert.Equal(-6f, mess.PeqList["In1"][3].Peq.Gain);
         DataFrame frame = Assert.Single(Frames);
@@ -130,7 +141,7 @@ public class ScreensTests : IDisposable
         Assert.Equal(3f, rows[1].GainValue);
         Assert.Equal((float)mess.PeqList["Out2"][4].Peq.Fc, rows[4].FreqValue);
 
-        rows[0].GainValue = 2.5f;
+        Type(rows[0], "txt_Gain", "2.5");
         Pump(400);
         Assert.Equal(2.5f, mess.PeqList["Out2"][0].Peq.Gain);
         DataFrame frame = Assert.Single(Frames);

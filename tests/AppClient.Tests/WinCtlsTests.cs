@@ -23,7 +23,7 @@ public class WinCtlsTests
         Assert.Equal(8f, t.Value);
         t.Value = -3.456f;
         Assert.Equal(0f, t.Value);
-        Assert.Equal(3, changes);
+        Assert.Equal(2, changes);
     }
 
     [Fact]
@@ -39,7 +39,7 @@ public class WinCtlsTests
         Assert.Equal(-61f, k.Value);
         k.Value = -200;
         Assert.Equal(-120f, k.Value);
-        Assert.Equal(2, changes);
+        Assert.Equal(1, changes);
     }
 
     [Fact]
