@@ -32,6 +32,7 @@ namespace WinCtls
         private Color _titleColor = Color.FromArgb(209, 228, 236);
         private int _titleRadius = 4;
         private RoundStyle _titleRadiusStyle = RoundStyle.None;
+        private Control _source;
 
         public MyContextMenuStrip()
         {
@@ -78,6 +79,16 @@ namespace WinCtls
         public int TitleRadius { get { return _titleRadius; } set { _titleRadius = value; Invalidate(); } }
         /// <summary>Corners of the image column</summary>
         public RoundStyle TitleRadiusStyle { get { return _titleRadiusStyle; } set { _titleRadiusStyle = value; Invalidate(); } }
+
+        /// <summary>The control the menu was last shown on (Mono's ContextMenuStrip.Show does not set SourceControl)</summary>
+        public new Control SourceControl { get { return _source ?? base.SourceControl; } }
+
+        /// <summary>Shows the menu at x, y of the control, which becomes the SourceControl</summary>
+        public new void Show(Control control, int x, int y)
+        {
+            _source = control;
+            base.Show(control, x, y);
+        }
 
         /// <summary>
         /// Draws the menu with the colours of its MyContextMenuStrip

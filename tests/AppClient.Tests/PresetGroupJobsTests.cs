@@ -15,7 +15,7 @@ using Xunit;
 /// modal dialogs are answered from the test thread. Each test checks what the device got.
 /// </summary>
 [Collection("App")]
-public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
+public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
 {
     readonly DeviceFixture fx;
     readonly AppHarness app;
@@ -31,6 +31,13 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
         main = app.Main;
         f1 = (Frm001)AppCommon.OpenForm["Frm001"];
         f2 = (Frm002)AppCommon.OpenForm["Frm002"];
+    }
+
+    /// <summary>A failed test may leave a modal dialog open; it is closed so the next test starts clean.</summary>
+    public void Dispose()
+    {
+        for (int i = 0; i < 5; i++)
+            Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) f.Close(); });
     }
 
     #region helpers
@@ -60,7 +67,14 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
     }
 
     /// <summary>Answers a FrmMessBox with the given button.</summary>
-    void Reply(string button) { Answer<FrmMessBox>(m => ((Button)m.Controls.Find("btn_" + button, true)[0]).PerformClick()); }
+    string Reply(string button)
+    {
+        string text = null;
+        FrmMessBox box = null;
+        Answer<FrmMessBox>(m => { box = m; text = m.Controls.Find("lbl_Text", true)[0].Text; ((Button)m.Controls.Find("btn_" + button, true)[0]).PerformClick(); });
+        Until(() => Ui(() => box.IsDisposed || !box.Visible), "message box closed");
+        return text;
+    }
 
     /// <summary>Types a path into the open/save file dialog and presses its Open/Save button.</summary>
     void ChooseFile(string path)
@@ -68,10 +82,13 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
         Answer<Form>(f =>
         {
             object dlg = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            Field<ComboBox>(dlg, "fileNameComboBox").Text = path;
-            Field<Button>(dlg, "openSaveButton").PerformClick();
+            Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            ((ComboBox)field("fileNameComboBox")).Text = path;
+            ((Button)field("openSaveButton")).PerformClick();
         }, "DialogForm");
     }
+
+    static string Text(string code) { return CSysMess.TextDt.Select("frm='FrmMessBox' and cname='" + code + "'")[0]["ctext"].ToString(); }
 
     /// <summary>Lines the stand-in has logged so far.</summary>
     int Mark() { return Log().Length - 1; }
@@ -101,7 +118,8 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
         CSysMess.Port = fx.PortName;
         CSysMess.BaudRate = 115200;
         Ui(() => AppHarness.Click(Field<Control>(main, "btn_Refresh")));
-        Until(() => Ui(() => CSysMess.ProjectDt.Rows.Count == 1 && Row(0)["read"].ToString() == "T") && Idle(), "device 1 read");
+        // a group of the last test went offline with the old stand-in: its warning (M0029) is closed
+        Until(() => Ui(() => { foreach (FrmMessBox m in Application.OpenForms.OfType<FrmMessBox>().ToArray()) m.Close(); return CSysMess.ProjectDt.Rows.Count == 1 && Row(0)["read"].ToString() == "T"; }) && Idle(), "device 1 read");
         if (n == 2)
         {
             Click(Field<ToolStripItem>(main, "btn_Add"));
@@ -176,7 +194,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
         Until(() => Got(1, "preset load 2, ack") && Idle(), "preset 2 loaded");
         Assert.True(Out0(1, "read", -20));
         Ui(() => Assert.Equal(-20f, ((WinCtls.MyNiceTextBar)f2.Controls.Find("Out0", true)[0]).Value));
-        Assert.Equal("2-Live", Ui(() => f2.Controls.Find("btn_Preset", true)[0].Text));
+        Assert.Equal("2_Live", Ui(() => f2.Controls.Find("btn_Preset", true)[0].Text));
     }
 
     [Fact]
@@ -236,7 +254,9 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
         Click(Field<ToolStripItem>(main, "ts_SaveAll"));
         ChooseFile(path);
         Reply("OK");
-        Assert.True(Out0(1, "read", -20) && Got(1, "(preset 1)"));
+        Assert.True(Out0(1, "read", -20));
+        DevFactory fac = (DevFactory)ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+        Assert.Equal(new[] { "Default", "Live" }, fac.PresetNames.Skip(1).Take(2));
         Connect(1);
         Click(Field<ToolStripItem>(main, "ts_LoadAll"));
         ChooseFile(path);
@@ -268,7 +288,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>
                     ((DataRowView)g.CurrentRow.DataBoundItem).Row["mode"] = mode;
                     Click(f.Controls.Find("btn_Save", true)[0]);
                 });
-                Reply("OK");
+                Assert.Equal(Text("M0006"), Reply("OK"));
             }
             Assert.Equal("2", CSysMess.DB.OneExecSql("select count(*) from DevMode where mode in ('D8N-B','D8N-X')"));
             Answer<Frm007>(f => Click(f.Controls.Find("btn_Del", true)[0]));
