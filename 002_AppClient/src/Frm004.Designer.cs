@@ -35,7 +35,7 @@ namespace AppClient
             this.lbl_Title.AutoSize = true;
             this.lbl_Title.Font = new System.Drawing.Font("Arial", 10.5F, System.Drawing.FontStyle.Bold);
             this.lbl_Title.ForeColor = System.Drawing.Color.FromArgb(126, 126, 126);
-            this.lbl_Title.Location = new System.Drawing.Point(640, 40);
+            this.lbl_Title.Location = new System.Drawing.Point(630, 40);
             this.lbl_Title.Name = "lbl_Title";
             this.lbl_Title.Size = new System.Drawing.Size(70, 17);
             this.lbl_Title.TabIndex = 0;
@@ -43,9 +43,9 @@ namespace AppClient
             // 
             // pnl_Eq
             // 
-            this.pnl_Eq.Location = new System.Drawing.Point(640, 68);
+            this.pnl_Eq.Location = new System.Drawing.Point(630, 68);
             this.pnl_Eq.Name = "pnl_Eq";
-            this.pnl_Eq.Size = new System.Drawing.Size(360, 354);
+            this.pnl_Eq.Size = new System.Drawing.Size(385, 354);
             this.pnl_Eq.TabIndex = 1;
             // 
             // Frm004
@@ -53,7 +53,7 @@ namespace AppClient
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(204, 240, 255);
-            this.ClientSize = new System.Drawing.Size(1008, 460);
+            this.ClientSize = new System.Drawing.Size(1020, 627);
             this.Controls.Add(this.pnl_Eq);
             this.Controls.Add(this.lbl_Title);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;

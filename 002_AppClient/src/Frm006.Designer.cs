@@ -45,7 +45,7 @@ namespace AppClient
             // 
             this.pnl_Eq.Location = new System.Drawing.Point(324, 68);
             this.pnl_Eq.Name = "pnl_Eq";
-            this.pnl_Eq.Size = new System.Drawing.Size(360, 354);
+            this.pnl_Eq.Size = new System.Drawing.Size(385, 354);
             this.pnl_Eq.TabIndex = 1;
             // 
             // Frm006
@@ -53,7 +53,7 @@ namespace AppClient
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(204, 240, 255);
-            this.ClientSize = new System.Drawing.Size(1008, 460);
+            this.ClientSize = new System.Drawing.Size(1020, 627);
             this.Controls.Add(this.pnl_Eq);
             this.Controls.Add(this.lbl_Title);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
