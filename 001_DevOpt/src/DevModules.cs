@@ -1,22 +1,36 @@
 using System;
+using System.Reflection;
 
 namespace DevOpt
 {
     /// <summary>
+    /// 可复制的值: Clone复制所有字段, 可复制(ICloneable)的字段再各自复制
+    /// </summary>
+    [Serializable]
+    public class DevValue : ICloneable
+    {
+        public object Clone()
+        {
+            object obj = this.MemberwiseClone();
+            foreach (FieldInfo fi in GetType().GetFields())
+            {
+                ICloneable v = fi.GetValue(this) as ICloneable;
+                if (v != null) fi.SetValue(obj, v.Clone());
+            }
+            return obj;
+        }
+    }
+
+    /// <summary>
     /// 设备中的模块(模块地址)
     /// </summary>
     [Serializable]
-    public class DevModule : ICloneable
+    public class DevModule : DevValue
     {
         /// <summary>
         /// 模块地址
         /// </summary>
         public byte Index;
-
-        public virtual object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
@@ -26,13 +40,6 @@ namespace DevOpt
     public class ProGain : DevModule
     {
         public Gain Gain = new Gain();
-
-        public override object Clone()
-        {
-            ProGain obj = (ProGain)this.MemberwiseClone();
-            obj.Gain = (Gain)Gain.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -42,13 +49,6 @@ namespace DevOpt
     public class ProPeq : DevModule
     {
         public Peq Peq = new Peq();
-
-        public override object Clone()
-        {
-            ProPeq obj = (ProPeq)this.MemberwiseClone();
-            obj.Peq = (Peq)Peq.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -58,13 +58,6 @@ namespace DevOpt
     public class ProHlpf : DevModule
     {
         public Hlpf Hlpf = new Hlpf();
-
-        public override object Clone()
-        {
-            ProHlpf obj = (ProHlpf)this.MemberwiseClone();
-            obj.Hlpf = (Hlpf)Hlpf.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -74,13 +67,6 @@ namespace DevOpt
     public class ProRmsDrc : DevModule
     {
         public RmsDrc RmsDrc = new RmsDrc();
-
-        public override object Clone()
-        {
-            ProRmsDrc obj = (ProRmsDrc)this.MemberwiseClone();
-            obj.RmsDrc = (RmsDrc)RmsDrc.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -90,13 +76,6 @@ namespace DevOpt
     public class ProPeakDrc : DevModule
     {
         public PeakDrc PeakDrc = new PeakDrc();
-
-        public override object Clone()
-        {
-            ProPeakDrc obj = (ProPeakDrc)this.MemberwiseClone();
-            obj.PeakDrc = (PeakDrc)PeakDrc.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -106,13 +85,6 @@ namespace DevOpt
     public class ProBypass : DevModule
     {
         public Bypass Bypass = new Bypass();
-
-        public override object Clone()
-        {
-            ProBypass obj = (ProBypass)this.MemberwiseClone();
-            obj.Bypass = (Bypass)Bypass.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -122,13 +94,6 @@ namespace DevOpt
     public class ProMixer : DevModule
     {
         public Mixer Mixer = new Mixer();
-
-        public override object Clone()
-        {
-            ProMixer obj = (ProMixer)this.MemberwiseClone();
-            obj.Mixer = (Mixer)Mixer.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -138,13 +103,6 @@ namespace DevOpt
     public class ProDelay : DevModule
     {
         public Delay Delay = new Delay();
-
-        public override object Clone()
-        {
-            ProDelay obj = (ProDelay)this.MemberwiseClone();
-            obj.Delay = (Delay)Delay.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -170,90 +128,50 @@ namespace DevOpt
     /// 模块正弦波
     /// </summary>
     [Serializable]
-    public class ProSineWave : ICloneable
+    public class ProSineWave : DevValue
     {
         public DevModule DevModule = new DevModule();
         public SineWave SineWave = new SineWave();
-
-        public object Clone()
-        {
-            ProSineWave obj = (ProSineWave)this.MemberwiseClone();
-            obj.DevModule = (DevModule)DevModule.Clone();
-            obj.SineWave = (SineWave)SineWave.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
     /// 模块粉红噪音
     /// </summary>
     [Serializable]
-    public class ProPinkNoise : ICloneable
+    public class ProPinkNoise : DevValue
     {
         public DevModule DevModule = new DevModule();
         public PinkNoise PinkNoise = new PinkNoise();
-
-        public object Clone()
-        {
-            ProPinkNoise obj = (ProPinkNoise)this.MemberwiseClone();
-            obj.DevModule = (DevModule)DevModule.Clone();
-            obj.PinkNoise = (PinkNoise)PinkNoise.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
     /// 模块白色噪音
     /// </summary>
     [Serializable]
-    public class ProWhiteNoise : ICloneable
+    public class ProWhiteNoise : DevValue
     {
         public DevModule DevModule = new DevModule();
         public WhiteNoise WhiteNoise = new WhiteNoise();
-
-        public object Clone()
-        {
-            ProWhiteNoise obj = (ProWhiteNoise)this.MemberwiseClone();
-            obj.DevModule = (DevModule)DevModule.Clone();
-            obj.WhiteNoise = (WhiteNoise)WhiteNoise.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
     /// 模块路由模式
     /// </summary>
     [Serializable]
-    public class ProRouteMode : ICloneable
+    public class ProRouteMode : DevValue
     {
         public DevModule DevModule = new DevModule();
         public DevRoute DevRoute = new DevRoute();
-
-        public object Clone()
-        {
-            ProRouteMode obj = (ProRouteMode)this.MemberwiseClone();
-            obj.DevModule = (DevModule)DevModule.Clone();
-            obj.DevRoute = (DevRoute)DevRoute.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
     /// 模块输入通道选择
     /// </summary>
     [Serializable]
-    public class ProInSrc : ICloneable
+    public class ProInSrc : DevValue
     {
         public DevModule DevModule = new DevModule();
         public InSrc InSrcMode = new InSrc();
-
-        public object Clone()
-        {
-            ProInSrc obj = (ProInSrc)this.MemberwiseClone();
-            obj.DevModule = (DevModule)DevModule.Clone();
-            obj.InSrcMode = (InSrc)InSrcMode.Clone();
-            return obj;
-        }
     }
 
     /// <summary>
@@ -310,57 +228,42 @@ namespace DevOpt
     /// 增益值
     /// </summary>
     [Serializable]
-    public class Gain : ICloneable
+    public class Gain : DevValue
     {
         public byte Mute;
         public byte Phase;
         public float Value;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 均衡器的一个频段
     /// </summary>
     [Serializable]
-    public class Peq : ICloneable
+    public class Peq : DevValue
     {
         public byte Bypass;
         public uint Fc;
         public float Gain;
         public float Q;
         public byte Type;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 滤波器的值(Type为斜率序号)
     /// </summary>
     [Serializable]
-    public class Hlpf : ICloneable
+    public class Hlpf : DevValue
     {
         public byte Bypass;
         public uint Fc;
         public byte Type;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 压缩器/噪音门的值
     /// </summary>
     [Serializable]
-    public class RmsDrc : ICloneable
+    public class RmsDrc : DevValue
     {
         public uint Attack;
         public uint Hold;
@@ -368,88 +271,58 @@ namespace DevOpt
         public float Ratio;
         public uint Release;
         public float Thrd;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 限制器的值
     /// </summary>
     [Serializable]
-    public class PeakDrc : ICloneable
+    public class PeakDrc : DevValue
     {
         public uint Hold;
         public uint Knee;
         public float Ratio;
         public uint Release;
         public float Thrd;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 旁通的值
     /// </summary>
     [Serializable]
-    public class Bypass : ICloneable
+    public class Bypass : DevValue
     {
         public uint BpValue;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 混音点的值
     /// </summary>
     [Serializable]
-    public class Mixer : ICloneable
+    public class Mixer : DevValue
     {
         public float Gain;
         public byte Mute;
         public byte Phase;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 延时的值(Time为毫秒)
     /// </summary>
     [Serializable]
-    public class Delay : ICloneable
+    public class Delay : DevValue
     {
         public byte Bypass;
         public float Time;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 输入通道选择的值
     /// </summary>
     [Serializable]
-    public class InSrc : ICloneable
+    public class InSrc : DevValue
     {
         public byte Mode;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
@@ -474,60 +347,40 @@ namespace DevOpt
     /// 正弦波的值
     /// </summary>
     [Serializable]
-    public class SineWave : ICloneable
+    public class SineWave : DevValue
     {
         public uint Freq;
         public float Gain;
         public byte OnOff;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 粉红噪音的值
     /// </summary>
     [Serializable]
-    public class PinkNoise : ICloneable
+    public class PinkNoise : DevValue
     {
         public float Gain;
         public byte OnOff;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 白色噪音的值
     /// </summary>
     [Serializable]
-    public class WhiteNoise : ICloneable
+    public class WhiteNoise : DevValue
     {
         public float Gain;
         public byte OnOff;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>
     /// 路由模式的值
     /// </summary>
     [Serializable]
-    public class DevRoute : ICloneable
+    public class DevRoute : DevValue
     {
         public uint Mode;
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
     }
 
     /// <summary>

@@ -1,113 +1,34 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-using DevOpt;
-
 namespace AppClient
 {
     /// <summary>
     /// INPUT page: the noise gate of both inputs (Frm012, the shown input is the active strip)
-    /// and one EqControl row per PEQ band of the shown input.
+    /// and, as on Frm006, one EqControl row per PEQ band of the shown input.
     /// </summary>
-    public partial class Frm004 : BaseForm, IForm
+    public class Frm004 : Frm006
     {
-        string _chn = "In0";
         Frm012 f12;
-
-        /// <summary>
-        /// The shown input, "In0" or "In1".
-        /// </summary>
-        public string Chn
-        {
-            get { return _chn; }
-            set { _chn = value; }
-        }
-
-        public DataRow DevRow { get; set; }
 
         public Frm004()
         {
-            InitializeComponent();
+            Chn = "In0";
+            lbl_Title.Left = pnl_Eq.Left = 630;
             f12 = new Frm012();
             f12.TopLevel = false;
             this.Controls.Add(f12);
             f12.SetBounds(0, 0, pnl_Eq.Left, this.ClientSize.Height);
             f12.Show();
-            tm_Send.Elapsed += new System.Timers.ElapsedEventHandler(tm_Send_Elapsed);
-            AppCommon.SetText(this);
-        }
-
-        /// <summary>
-        /// Builds one EqControl row per PEQ band of the shown input.
-        /// </summary>
-        public void InitiForm()
-        {
-            if (DevRow == null) return;
-            DevMess dm = DevRow["mess"] as DevMess;
-            pnl_Eq.Controls.Clear();
-            for (int i = 0; i < dm.PeqList[_chn].Length; i++)
-            {
-                EqControl eq = new EqControl();
-                eq.Name = "eq_" + i;
-                eq.EqIndex = i;
-                eq.Text = (i + 1).ToString();
-                eq.Location = new Point(0, i * 36);
-                eq.ValueChanged += new EventHandler(eq_ValueChanged);
-                pnl_Eq.Controls.Add(eq);
-            }
         }
 
         /// <summary>
         /// Shows the noise gates with the shown input active and the PEQ bands of that input.
         /// </summary>
-        public void RefreshForm()
+        public override void RefreshForm()
         {
+            base.RefreshForm();
             if (DevRow == null) return;
-            DevMess dm = DevRow["mess"] as DevMess;
-            lbl_Title.Text = dm.InputNames[_chn] + " PEQ";
             f12.DevRow = DevRow;
-            f12.HotChn = _chn;
+            f12.HotChn = Chn;
             f12.RefreshForm();
-            if (pnl_Eq.Controls.Count != dm.PeqList[_chn].Length) InitiForm();
-            foreach (Control c in pnl_Eq.Controls)
-            {
-                EqControl eq = c as EqControl;
-                Peq p = dm.PeqList[_chn][eq.EqIndex].Peq;
-                eq.TypeValue = p.Type;
-                eq.FreqValue = p.Fc;
-                eq.QValue = p.Q;
-                eq.GainValue = p.Gain;
-                eq.ByPassValue = p.Bypass;
-            }
-        }
-
-        /// <summary>
-        /// Stores the changed band and arms tm_Send; changes within its 150 ms go out as one
-        /// frame of the last changed band.
-        /// </summary>
-        private void eq_ValueChanged(object sender, EventArgs e)
-        {
-            if (DevRow == null) return;
-            DevMess dm = DevRow["mess"] as DevMess;
-            EqControl eq = sender as EqControl;
-            Peq p = dm.PeqList[_chn][eq.EqIndex].Peq;
-            p.Type = eq.TypeValue;
-            p.Fc = (uint)eq.FreqValue;
-            p.Q = eq.QValue;
-            p.Gain = eq.GainValue;
-            p.Bypass = eq.ByPassValue;
-            tm_Send.Channel = _chn;
-            tm_Send.EqIndex = eq.EqIndex;
-            tm_Send.Enabled = true;
-        }
-
-        private void tm_Send_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
-        {
-            tm_Send.Enabled = false;
-            if (DevRow == null) return;
-            DevMess dm = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, dm.PeqList[tm_Send.Channel][tm_Send.EqIndex], 6, false);
         }
     }
 }

@@ -57,15 +57,13 @@ namespace AppClient
             this.Controls.Add(this.pnl_Eq);
             this.Controls.Add(this.lbl_Title);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "Frm006";
-            this.Text = "Frm006";
             ((System.ComponentModel.ISupportInitialize)(this.tm_Send)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private WinCtls.MyTimer tm_Send;
-        private System.Windows.Forms.Label lbl_Title;
-        private System.Windows.Forms.Panel pnl_Eq;
+        protected System.Windows.Forms.Label lbl_Title;
+        protected System.Windows.Forms.Panel pnl_Eq;
     }
 }

@@ -14,7 +14,7 @@ namespace AppClient
         string _chn = "Out0";
 
         /// <summary>
-        /// The shown output, "Out0".."Out3".
+        /// The shown output, "Out0".."Out3" (Frm004: input, "In0" or "In1").
         /// </summary>
         public string Chn
         {
@@ -27,6 +27,7 @@ namespace AppClient
         public Frm006()
         {
             InitializeComponent();
+            this.Name = this.Text = GetType().Name;
             tm_Send.Elapsed += new System.Timers.ElapsedEventHandler(tm_Send_Elapsed);
             AppCommon.SetText(this);
         }
@@ -54,11 +55,11 @@ namespace AppClient
         /// <summary>
         /// Shows the PEQ bands of the shown output.
         /// </summary>
-        public void RefreshForm()
+        public virtual void RefreshForm()
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            lbl_Title.Text = dm.OutputNames[_chn] + " PEQ";
+            lbl_Title.Text = (_chn.StartsWith("In") ? dm.InputNames : dm.OutputNames)[_chn] + " PEQ";
             if (pnl_Eq.Controls.Count != dm.PeqList[_chn].Length) InitiForm();
             foreach (Control c in pnl_Eq.Controls)
             {

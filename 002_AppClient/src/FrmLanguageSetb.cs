@@ -1,54 +1,10 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
-using DevOpt;
-
 namespace AppClient
 {
     /// <summary>
-    /// Admin editor: a grid of SysLang rows of one text group (frm = "FrmMessBox" or "Control");
-    /// Save writes the changed rows back.
+    /// Admin editor: the SysLang rows of one text group (frm = "FrmMessBox" or "Control").
     /// </summary>
-    public partial class FrmLanguageSetb : Form
+    public class FrmLanguageSetb : FrmTableEdit
     {
-        string _frm;
-        DataTable _dt;
-
-        public FrmLanguageSetb(string frmName)
-        {
-            InitializeComponent();
-            _frm = frmName;
-        }
-
-        private void FrmLanguageSetb_Load(object sender, EventArgs e)
-        {
-            AppCommon.SetText(this);
-            _dt = CSysMess.DB.ExecSql("select * from SysLang");
-            _dt.DefaultView.RowFilter = "frm='" + _frm + "'";
-            datagrid.DataSource = _dt.DefaultView;
-        }
-
-        private void btn_Save_Click(object sender, EventArgs e)
-        {
-            datagrid.EndEdit();
-            this.BindingContext[datagrid.DataSource].EndCurrentEdit();
-            List<string> sqlList = CCommon.AutoSql("SysLang", _dt, "id");
-            if (sqlList.Count == 0) return;
-            if (CSysMess.DB.NoExecSqlList(sqlList))
-            {
-                AppCommon.ShowTips("M0006");
-                _dt.AcceptChanges();
-            }
-            else
-            {
-                AppCommon.ShowTips("M0017");
-            }
-        }
-
-        private void btn_Close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
+        public FrmLanguageSetb(string frmName) : base("SysLang", "frm='" + frmName + "'", "Language") { }
     }
 }

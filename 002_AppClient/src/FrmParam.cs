@@ -1,50 +1,10 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Windows.Forms;
-using DevOpt;
-
 namespace AppClient
 {
     /// <summary>
-    /// Admin editor: a grid of the Param rows; Save writes the changed rows back.
+    /// Admin editor: the Param rows (default parameters).
     /// </summary>
-    public partial class FrmParam : Form
+    public class FrmParam : FrmTableEdit
     {
-        DataTable _dt;
-
-        public FrmParam()
-        {
-            InitializeComponent();
-        }
-
-        private void FrmParam_Load(object sender, EventArgs e)
-        {
-            AppCommon.SetText(this);
-            _dt = CSysMess.DB.ExecSql("select * from Param");
-            datagrid.DataSource = _dt.DefaultView;
-        }
-
-        private void btn_Save_Click(object sender, EventArgs e)
-        {
-            datagrid.EndEdit();
-            this.BindingContext[datagrid.DataSource].EndCurrentEdit();
-            List<string> sqlList = CCommon.AutoSql("Param", _dt, "id");
-            if (sqlList.Count == 0) return;
-            if (CSysMess.DB.NoExecSqlList(sqlList))
-            {
-                AppCommon.ShowTips("M0006");
-                _dt.AcceptChanges();
-            }
-            else
-            {
-                AppCommon.ShowTips("M0017");
-            }
-        }
-
-        private void btn_Close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
+        public FrmParam() : base("Param", null, "Default Parameters") { }
     }
 }

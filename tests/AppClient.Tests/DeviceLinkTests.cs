@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Threading;
 using DevOpt;
 using Xunit;
+using static DeviceFixture;
 
 /// <summary>
 /// FrameBuild -> DataSend -> stubs/dsp-device -> DataReceive, on the virtual port.
@@ -36,12 +36,6 @@ public class DeviceLinkTests
         return row;
     }
 
-    static bool Wait(Func<bool> done)
-    {
-        for (int i = 0; i < 200 && !done(); i++) Thread.Sleep(50);
-        return done();
-    }
-
     /// <summary>Gives the device the address (as InitiNewDev does) and returns its row.</summary>
     static DataRow Addressed(byte addr)
     {
@@ -51,7 +45,7 @@ public class DeviceLinkTests
         DataReceive.FoundEvents h = (k, a) => { if (k == key) ack = a; };
         DataReceive.FoundCallBack += h;
         FrameBuild.SendEditAddrFrame(row, addr);
-        Assert.True(Wait(() => ack != null));
+        Until(() => ack != null, "address ack");
         DataReceive.FoundCallBack -= h;
         Assert.Equal(0u, ack.Ack.AmIndex);
         return row;
@@ -65,7 +59,7 @@ public class DeviceLinkTests
         DataReceive.InitiEventsHandler h = (k, bm, inf) => { if (k == key) found = inf; };
         DataReceive.InitiEvents += h;
         FrameBuild.NetStart(key);
-        Assert.True(Wait(() => found != null));
+        Until(() => found != null, "device found");
         DataReceive.InitiEvents -= h;
         Assert.Equal(6u, found.ProId);
         Assert.Equal(Sn, found.DevSN);
@@ -79,7 +73,7 @@ public class DeviceLinkTests
         DataReceive.RecEvents h = k => answered = k;
         DataReceive.OnLineState += h;
         DataSend.DevFrameList[key].Enqueue(FrameBuild.OnlineTest(row));
-        Assert.True(Wait(() => answered == key));
+        Until(() => answered == key, "answer");
         DataReceive.OnLineState -= h;
     }
 
@@ -96,7 +90,7 @@ public class DeviceLinkTests
         FrameBuild.BuildFrame(row, dm.GainList["Out0"], 6, false);
         dm.GainList["Out0"].Gain.Value = 0f;
         DataSend.DevFrameList[key].Enqueue(FrameBuild.BuildFrame(row, dm.GainList["Out0"], 5));
-        Assert.True(Wait(() => acks == 2));
+        Until(() => acks == 2, "two acks");
         DataReceive.RecAckEvents -= h;
         Assert.Equal(-6f, dm.GainList["Out0"].Gain.Value);
     }
@@ -112,7 +106,7 @@ public class DeviceLinkTests
         DataReceive.VuEvents h = k => vu |= k == key;
         DataReceive.DspVuEvents += h;
         FrameBuild.BuildVuFrame(row);
-        Assert.True(Wait(() => vu));
+        Until(() => vu, "VU answer");
         DataReceive.DspVuEvents -= h;
         Assert.All(dm.DspVuList.Values, v => Assert.NotEqual(-500f, v.DspVu.Level));
     }
@@ -126,7 +120,7 @@ public class DeviceLinkTests
         DataSend.OffLine h = k => off = k;
         DataSend.DevOffLine += h;
         DataSend.DevFrameList[key].Enqueue(FrameBuild.OnlineTest(row));
-        Assert.True(Wait(() => off == key));
+        Until(() => off == key, "device offline");
         DataSend.DevOffLine -= h;
         Assert.False(((DevMess)row["mess"]).Online);
     }

@@ -66,7 +66,8 @@ public class ScreensTests : IDisposable
         foreach (char ch in text + "\r") press.Invoke(c, new object[] { new KeyPressEventArgs(ch) });
     }
 
-    static void Click(Form f, string button) { ((Button)f.Controls.Find(button, true)[0]).PerformClick(); }
+    // OnClick as the user's click (PerformClick drops a click on a form that is still being shown).
+    static void Click(Form f, string button) { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.Controls.Find(button, true)[0], new object[] { EventArgs.Empty }); }
 
     /// <summary>
     /// Answers the modal dialogs that open next, in order: each step acts on the newest open
@@ -78,9 +79,9 @@ public class ScreensTests : IDisposable
         System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
         t.Tick += (s, e) =>
         {
-            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
             if (q.Count == 0) { t.Stop(); return; }
-            if (top == null || top.GetType() != q.Peek().type) return;
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType() == q.Peek().type);
+            if (top == null) return;
             // Run outside the tick: Mono does not tick a timer again while its Tick runs.
             Action<Form> act = q.Dequeue().act;
             top.BeginInvoke((Action)(() => act(top)));

@@ -1,6 +1,6 @@
 namespace AppClient
 {
-    partial class FrmLanguageSet
+    partial class FrmTableEdit
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -52,7 +52,7 @@ namespace AppClient
             this.btn_Close.UseVisualStyleBackColor = true;
             this.btn_Close.Click += new System.EventHandler(this.btn_Close_Click);
             // 
-            // FrmLanguageSet
+            // FrmTableEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -63,10 +63,9 @@ namespace AppClient
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FrmLanguageSet";
+            this.Name = "FrmTableEdit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Form Language";
-            this.Load += new System.EventHandler(this.FrmLanguageSet_Load);
+            this.Load += new System.EventHandler(this.FrmTableEdit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.datagrid)).EndInit();
             this.ResumeLayout(false);
         }

@@ -1,14 +1,15 @@
 using System;
 using System.Diagnostics;
-using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using WinCtls;
 using Xunit;
+using static AppHarness;
+using static DeviceFixture;
 
 /// <summary>
 /// The device jobs of part 1 as a user runs them: the program (AppHarness) with stubs/dsp-device on the
@@ -32,30 +33,21 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
 
     static DevMess Mess { get { return CSysMess.CurDevRow["mess"] as DevMess; } }
 
-    static bool Until(Func<bool> done, int ms = 10000)
-    {
-        for (var w = Stopwatch.StartNew(); w.ElapsedMilliseconds < ms; Thread.Sleep(50)) if (done()) return true;
-        return done();
-    }
-
     /// <summary>What the stand-in logged since Mark().</summary>
     string Log()
     {
-        using (var r = new StreamReader(new FileStream(fx.LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            return r.ReadToEnd().Substring(_mark);
+        return fx.Log().Substring(_mark);
     }
 
     void Mark() { _mark = 0; _mark = Log().Length; }
 
     /// <summary>Waits until the device logged a line matching the pattern since Mark().</summary>
-    void Logged(string pattern) { Assert.True(Until(() => Regex.IsMatch(Log(), pattern)), "device log lacks: " + pattern); }
+    void Logged(string pattern) { Until(() => Regex.IsMatch(Log(), pattern), "device log lacks: " + pattern); }
 
     /// <summary>Waits until the device stored a write of module mod[index] with values matching vals.</summary>
     void Wrote(string mod, object index, string vals) { Logged("write " + mod + @"\[" + index + @"\] = " + vals + "( [^,]*)?, ack"); }
 
     Control Find(Control c, string name) { return app.Ui(() => c.Controls.Find(name, true)[0]); }
-
-    static T Get<T>(object o, string field) { return AppHarness.Field<T>(o, field); }
 
     /// <summary>Runs a private method of a control on the UI thread, as the user's input does.</summary>
     object Call(object o, string method, params object[] args)
@@ -69,8 +61,10 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     void Refresh()
     {
         Mark();
+        // a group left by another class went offline with its stand-in: its warning (M0029) is closed
+        app.Ui(() => { foreach (FrmMessBox m in Application.OpenForms.OfType<FrmMessBox>().ToArray()) m.Close(); });
         Click(Find(app.Main, "btn_Refresh"));
-        Assert.True(Until(() => app.Ui(() => CSysMess.CurDevRow["read"].ToString() == "T" && app.Main.Controls["FrmBar"] == null)));
+        Until(() => app.Ui(() => CSysMess.CurDevRow["read"].ToString() == "T" && app.Main.Controls["FrmBar"] == null), "device read");
     }
 
     /// <summary>With the device online, clicks a page button and returns the page.</summary>
@@ -100,7 +94,7 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
         Assert.Equal("1", CSysMess.CurDevRow["addr"].ToString());
         Assert.Equal(-10f, app.Ui(() => ((MyNiceTextBar)Find(f2, "Out0")).Value));
         Assert.True(app.Ui(() => ((DeviceControl)Find(app.Main, CSysMess.CurDevRow["guid"].ToString())).Online));
-        Assert.True(app.Ui(() => Get<ToolStripMenuItem>(app.Main, "ts_SaveAll").Enabled));
+        Assert.True(app.Ui(() => Field<ToolStripMenuItem>(app.Main, "ts_SaveAll").Enabled));
     }
 
     [Fact]
@@ -110,8 +104,8 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
         fx.Start(1, "--discovery");   // a device already on the line answers broadcasts
         PortHelper.CloseComPort();     // the timer opens the saved port itself
         Mark();
-        app.Ui(() => Get<MyTimer>(app.Main, "tm").Enabled = true);   // as FrmMain_Load
-        Assert.True(Until(() => Mess.Online && CSysMess.CurDevRow["read"].ToString() == "T", 20000));
+        app.Ui(() => Field<MyTimer>(app.Main, "tm").Enabled = true);   // as FrmMain_Load
+        Until(() => Mess.Online && CSysMess.CurDevRow["read"].ToString() == "T", "device online", 20);
         Logged("broadcast: unbound SN 5A000001 answers");
         Assert.True(PortHelper.ComPort.IsOpen);
     }
@@ -120,16 +114,16 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     public void KeepAliveKeepsTheDeviceOnlineUntilItStops()
     {
         Show<Frm003>("btn_Limiter", "Frm003");   // no meter polling here
-        Assert.True(Until(() => Regex.Matches(Log(), "online test").Count >= 2));
+        Until(() => Regex.Matches(Log(), "online test").Count >= 2, "online tests");
         Assert.True(Mess.Online);
-        int pg = Get<Process>(fx, "_dev").Id;
+        int pg = Field<Process>(fx, "_dev").Id;
         Process.Start("kill", "-STOP -- -" + pg).WaitForExit();
         try
         {
-            Assert.True(Until(() => !Mess.Online, 5000));
-            Assert.True(Until(() => app.Ui(() => !((DeviceControl)Find(app.Main, CSysMess.CurDevRow["guid"].ToString())).Online
-                && !Get<ToolStripMenuItem>(app.Main, "ts_SaveAll").Enabled && !Get<ToolStripMenuItem>(app.Main, "ts_LoadAll").Enabled
-                && !Get<ToolStripMenuItem>(app.Main, "ts_Mode").Enabled)));
+            Until(() => !Mess.Online, "device offline", 5);
+            Until(() => app.Ui(() => !((DeviceControl)Find(app.Main, CSysMess.CurDevRow["guid"].ToString())).Online
+                && !Field<ToolStripMenuItem>(app.Main, "ts_SaveAll").Enabled && !Field<ToolStripMenuItem>(app.Main, "ts_LoadAll").Enabled
+                && !Field<ToolStripMenuItem>(app.Main, "ts_Mode").Enabled), "shown offline");
         }
         finally
         {
@@ -144,9 +138,9 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
         var f2 = Show<Frm002>("btn_Main", "Frm002");
         var level = (MyInputLevel)Find(f2, "level_In0");
         Call(Find(f2, "In0"), "SetValue", -30f);   // the stand-in reports about -20 dB plus the gain
-        Assert.True(Until(() => Math.Abs(app.Ui(() => level.Value) + 50) <= 4));
+        Until(() => Math.Abs(app.Ui(() => level.Value) + 50) <= 4, "meter at -50");
         Call(Find(f2, "In0"), "SetValue", 0f);
-        Assert.True(Until(() => Math.Abs(app.Ui(() => level.Value) + 20) <= 4));
+        Until(() => Math.Abs(app.Ui(() => level.Value) + 20) <= 4, "meter at -20");
     }
 
     [Fact]
@@ -237,7 +231,7 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     {
         var f5 = Show<Frm005>("btn_Xover", "Frm005");
         var h = Find(f5, "H_Out0");
-        app.Ui(() => Get<TextBox>(h, "txt_Fc").Text = "120");
+        app.Ui(() => Field<TextBox>(h, "txt_Fc").Text = "120");
         Call(h, "CommitFc");
         Wrote("HPF", Mess.HpfList["Out0"].Index, @"\d 120 \d+");
     }
@@ -275,7 +269,7 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     public void XoverDelayReachesTheDevice()
     {
         var f5 = Show<Frm005>("btn_Xover", "Frm005");
-        Call(Get<MyUpDownText>(Find(f5, "d_Out1"), "uptxt"), "SetValue", 3.5f, true);
+        Call(Field<MyUpDownText>(Find(f5, "d_Out1"), "uptxt"), "SetValue", 3.5f, true);
         Wrote("DELAY", Mess.DelayList["Out1"].Index, @"\d 3.5");
     }
 
@@ -295,18 +289,18 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     {
         var f4 = Show<Frm004>("btn_In1", "Frm004");
         var ng = Find(f4, "In1");
-        Call(Get<MyNiceTextBar>(ng, "bar_Thrd"), "SetValue", -70f);
+        Call(Field<MyNiceTextBar>(ng, "bar_Thrd"), "SetValue", -70f);
         Wrote("NG", Mess.NoiseGateList["In1"].Index, @".* -70");
-        Click(Get<Control>(ng, "btn_ByPass"));
+        Click(Field<Control>(ng, "btn_ByPass"));
         Wrote("NG_BPS", Mess.NgBypassList["In1"].Index, "1");
-        Click(Get<Control>(ng, "btn_ByPass"));
+        Click(Field<Control>(ng, "btn_ByPass"));
     }
 
     [Fact]
     public void InputPeqBandReachesTheDevice()
     {
         var f4 = Show<Frm004>("btn_In0", "Frm004");
-        Call(Get<MyUpDownText>(Find(f4, "eq_2"), "txt_Gain"), "SetValue", 6f, true);
+        Call(Field<MyUpDownText>(Find(f4, "eq_2"), "txt_Gain"), "SetValue", 6f, true);
         Wrote("PEQ", Mess.PeqList["In0"][2].Index, @"\d \d+ 6");
     }
 
@@ -314,7 +308,7 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     public void OutputPeqBandReachesTheDevice()
     {
         var f6 = Show<Frm006>("btn_Out2", "Frm006");
-        Call(Get<MyUpDownText>(Find(f6, "eq_0"), "txt_Freq"), "SetValue", 150f, true);
+        Call(Field<MyUpDownText>(Find(f6, "eq_0"), "txt_Freq"), "SetValue", 150f, true);
         Wrote("PEQ", Mess.PeqList["Out2"][0].Index, @"\d 150");
     }
 }

@@ -29,13 +29,8 @@ public class AppHarness : IDisposable
     public AppHarness()
     {
         File.Delete(ConfigPath);
-        // FrmMain_Load starts DataSend's send thread; one that a fixture started before is replaced.
-        if (DataSend.SendThd.ThreadState != ThreadState.Unstarted)
-        {
-            DataSend.SendThreadClose();
-            DataSend.SendThd.Join();
-            DataSend.SendThd = new Thread((ThreadStart)Delegate.CreateDelegate(typeof(ThreadStart), typeof(DataSend), "Send"));
-        }
+        // FrmMain_Load starts DataSend's send thread; the DeviceFixture of a class in this
+        // collection, made after this, finds it running.
         var shown = new ManualResetEvent(false);
         Exception error = null;
         var ui = new Thread(() =>

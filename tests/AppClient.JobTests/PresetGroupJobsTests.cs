@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using AppClient;
 using DevOpt;
 using Xunit;
+using static AppHarness;
+using static DeviceFixture;
 
 /// <summary>
 /// Presets, setup files, Device Mode and groups (JOBS.md J10-J13, J19-J22, J27-J31), run on the
@@ -48,15 +50,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
     /// <summary>Runs a click on the UI thread without waiting (it may open a modal dialog).</summary>
     void Click(object c) { main.BeginInvoke(new Action(() => { if (c is ToolStripItem t) t.PerformClick(); else AppHarness.Click((Control)c); })); }
 
-    static T Field<T>(object o, string name) { return AppHarness.Field<T>(o, name); }
-
     static void Raise(Control c, string on, EventArgs e) { typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e }); }
-
-    static void Until(Func<bool> done, string what, int seconds = 30)
-    {
-        for (int i = 0; i < seconds * 20 && !done(); i++) Thread.Sleep(50);
-        Assert.True(done(), "timed out: " + what);
-    }
 
     /// <summary>Waits for the modal dialog of the given type and acts on it on the UI thread.</summary>
     void Answer<F>(Action<F> act, string type = null) where F : Form
@@ -95,8 +89,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
 
     string[] Log()
     {
-        using (var r = new StreamReader(new FileStream(fx.LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            return r.ReadToEnd().Split('\n').Skip(logFrom).ToArray();
+        return fx.Log().Split('\n').Skip(logFrom).ToArray();
     }
 
     /// <summary>True once the device at addr has logged a frame whose line contains text.</summary>

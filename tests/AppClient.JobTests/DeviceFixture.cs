@@ -66,8 +66,21 @@ public class DeviceFixture : IDisposable
 
     int ReadyLines()
     {
-        if (!File.Exists(LogPath)) return 0;
+        return Log().Split('\n').Count(l => l.Contains("ready:"));
+    }
+
+    /// <summary>All the stand-in has logged.</summary>
+    public string Log()
+    {
+        if (!File.Exists(LogPath)) return "";
         using (var r = new StreamReader(new FileStream(LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            return r.ReadToEnd().Split('\n').Count(l => l.Contains("ready:"));
+            return r.ReadToEnd();
+    }
+
+    /// <summary>Waits until done holds; the test fails if it does not within the seconds.</summary>
+    public static void Until(Func<bool> done, string what, int seconds = 30)
+    {
+        for (int i = 0; i < seconds * 20 && !done(); i++) Thread.Sleep(50);
+        Assert.True(done(), "timed out: " + what);
     }
 }
