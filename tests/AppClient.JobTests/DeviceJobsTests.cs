@@ -79,6 +79,9 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
     [Fact]
     public void RefreshAddressesReadsAndShowsTheDevice()
     {
+        // a device fresh from the factory (address 0), whatever an earlier class left
+        fx.Restart();
+        Refresh();
         var f2 = Show<Frm002>("btn_Main", "Frm002");
         Call(Find(f2, "Out0"), "SetValue", -10f);
         Wrote("GAIN", Mess.GainList["Out0"].Index, "0 0 -10");
