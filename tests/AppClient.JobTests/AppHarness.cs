@@ -43,7 +43,7 @@ public class AppHarness : IDisposable
             CSysMess.IsAdmin = false;
             CSysMess.Ver = "v 3.3.8";
             CSysMess.VerDate = "2019-07-26";
-            CSysMess.DBConnecting = DbOpt.GetDBTypeString("", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "database.dll"), "", "", DataBaseUseType.Normal);
+            CSysMess.DBConnecting = DbOpt.GetDBTypeString("", Path.Combine(DeviceFixture.Dir, "database.dll"), "", "", DataBaseUseType.Normal);
             CSysMess.DB = new DbOleCtrl(CSysMess.DBConnecting);
             CSysMess.TextDt = CSysMess.DB.ExecSql("select * from SysLang where langid='" + CSysMess.SysLang + "'", true);
             CSysMess.DevListDt = CSysMess.DB.ExecSql("select * from DevList where isused='T' order by proid");

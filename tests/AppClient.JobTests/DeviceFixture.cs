@@ -18,6 +18,8 @@ public class DeviceCollection : ICollectionFixture<DeviceFixture> { }
 /// </summary>
 public class DeviceFixture : IDisposable
 {
+    /// <summary>The tests' output folder (the tests run in the test host's own domain, see xunit.runner.json).</summary>
+    public static readonly string Dir = Path.GetDirectoryName(typeof(DeviceFixture).Assembly.Location) + "/";
     public readonly string PortName = "/dev/ttyUSB" + (20 + Process.GetCurrentProcess().Id % 70);
     public readonly string LogPath = Path.Combine(Path.GetTempPath(), "dsp-device-" + Process.GetCurrentProcess().Id + ".log");
     Process _dev;
@@ -34,7 +36,7 @@ public class DeviceFixture : IDisposable
     /// <summary>Starts the stand-in with the given number of devices (and options) and opens the port.</summary>
     public void Start(int devices, string options = "")
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        string dir = DeviceFixture.Dir;
         while (!File.Exists(Path.Combine(dir, "AppClient.sln"))) dir = Path.GetDirectoryName(dir);
         int ready = ReadyLines();
         _dev = Process.Start(new ProcessStartInfo("setsid", dir + "/stubs/dsp-device/start.sh --port " + PortName

@@ -264,7 +264,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
     {
         Connect(1);
         string db = Path.GetTempFileName();
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "database.dll"), db, true);
+        File.Copy(Path.Combine(DeviceFixture.Dir, "database.dll"), db, true);
         DbOleCtrl keep = CSysMess.DB;
         CSysMess.DB = new DbOleCtrl(DbOpt.GetDBTypeString("", db, "", "", DataBaseUseType.Normal));
         try

@@ -74,7 +74,7 @@ public class StartTests
     public void PortSelectSavesThePortForTheNextStart()
     {
         string port = "/dev/ttyUSB" + (100 + Process.GetCurrentProcess().Id % 100);
-        string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+        string root = Path.GetFullPath(Path.Combine(DeviceFixture.Dir, "../../../../.."));
         Process dev = Process.Start(new ProcessStartInfo("setsid", root + "/stubs/dsp-device/start.sh --devices 0 --port " + port) { UseShellExecute = false });
         try
         {
@@ -143,7 +143,7 @@ public class ExitTests
     public void ExitEndsTheProgram()
     {
         // Closed as the window's close does (Close()); FrmMain_FormClosing then exits the process.
-        string dir = AppDomain.CurrentDomain.BaseDirectory, config = Path.Combine(dir, "Config.ini");
+        string dir = DeviceFixture.Dir, config = Path.Combine(dir, "Config.ini");
         File.Delete(config);
         IntPtr d = XOpenDisplay(IntPtr.Zero), root = XDefaultRootWindow(d);
         List<IntPtr> before = Windows(d, root, "AFD2  v 3.3.8");

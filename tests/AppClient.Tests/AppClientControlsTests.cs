@@ -12,7 +12,7 @@ public class AppClientControlsTests
     // The texts as Program.Main loads them.
     static void LoadTexts()
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+        string dir = DeviceFixture.Dir.TrimEnd('/');
         DbOleCtrl db = new DbOleCtrl(DbOpt.GetDBTypeString("", dir + @"\database.dll", "", "", DataBaseUseType.Normal));
         CSysMess.TextDt = db.ExecSql("select * from SysLang where langid='L003'", true);
     }

@@ -8,7 +8,7 @@ using Xunit;
 
 public class DatabaseTests : IDisposable
 {
-    static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+    static readonly string Dir = DeviceFixture.Dir.TrimEnd('/');
     const string ModeSql = "select * from DevMode where isenable = 'T' and proid=6 order by xc";
     readonly string tempDb = Path.GetTempFileName();
     readonly DbOleCtrl db;

@@ -25,7 +25,7 @@ public class ScreensTests : IDisposable
 
     public ScreensTests()
     {
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "database.dll"), tempDb, true);
+        File.Copy(Path.Combine(DeviceFixture.Dir, "database.dll"), tempDb, true);
         CSysMess.DB = new DbOleCtrl(DbOpt.GetDBTypeString("", tempDb, "", "", DataBaseUseType.Normal));
         CSysMess.TextDt = CSysMess.DB.ExecSql("select * from SysLang where langid='L003'", true);
         DataSet ds = CSysMess.DB.ExecSqlList(new List<string> { "select * from ModIndex where proid=6", "select * from Param where proid=6" });
