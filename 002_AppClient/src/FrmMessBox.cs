@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevOpt;
@@ -62,14 +61,12 @@ namespace AppClient
 
         /// <summary>
         /// SysLang text of a FrmMessBox code, or the argument itself when no row matches. A quote
-        /// is doubled so that any text can go into the filter.
+        /// is doubled so that any text can go into AppCommon.GetText's filter.
         /// </summary>
         private static string GetText(string textNo)
         {
-            if (CSysMess.TextDt == null) return textNo;
-            DataRow[] drs = CSysMess.TextDt.Select("frm='FrmMessBox' and cname='" + textNo.Replace("'", "''") + "'");
-            if (drs.Length == 0) return textNo;
-            return drs[0]["ctext"].ToString();
+            string text = AppCommon.GetText("FrmMessBox", textNo.Replace("'", "''"));
+            return text == "" ? textNo : text;
         }
 
         private void InitializeComponent()
