@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 
 namespace DevOpt
@@ -74,12 +73,7 @@ namespace DevOpt
         /// <returns></returns>
         public static string ByteArrToStr(byte[] data, int len)
         {
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < len; i++)
-            {
-                sb.Append(data[i].ToString("X2"));
-            }
-            return sb.ToString();
+            return BitConverter.ToString(data, 0, len).Replace("-", "");
         }
 
         /// <summary>
@@ -90,13 +84,7 @@ namespace DevOpt
         /// <returns></returns>
         public static string ByteToString(byte[] data, int len)
         {
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < len; i++)
-            {
-                if (i > 0) sb.Append(' ');
-                sb.Append(data[i].ToString("X2"));
-            }
-            return sb.ToString();
+            return BitConverter.ToString(data, 0, len).Replace('-', ' ');
         }
 
         /// <summary>
