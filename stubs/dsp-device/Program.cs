@@ -1,6 +1,14 @@
-// Stand-in for the DSP device (product id 6, mode "D8N", version 1.0.0), one or two of them behind one
-// serial line. It answers the client's frames on the device end of a virtual serial port as
-// shared/docs/PROTOCOL.md §9 describes, and prints each frame it gets and what it did, one line each.
+// Stand-in for the DSP device (product id 6, mode "D8N", version 1.0.0), one or more of them behind one
+// serial line. It answers the client's frames on the device end of a virtual serial port and prints each
+// frame it gets and what it did, one line each.
+// A frame: 0x55, address (255: every device), group, function, module index, module type, preset,
+// flags (bit7 reply, bit6 error, bit0 group member), N (uint32), N data words (uint32), and a checksum
+// word that makes N + the data words + checksum 0 mod 2^32; all little-endian. Functions: 0x01 device
+// info (at 255 only unaddressed devices answer, after Net Start or with --discovery), 0x02 address
+// change [SN, address] (the ack tells how many devices still wait for an address), 0x03 clock, 0x04 Net
+// Start (every device loses its address, the first answers), 0x05/0x06 module read/write, 0x07 VU
+// levels, 0x08 preset info, 0x09-0x0C preset name/save/load/copy, 0x33 group, 0x34 device mode.
+// Acks carry one word, 0 = done; an error reply sets bit6 and carries the error code.
 // Usage: mono DspDevice.exe DEVICE-END-PATH [--devices N] [--log FILE] [--discovery]   (started by start.sh)
 // --discovery: unbound devices answer broadcasts from the start (a device that is already on the line)
 using System;
@@ -47,7 +55,7 @@ namespace DspDevice
     class Program
     {
         /// <summary>
-        /// Module layouts by type id (PROTOCOL.md §4.2/4.3): name and one letter per word (b byte, u uint, f float)
+        /// Module layouts by type id: name and one letter per word (b byte, u uint, f float)
         /// </summary>
         static readonly Dictionary<byte, string[]> Layouts = new Dictionary<byte, string[]>
         {
@@ -112,7 +120,7 @@ namespace DspDevice
         }
 
         /// <summary>
-        /// N plus every data word, mod 2^32 (PROTOCOL.md §1.1)
+        /// N plus every data word, mod 2^32
         /// </summary>
         static uint Sum(byte[] f, int n)
         {
@@ -135,7 +143,9 @@ namespace DspDevice
                 if (d == null) { Log(rx + "address change: no device with SN " + (n >= 1 ? w[0].ToString("X8") : "-") + ", no reply"); return; }
                 d.Addr = (byte)w[1];
                 d.Bound = true;
-                Reply(d, f, 0, new uint[] { 0 }, rx + "address change: SN " + d.Sn.ToString("X8") + " -> addr " + d.Addr + ", ack");
+                // the ack tells how many devices on the line still wait for an address (0: none)
+                uint waiting = (uint)_devs.Count(x => !x.Bound);
+                Reply(d, f, 0, new uint[] { waiting }, rx + "address change: SN " + d.Sn.ToString("X8") + " -> addr " + d.Addr + ", ack, " + waiting + " unaddressed");
                 return;
             }
             if (addr == 255)
@@ -261,7 +271,7 @@ namespace DspDevice
         }
 
         /// <summary>
-        /// Device info (PROTOCOL.md §5.1)
+        /// Device info: product id, SN, address, group, member, leader, mode (12 bytes), version (3 words), date
         /// </summary>
         static uint[] Info(Device d)
         {

@@ -82,7 +82,8 @@ public class DeviceFixture : IDisposable
     /// <summary>Waits until done holds; the test fails if it does not within the seconds.</summary>
     public static void Until(Func<bool> done, string what, int seconds = 30)
     {
-        for (int i = 0; i < seconds * 20 && !done(); i++) Thread.Sleep(50);
-        Assert.True(done(), "timed out: " + what);
+        bool ok = false;
+        for (int i = 0; i < seconds * 20 && !(ok = done()); i++) Thread.Sleep(50);
+        Assert.True(ok, "timed out: " + what);
     }
 }
