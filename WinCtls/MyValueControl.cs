@@ -5,7 +5,7 @@ namespace WinCtls
 {
     /// <summary>
     /// Base of the value controls (MyKnobButton, MyUpDownText): Value stays within
-    /// MinValue..MaxValue with Places decimals; ValueChanged is raised once for each change the user makes.
+    /// MinValue..MaxValue, shown with Places decimals; ValueChanged is raised once for each change the user makes.
     /// </summary>
     public class MyValueControl : Control
     {
@@ -20,7 +20,7 @@ namespace WinCtls
         public event EventHandler ValueChanged;
 
         /// <summary>
-        /// Value, rounded to Places and kept within MinValue..MaxValue
+        /// Value, kept within MinValue..MaxValue
         /// </summary>
         public float Value
         {
@@ -29,11 +29,11 @@ namespace WinCtls
         }
 
         /// <summary>
-        /// Stores a value; ValueChanged is raised when the user changed it
+        /// Stores a value; one the user gives is rounded to Places and raises ValueChanged
         /// </summary>
-        protected void SetValue(float value, bool user)
+        protected virtual void SetValue(float value, bool user)
         {
-            float v = (float)Math.Round((double)value, _places);
+            float v = user ? (float)Math.Round((double)value, _places) : value;
             v = Math.Min(Math.Max(v, _minValue), _maxValue);
             if (v == _value) return;
             _value = v;

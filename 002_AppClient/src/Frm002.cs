@@ -567,7 +567,10 @@ namespace AppClient
 
                 if ( mess.Online ) {
                     if ( AppCommon.ShowYesNoQuestion("M0012") != DialogResult.Yes )
+                    {
+                        AppCommon.TbCurrPreset(mess, mess.Aarhive[0x14]);
                         return ;
+                    }
 
                     _tempDic = AppCommon.GetDevParam(DevRow, 0x06, 0x00, false);
                     AppCommon.SetBar(this.FindForm());

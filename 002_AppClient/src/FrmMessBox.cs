@@ -50,6 +50,8 @@ namespace AppClient
                 pnl_Btn.Controls.Add(btn);
             }
             this.AcceptButton = (IButtonControl)pnl_Btn.Controls[pnl_Btn.Controls.Count - 1];
+            // The first button (Yes, OK) holds the focus, so Enter answers it
+            this.ActiveControl = (Control)this.AcceptButton;
             this.CancelButton = (IButtonControl)pnl_Btn.Controls[0];
 
             // Room for the text, wrapped at 400 pixels.

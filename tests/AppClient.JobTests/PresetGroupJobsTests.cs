@@ -103,7 +103,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
 
     /// <summary>
     /// Restarts the stand-in with n devices and connects them as a user does: Refresh (Net Start)
-    /// reads device 1; for two, Advanced > Add New Device finds device 2 at address 2.
+    /// addresses every device on the line, then reads device 1.
     /// </summary>
     void Connect(int n)
     {
@@ -112,12 +112,8 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
         CSysMess.BaudRate = 115200;
         Ui(() => AppHarness.Click(Field<Control>(main, "btn_Refresh")));
         // a group of the last test went offline with the old stand-in: its warning (M0029) is closed
-        Until(() => Ui(() => { foreach (FrmMessBox m in Application.OpenForms.OfType<FrmMessBox>().ToArray()) m.Close(); return CSysMess.ProjectDt.Rows.Count == 1 && Row(0)["read"].ToString() == "T"; }) && Idle(), "device 1 read");
-        if (n == 2)
-        {
-            Click(Field<ToolStripItem>(main, "btn_Add"));
-            Until(() => Ui(() => CSysMess.ProjectDt.Rows.Count == 2) && Mess(1).Online && Got(255, "-> addr 2") && Idle(), "device 2 found");
-        }
+        Until(() => Ui(() => { foreach (FrmMessBox m in Application.OpenForms.OfType<FrmMessBox>().ToArray()) m.Close(); return CSysMess.ProjectDt.Rows.Count == n && Row(0)["read"].ToString() == "T"; })
+            && Mess(n - 1).Online && Got(255, "-> addr " + n) && Idle(), "devices found, device 1 read");
         Thread.Sleep(300);
         logFrom = 0;
         logFrom = Mark();
@@ -230,6 +226,10 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
         Fader("Out0", 0);
         Until(() => Out0(1, "write", 0), "Out0 at 0 dB");
         logFrom += Mark();
+        Click(f2.Controls.Find("btn_Load", true)[0]);
+        ChooseFile(path);
+        Reply("No");
+        Assert.Equal(0f, Ui(() => Mess(0).GainList["Out0"].Gain.Value));
         Click(f2.Controls.Find("btn_Load", true)[0]);
         ChooseFile(path);
         Reply("Yes");

@@ -24,7 +24,8 @@ public class AppClientControlsTests
     {
         LoadTexts();
         FrmMessBox box = new FrmMessBox("M0024", "T0002", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-        box.Shown += (s, e) => ((IButtonControl)box.Controls.Find("btn_Yes", true)[0]).PerformClick();
+        // Enter presses the button that holds the focus
+        box.Shown += (s, e) => ((IButtonControl)box.ActiveControl).PerformClick();
         Assert.Equal("This device is already in a group.", Shown(box));
         Assert.Equal("Question", box.Text);
         Assert.Equal(DialogResult.Yes, box.ShowDialog());

@@ -48,6 +48,28 @@ public class ValueControlsTests
     }
 
     [Fact]
+    public void FaderShowsAValueSetByCodeAndDropsTheTextTyped()
+    {
+        Fader bar = new Fader { Size = new Size(100, 383), MinValue = -60, MaxValue = 6, Unit = "dB" };
+        Form f = new Form();
+        Button other = new Button();
+        f.Controls.Add(bar);
+        f.Controls.Add(other);
+        f.Show();
+        TextBox box = bar.Controls.OfType<TextBox>().Single();
+        box.Focus();
+        int changes = 0;
+        bar.ValueChanged += (s, e) => changes++;
+        box.Text = "-3";
+        bar.Value = -10;
+        other.Focus();
+        Assert.Equal("-10.0dB", box.Text);
+        Assert.Equal(-10f, bar.Value);
+        Assert.Equal(0, changes);
+        f.Close();
+    }
+
+    [Fact]
     public void StripBypassButtonTogglesAndReports()
     {
         MyDrcControl strip = new MyDrcControl { Size = new Size(96, 354), ChannelName = "In0" };

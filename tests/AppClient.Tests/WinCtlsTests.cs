@@ -5,7 +5,12 @@ using Xunit;
 
 public class WinCtlsTests
 {
-    class UpDown : MyUpDownText { public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); } }
+    class UpDown : MyUpDownText
+    {
+        public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
+        public void Type(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
+        public void Leave() { OnLostFocus(EventArgs.Empty); }
+    }
     class Knob : MyKnobButton { public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); } }
     class ImageButton : MyImageButton { public void Press() { OnClick(EventArgs.Empty); } }
 
@@ -24,6 +29,19 @@ public class WinCtlsTests
         t.Value = -3.456f;
         Assert.Equal(0f, t.Value);
         Assert.Equal(2, changes);
+    }
+
+    [Fact]
+    public void UpDownTextDropsTheTextTypedWhenCodeSetsTheValueAndKeepsItsDecimals()
+    {
+        UpDown t = new UpDown { MinValue = 0.3f, MaxValue = 50, Places = 1, Value = 1 };
+        int changes = 0;
+        t.ValueChanged += (s, e) => changes++;
+        t.Type('5');
+        t.Value = 0.71f;
+        t.Leave();
+        Assert.Equal(0.71f, t.Value);
+        Assert.Equal(0, changes);
     }
 
     [Fact]
