@@ -11,11 +11,14 @@ namespace AppClient
         public Frm004()
         {
             Chn = "In0";
-            lbl_Title.Left = pnl_Eq.Left = 630;
             f12 = new Frm012();
             f12.TopLevel = false;
             this.Controls.Add(f12);
-            f12.SetBounds(0, 0, pnl_Eq.Left, this.ClientSize.Height);
+            // Frm012 has scaled to the font by now. From its strips' bounds: IN A one strip width
+            // from the page's left edge, the PEQ bands one strip width right of IN B.
+            System.Windows.Forms.Control a = f12.Controls["In0"], b = f12.Controls["In1"];
+            f12.SetBounds(a.Width - a.Left, 0, b.Right + a.Width, this.ClientSize.Height);
+            lbl_Title.Left = pnl_Eq.Left = f12.Right;
             f12.Show();
         }
 

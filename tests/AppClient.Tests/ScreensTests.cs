@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -124,6 +125,29 @@ public class ScreensTests : IDisposable
         Assert.Equal(6, frame.Data[3]);
         Assert.Equal(mess.PeqList["In1"][3].Index, frame.Data[4]);
         Assert.Equal(-6f, BitConverter.ToSingle(frame.Data, 12 + 4 * 2));
+        f.Close();
+    }
+
+    [Fact]
+    public void InputPageShowsBothGatesAndWholeBandRowsInThePageArea()
+    {
+        Frm004 f = new Frm004();
+        f.Show();
+        f.DevRow = row;
+        f.Chn = "In1";
+        f.RefreshForm();
+
+        // the page area FrmMain's pnl_Main gives at the program's size (1366 x 657)
+        Rectangle page = new Rectangle(0, 0, 1019, 627);
+        Control f12 = f.Controls.Find("Frm012", true)[0], eq = f.Controls.Find("pnl_Eq", true)[0];
+        Rectangle[] strips = new[] { f12.Controls["In0"], f12.Controls["In1"] }.Select(c => new Rectangle(c.Left + f12.Left, c.Top + f12.Top, c.Width, c.Height)).ToArray();
+        Rectangle[] rows = eq.Controls.Cast<Control>().Select(c => new Rectangle(c.Left + eq.Left, c.Top + eq.Top, c.Width, c.Height)).ToArray();
+        Rectangle[] all = strips.Concat(rows).ToArray();
+        Assert.Equal(7, all.Length);
+        Assert.All(strips, r => Assert.True(f12.Bounds.Contains(r), r + " is cut by Frm012"));
+        Assert.All(rows, r => Assert.True(eq.Bounds.Contains(r), r + " is cut by pnl_Eq"));
+        Assert.All(all, r => Assert.True(page.Contains(r), r + " lies outside the page area"));
+        Assert.All(all, r => Assert.Single(all, o => o.IntersectsWith(r)));
         f.Close();
     }
 
