@@ -122,6 +122,11 @@ public class ExitTests
     [DllImport("libX11.so.6")] static extern int XSendEvent(IntPtr d, IntPtr w, bool propagate, IntPtr mask, ref XClientMessage e);
     [DllImport("libX11.so.6")] static extern int XFlush(IntPtr d);
     [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr d);
+    [DllImport("libX11.so.6")] static extern IntPtr XSetErrorHandler(IntPtr handler);
+
+    delegate int XErrorHandler(IntPtr d, IntPtr e);
+    // A window the program closes while the tree is walked gives BadWindow; Xlib's default handler would end the test host.
+    static readonly XErrorHandler Ignore = (d, e) => 0;
 
     [StructLayout(LayoutKind.Sequential, Size = 192)]
     struct XClientMessage { public int type; public IntPtr serial; public int send_event; public IntPtr display, window, message_type; public int format; public IntPtr data0; }
@@ -134,7 +139,7 @@ public class ExitTests
         if (XFetchName(d, w, out title) != 0 && Marshal.PtrToStringAnsi(title) == name) found.Add(w);
         IntPtr r, p, ch;
         int n;
-        XQueryTree(d, w, out r, out p, out ch, out n);
+        if (XQueryTree(d, w, out r, out p, out ch, out n) == 0) return found;
         for (int i = 0; i < n; i++) found.AddRange(Windows(d, Marshal.ReadIntPtr(ch, i * IntPtr.Size), name));
         return found;
     }
@@ -146,6 +151,7 @@ public class ExitTests
         string dir = DeviceFixture.Dir, config = Path.Combine(dir, "Config.ini");
         File.Delete(config);
         IntPtr d = XOpenDisplay(IntPtr.Zero), root = XDefaultRootWindow(d);
+        IntPtr handler = XSetErrorHandler(Marshal.GetFunctionPointerForDelegate(Ignore));
         List<IntPtr> before = Windows(d, root, "AFD2  v 3.3.8");
         var psi = new ProcessStartInfo("mono", "AppClient.exe") { WorkingDirectory = dir, UseShellExecute = false };
         psi.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -167,6 +173,7 @@ public class ExitTests
             {
                 if (!p.HasExited) p.Kill();
                 XCloseDisplay(d);
+                XSetErrorHandler(handler);
             }
         }
     }
