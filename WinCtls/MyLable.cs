@@ -55,7 +55,7 @@ namespace WinCtls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (_textStyle == TextStyle.Normal)
+            if (_textStyle == TextStyle.Normal || _textStyle == TextStyle.Default)
             {
                 base.OnPaint(e);
                 return;

@@ -14,6 +14,8 @@ namespace WinCtls
         /// <summary>Text with an outline</summary>
         Outline,
         /// <summary>Text at the top left corner</summary>
-        LeftTop
+        LeftTop,
+        /// <summary>Plain text, as Normal</summary>
+        Default
     }
 }

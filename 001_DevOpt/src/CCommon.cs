@@ -50,6 +50,16 @@ namespace DevOpt
         }
 
         /// <summary>
+        /// 读取EQ曲线预置文件
+        /// </summary>
+        /// <param name="path">文件路径</param>
+        /// <returns></returns>
+        public static DevEqPreset ReadEqPreset(string path)
+        {
+            return (DevEqPreset)ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+        }
+
+        /// <summary>
         /// 把数字字符串数组转换为字节数组
         /// </summary>
         /// <param name="arr">数字字符串</param>

@@ -133,4 +133,21 @@ namespace DevOpt
         public uint CurrentPreset;
         public uint BootPreset;
     }
+
+    /// <summary>
+    /// EQ曲线预置文件: 一个通道的PEQ, 输出通道还有高通和低通
+    /// </summary>
+    [Serializable]
+    public class DevEqPreset
+    {
+        public uint ProId;
+        /// <summary>
+        /// 1 输入, 2 输出
+        /// </summary>
+        public int InOrOut;
+        public int Index;
+        public ProPeq[] EqPreset;
+        public ProHlpf HpfPreset;
+        public ProHlpf LpfPreset;
+    }
 }

@@ -188,6 +188,19 @@ namespace DevOpt
             string[] names = new string[archive.Length];
             mess.Aarhive = archive;
             mess.ArchiveNames = names;
+            //EQ曲线预置的空位
+            foreach (string chn in mess.InputNames.Keys)
+            {
+                mess.EqPreset.Add(chn, new ProPeq[CSysMess.EqPresetCount, mess.InPeqCount]);
+                mess.EqPresetNames.Add(chn, new string[CSysMess.EqPresetCount]);
+            }
+            foreach (string chn in mess.OutputNames.Keys)
+            {
+                mess.EqPreset.Add(chn, new ProPeq[CSysMess.EqPresetCount, mess.OutPeqCount]);
+                mess.EqPresetNames.Add(chn, new string[CSysMess.EqPresetCount]);
+                mess.HpfPreset.Add(chn, new ProHlpf[CSysMess.EqPresetCount]);
+                mess.LpfPreset.Add(chn, new ProHlpf[CSysMess.EqPresetCount]);
+            }
             return mess;
         }
 

@@ -79,7 +79,7 @@ namespace AppClient
         }
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txt_name;
+        protected System.Windows.Forms.TextBox txt_name;
         private System.Windows.Forms.Button btn_Ok;
         private System.Windows.Forms.Button btn_Close;
     }

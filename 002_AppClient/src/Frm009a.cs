@@ -24,7 +24,7 @@ namespace AppClient
             txt_name.Select();
         }
 
-        private void btn_Ok_Click(object sender, EventArgs e)
+        protected virtual void btn_Ok_Click(object sender, EventArgs e)
         {
             // A whitespace-only name is rejected, but the name is stored and sent untrimmed.
             if (txt_name.Text.Trim() == "")

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevOpt;
-using DevOpt.Preser;
 using WinCtls;
 using System.Timers;
 using System.Threading;
@@ -32,6 +31,9 @@ namespace AppClient
                                                    };
         private List<string> hltpList = new List<string>();
         private List<string> EqhltpList = new List<string>();
+
+        public DataRow DevRow { get; set; }
+
         public string HotChn
         {
             get

@@ -11,7 +11,7 @@ using DevOpt;
 
 namespace AppClient
 {
-    public partial class FrmEqPreset : Win8Base
+    public partial class FrmEqPreset : BaseForm
     {
        /// <summary>
        /// Channel and DevRow must be set before the form loads. A Channel containing "In" is

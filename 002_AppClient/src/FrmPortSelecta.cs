@@ -8,7 +8,7 @@ using WinCtls;
 
 namespace AppClient
 {
-    public partial class FrmPortSelecta : FormBase
+    public partial class FrmPortSelecta : BaseForm
     {
         public FrmPortSelecta()
         {

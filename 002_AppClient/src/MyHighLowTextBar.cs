@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AppClient
@@ -20,8 +21,8 @@ namespace AppClient
         private int _places = 0;
         private byte _bypassValue = 0;
         private byte _slopeId = 255;
-        private List<string> _slopeItems = new List<string>();
-        private List<byte> _slopeValues = new List<byte>();
+        private IList<string> _slopeItems = new List<string>();
+        private IList<byte> _slopeValues = new List<byte>();
 
         private WinCtls.MyLable lbl_Title;
         private SelectButton btn_Bp;
@@ -107,14 +108,14 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Names of the slopes shown in the list
+        /// Names of the slopes shown in the list (a list or an array)
         /// </summary>
-        public List<string> SlopeItems
+        public IList<string> SlopeItems
         {
             get { return _slopeItems; }
             set
             {
-                _slopeItems = value;
+                _slopeItems = value ?? new string[0];
                 cob_Slope.Items.Clear();
                 cob_Slope.Items.AddRange(_slopeItems.ToArray());
                 SlopeId = _slopeId;
@@ -122,14 +123,14 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Code of each slope, in the order of SlopeItems
+        /// Code of each slope, in the order of SlopeItems (a list or an array)
         /// </summary>
-        public List<byte> SlopeValues
+        public IList<byte> SlopeValues
         {
             get { return _slopeValues; }
             set
             {
-                _slopeValues = value;
+                _slopeValues = value ?? new byte[0];
                 SlopeId = _slopeId;
             }
         }
@@ -154,6 +155,88 @@ namespace AppClient
         /// Code of the selected slope (SlopeValues[SlopeId]), which the curve is drawn with
         /// </summary>
         public int SlopeValue { get; set; }
+
+        /// <summary>
+        /// What the control edits
+        /// </summary>
+        public enum ChangeType
+        {
+            Fc
+        }
+
+        /// <summary>
+        /// How a scale is drawn
+        /// </summary>
+        public enum TickMode
+        {
+            Standard
+        }
+
+        public ChangeType ChangeValue { get; set; }
+        public int ChannelId { get; set; }
+        public object ControlIndex { get; set; }
+        public int ModAddr { get; set; }
+        public Color LineColor { get; set; }
+        public bool ShowBtnBorder { get; set; }
+        public float SmallChange { get; set; }
+        public int TickFrequency { get; set; }
+        public int TickLargeStep { get; set; }
+        public TickStyle TickStyle { get; set; }
+        public TickMode TickType { get; set; }
+
+        /// <summary>
+        /// Width of the bypass button
+        /// </summary>
+        public int BtnWidth
+        {
+            get { return btn_Bp.Width; }
+            set { btn_Bp.Width = value; }
+        }
+
+        /// <summary>
+        /// Colour, font and text colour of the bypass button
+        /// </summary>
+        public Color ButtonColor
+        {
+            get { return btn_Bp.BackColor; }
+            set { btn_Bp.BackColor = value; }
+        }
+
+        public Font ButtonFont
+        {
+            get { return btn_Bp.Font; }
+            set { btn_Bp.Font = value; }
+        }
+
+        public Color ButtonFontColor
+        {
+            get { return btn_Bp.FontColor; }
+            set { btn_Bp.FontColor = value; }
+        }
+
+        /// <summary>
+        /// Colour and font of the cut-off box
+        /// </summary>
+        public Color TextColor
+        {
+            get { return txt_Fc.ForeColor; }
+            set { txt_Fc.ForeColor = value; }
+        }
+
+        public Font TextFont
+        {
+            get { return txt_Fc.Font; }
+            set { txt_Fc.Font = value; }
+        }
+
+        /// <summary>
+        /// Unit shown after the cut-off
+        /// </summary>
+        public string Unit
+        {
+            get { return lbl_Unit.Text; }
+            set { lbl_Unit.Text = value; }
+        }
 
         /// <summary>
         /// Raised after the user changed the cut-off, the slope or the bypass.
@@ -208,6 +291,23 @@ namespace AppClient
             _bypassValue = Convert.ToByte(btn_Bp.Selected);
             if (ValueChanged != null)
                 ValueChanged(this, e);
+        }
+
+        /// <summary>
+        /// A control too low for its three rows shows its parts in one: title, bypass, cut-off,
+        /// unit and slope.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (cob_Slope == null || Height >= 91) return;
+            lbl_Title.Visible = lbl_Title.Text != "";
+            int x = lbl_Title.Visible ? lbl_Title.Right : 0;
+            foreach (Control c in new Control[] { btn_Bp, txt_Fc, lbl_Unit, cob_Slope })
+            {
+                c.Location = new Point(x + 3, (Height - c.Height) / 2);
+                x = c.Right;
+            }
         }
 
         private void InitializeComponent()

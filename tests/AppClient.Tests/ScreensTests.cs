@@ -14,7 +14,7 @@ using WinCtls;
 using Xunit;
 
 /// <summary>
-/// The INPUT/OUTPUT pages and the dialogs Frm002a, Frm008 and FrmModIndex, driven as a user
+/// The INPUT/OUTPUT pages and the dialogs Frm002a, Frm008, FrmModIndex and FrmEqPreset, driven as a user
 /// does, on an online D8N built from a copy of database.dll. Frames stay in the send queue.
 /// </summary>
 public class ScreensTests : IDisposable
@@ -213,6 +213,43 @@ public class ScreensTests : IDisposable
         DataFrame clear = Assert.Single(Frames);
         Assert.Equal(0x0C, clear.Data[3]);
         Assert.Equal(new uint[] { 3, 0 }, new[] { Word(clear, 0), Word(clear, 1) });
+    }
+
+    [Fact]
+    public void EqPresetStoresAnOutputCurveAndRecallsItAndRefusesAnEmptyName()
+    {
+        CSysMess.ProMode = 1;
+        List<string> text = new List<string>();
+        mess.PeqList["Out1"][3].Peq.Gain = 5;
+        mess.HpfList["Out1"].Hlpf.Fc = 80;
+        mess.LpfList["Out1"].Hlpf.Fc = 12000;
+        FrmEqPreset f = new FrmEqPreset { Channel = "Out1", DevRow = row };
+        f.Show();
+        ListView lv = (ListView)f.Controls.Find("lv", true)[0];
+        lv.Items[0].Selected = false;
+        lv.Items[1].Selected = true;
+        Answer((typeof(FrmEqPreseta), d => { d.Controls.Find("txt_name", true)[0].Text = ""; Click(d, "btn_Ok"); }),
+            Box(DialogResult.OK, text),
+            (typeof(FrmEqPreseta), d => { d.Controls.Find("txt_name", true)[0].Text = "Vocal"; Click(d, "btn_Ok"); }),
+            Box(DialogResult.OK, text));
+        Click(f, "btn_Store");
+        Assert.Equal("Please enter a preset name.", text[0]);
+        Assert.Equal("Vocal", mess.EqPresetNames["Out1"][1]);
+        Assert.Equal("2:Vocal", lv.Items[1].Text);
+        Assert.Null(mess.EqPresetNames["Out1"][0]);
+        Assert.Empty(Frames);
+
+        mess.PeqList["Out1"][3].Peq.Gain = -2;
+        mess.HpfList["Out1"].Hlpf.Fc = 300;
+        Click(f, "btn_Recall");
+        Assert.Equal(DialogResult.OK, f.DialogResult);
+        Assert.Equal(5f, mess.PeqList["Out1"][3].Peq.Gain);
+        Assert.Equal(80u, mess.HpfList["Out1"].Hlpf.Fc);
+        Assert.Equal(12000u, mess.LpfList["Out1"].Hlpf.Fc);
+        Assert.Equal(mess.PeqList["Out1"].Select(p => (int)p.Index).Concat(new[] { (int)mess.HpfList["Out1"].Index, mess.LpfList["Out1"].Index }),
+            Frames.Select(fr => (int)fr.Data[4]));
+        Assert.All(Frames, fr => Assert.Equal(6, fr.Data[3]));
+        Assert.Equal(80u, Word(Frames.ElementAt(5), 1));
     }
 
     [Fact]
