@@ -58,6 +58,13 @@ namespace AppClient
             DevMess md = DevRow["mess"] as DevMess;
             bool isIn = Channel.Contains("In");
             int bands = isIn ? md.InPeqCount : md.OutPeqCount;
+            ProPeq[] peqs = new ProPeq[bands];
+            for (int i = 0; i < bands; i++)
+            {
+                peqs[i] = (ProPeq)md.PeqList[Channel][i].Clone();
+            }
+            ProHlpf hpf = isIn ? null : (ProHlpf)md.HpfList[Channel].Clone();
+            ProHlpf lpf = isIn ? null : (ProHlpf)md.LpfList[Channel].Clone();
 
             if (CSysMess.ProMode == 0)
             {
@@ -74,16 +81,9 @@ namespace AppClient
                     ep.ProId = md.DevInf.ProId;
                     ep.InOrOut = isIn ? 1 : 2;
                     ep.Index = PresetIndex;
-                    ep.EqPreset = new ProPeq[bands];
-                    for (int i = 0; i < bands; i++)
-                    {
-                        ep.EqPreset[i] = (ProPeq)md.PeqList[Channel][i].Clone();
-                    }
-                    if (!isIn)
-                    {
-                        ep.HpfPreset = (ProHlpf)md.HpfList[Channel].Clone();
-                        ep.LpfPreset = (ProHlpf)md.LpfList[Channel].Clone();
-                    }
+                    ep.EqPreset = peqs;
+                    ep.HpfPreset = hpf;
+                    ep.LpfPreset = lpf;
                     File.WriteAllBytes(path, ObjHelper.SerializeObject(ep));
                 }
                 SavePath = path;
@@ -94,12 +94,12 @@ namespace AppClient
                 {
                     for (int i = 0; i < bands; i++)
                     {
-                        md.EqPreset[Channel][PresetIndex, i] = (ProPeq)md.PeqList[Channel][i].Clone();
+                        md.EqPreset[Channel][PresetIndex, i] = peqs[i];
                     }
                     if (!isIn)
                     {
-                        md.HpfPreset[Channel][PresetIndex] = (ProHlpf)md.HpfList[Channel].Clone();
-                        md.LpfPreset[Channel][PresetIndex] = (ProHlpf)md.LpfList[Channel].Clone();
+                        md.HpfPreset[Channel][PresetIndex] = hpf;
+                        md.LpfPreset[Channel][PresetIndex] = lpf;
                     }
                 }
                 md.EqPresetNames[Channel][PresetIndex] = txt_name.Text;
