@@ -260,11 +260,11 @@ namespace DevOpt
                     Thread.Sleep(2);
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 // Any exception that escapes restarts the loop by calling Send again, so each
-                // restart adds a stack frame on this thread.
-                Send();
+                // restart adds a stack frame on this thread; an abort (SendThreadClose) ends it.
+                if (!(ex is ThreadAbortException)) Send();
             }
         }
 
@@ -398,12 +398,11 @@ namespace DevOpt
 
                             // A full frame is a 12-byte header, then length 4-byte data words,
                             // then a 4-byte checksum. For example, length 3 gives 12 + 12 + 4 = 28
-                            // bytes. The reply is only handled when received_count equals this
-                            // exactly, so extra trailing bytes keep the loop reading until the
-                            // timeout.
+                            // bytes. The reply is handled once received_count reaches this; bytes
+                            // after it are dropped.
                             uint fullFrameLen = 12 + length * 4 + 4;//完整数据长度
 
-                            if (fullFrameLen != received_count)
+                            if (fullFrameLen > received_count)
                             {
                                 //数据未接收完整，继续读取
                                 Thread.Sleep(1);
@@ -546,9 +545,10 @@ namespace DevOpt
         //注意线程只能被启动一次(2013/10/9)
         public static void SendThreadStart()
         {
-            // A Thread object cannot be started twice. A new one is created only after an abort.
-            // Calling this on a thread that is already running or has stopped throws.
-            if (SendThd.ThreadState == ThreadState.Aborted)
+            // A Thread object cannot be started twice. A new one is created once the old one has
+            // ended (after an abort the state is Aborted, or Stopped under Mono). Calling this on a
+            // thread that is already running throws.
+            if ((SendThd.ThreadState & (ThreadState.Aborted | ThreadState.Stopped)) != 0)
             {
                 SendThd = new Thread(new ThreadStart(Send));
             }

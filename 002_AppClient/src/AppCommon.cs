@@ -292,18 +292,21 @@ namespace AppClient
                 string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FilePath + ";"
                               + "Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
 
-                OleDbConnection objConn = new OleDbConnection(strConn);
-                objConn.Open();
-                // Only a sheet named exactly Sheet1 is read; any other name fails and goes to the
-                // catch below.
-                string strExcel = "SELECT * FROM  [Sheet1$]";
-                OleDbDataAdapter objAdapter = new OleDbDataAdapter(strExcel, objConn);
-
-                DataSet objDataset = new DataSet();
-                objAdapter.Fill(objDataset, "Sheet1");
-                objConn.Close();
-                if (objDataset == null || objDataset.Tables.Count <= 0) return null;
-                return objDataset.Tables[0];
+                using (OleDbConnection objConn = new OleDbConnection(strConn))
+                {
+                    objConn.Open();
+                    // Only a sheet named exactly Sheet1 is read; any other name fails and goes to the
+                    // catch below, and the connection and adapter are disposed on the way.
+                    string strExcel = "SELECT * FROM  [Sheet1$]";
+                    using (OleDbDataAdapter objAdapter = new OleDbDataAdapter(strExcel, objConn))
+                    {
+                        DataSet objDataset = new DataSet();
+                        objAdapter.Fill(objDataset, "Sheet1");
+                        objConn.Close();
+                        if (objDataset == null || objDataset.Tables.Count <= 0) return null;
+                        return objDataset.Tables[0];
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -480,7 +483,7 @@ namespace AppClient
             pro.LpfPreset = new ProHlpf[dm.OutputNames.Keys.Count, CSysMess.EqPresetCount];
             pro.InEqPresetNames = new string[dm.InputNames.Keys.Count, CSysMess.EqPresetCount];
             pro.OutEqPresetNames = new string[dm.OutputNames.Keys.Count, CSysMess.EqPresetCount];
-            List<ProDelay> tempList = new List<ProDelay>();
+            pro.InDelayList = new ProDelay[pro.InputNum];
             pro.OutDelayList = new ProDelay[pro.OutputNum];
             pro.InGainList = new ProGain[pro.InputNum];
             pro.OutGainList = new ProGain[pro.OutputNum];
@@ -493,21 +496,20 @@ namespace AppClient
             pro.OutPeqCount = dm.OutPeqCount;
             pro.OutPeqList = new ProPeq[pro.OutputNum, pro.OutPeqCount];
             pro.InVuList = new ProDspVu[pro.InputNum];
-            List<ProDspVu> vuList = new List<ProDspVu>();
+            pro.OutVuList = new ProDspVu[pro.OutputNum];
 
             for (int i = 0; i < pro.InChannelList.Length; i++)
             {
                 string chn = pro.InChannelList[i];
                 if (dm.DelayList.ContainsKey(chn))
                 {
-                    tempList.Add(dm.DelayList[chn]);
+                    pro.InDelayList[i] = dm.DelayList[chn];
                 }
                 // The live objects are stored by reference, not cloned, so the preset shares state
                 // with the device until it is serialized; only the EQ presets below are cloned.
                 pro.InGainList[i] = dm.GainList[chn];
-                // InVuList is sized to InputNum, so this bound always holds; DspVuList must still
-                // hold every input channel or the lookup throws.
-                if (i < pro.InVuList.Length)
+                // InVuList is sized to InputNum; an input without a VU entry leaves its slot null.
+                if (dm.DspVuList.ContainsKey(chn))
                 {
                     pro.InVuList[i] = dm.DspVuList[chn];
                 }
@@ -539,7 +541,7 @@ namespace AppClient
                 pro.OShowPhaseList[i] = dm.ShowPhaseList[chn];
                 if (dm.DspVuList.ContainsKey(chn))
                 {
-                    vuList.Add(dm.DspVuList[chn]);
+                    pro.OutVuList[i] = dm.DspVuList[chn];
                 }
                 for (int j = 0; j < pro.OutPeqCount; j++)
                 {
@@ -559,11 +561,8 @@ namespace AppClient
                     pro.OutEqPresetNames[i, j] = dm.EqPresetNames[chn][j];
                 }
             }
-            // OutVuList is packed the same way, holding only the outputs found in DspVuList.
-            pro.OutVuList = vuList.ToArray();
-            // InDelayList holds only the inputs that have a delay, packed in channel order, so its
-            // length can be less than InputNum; ResolveRow reads it by position.
-            pro.InDelayList = tempList.ToArray();
+            // InDelayList, InVuList and OutVuList hold one slot per channel, in channel order; a
+            // channel without a delay or VU leaves its slot null, and ResolveRow reads them by position.
             return pro;
         }
 
@@ -590,11 +589,13 @@ namespace AppClient
                 pcset.sPreset = proSet;
                 byte[] psBte = ObjHelper.SerializeObject(pcset);
                 // FileMode.Create truncates an existing file, so a failed write can leave a
-                // partial file; the stream is not closed if Write throws.
-                FileStream fst = new FileStream(path, FileMode.Create);
-                fst.Write(psBte, 0, psBte.Length);
-                fst.Flush();
-                fst.Close();
+                // partial file; the stream is closed either way.
+                using (FileStream fst = new FileStream(path, FileMode.Create))
+                {
+                    fst.Write(psBte, 0, psBte.Length);
+                    fst.Flush();
+                    fst.Close();
+                }
                 // Saved and SavePath are set only after the write succeeds; a failure is only
                 // logged, and the method returns false.
                 CSysMess.Saved = true;
@@ -694,9 +695,8 @@ namespace AppClient
             for (int i = 0; i < ps.InputNum; i++)
             {
                 string chn = ps.InChannelList[i];
-                // Input delays are packed without gaps in BuildDevSet, so this check by position
-                // only lines up when the channels that have a delay come first.
-                if (i < ps.InDelayList.Length)    //CI 模块没有Delay
+                // BuildDevSet keeps one slot per input, null where the input has no delay.
+                if (i < ps.InDelayList.Length && ps.InDelayList[i] != null)    //CI 模块没有Delay
                 {
                     dm.DelayList.Add(chn, ps.InDelayList[i]);
                 }
@@ -716,7 +716,7 @@ namespace AppClient
                     dm.ShowPhaseList.Add(chn, ps.IShowPhaseList[i]);
                     dm.VisiblePointList.Add(chn, ps.IEqCountList[i]);
                 }
-                if (i < ps.InVuList.Length)      //以前CI 没有VU
+                if (i < ps.InVuList.Length && ps.InVuList[i] != null)      //以前CI 没有VU
                 {
                     dm.DspVuList.Add(chn, ps.InVuList[i]);
                 }
@@ -750,7 +750,8 @@ namespace AppClient
             for (int i = 0; i < ps.OutputNum; i++)
             {
                 // Output lists are read by position, so every array here has to hold at least
-                // OutputNum entries in OutChannelList order, except CompList and OutVuList.
+                // OutputNum entries in OutChannelList order, except CompList, CompBypassList and
+                // OutVuList.
                 dm.DelayList.Add(ps.OutChannelList[i], ps.OutDelayList[i]);
                 dm.GainList.Add(ps.OutChannelList[i], ps.OutGainList[i]);
                 dm.OutputNames.Add(ps.OutChannelList[i], ps.OutNameList[i]);
@@ -772,10 +773,14 @@ namespace AppClient
                 {
                     dm.CompList.Add(ps.OutChannelList[i], ps.CompList[i]);
                 }
+                if (i < ps.CompBypassList.Length)
+                {
+                    dm.CompBypassList.Add(ps.OutChannelList[i], ps.CompBypassList[i]);
+                }
 
                 dm.LpfList.Add(ps.OutChannelList[i], ps.LpfList[i]);
                 dm.HpfList.Add(ps.OutChannelList[i], ps.HpfList[i]);
-                if (i < ps.OutVuList.Length)
+                if (i < ps.OutVuList.Length && ps.OutVuList[i] != null)
                 {
                     dm.DspVuList.Add(ps.OutChannelList[i], ps.OutVuList[i]);
                 }

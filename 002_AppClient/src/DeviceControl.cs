@@ -39,9 +39,8 @@ namespace AppClient
             set
             {
                 _mode = value;
-                lbl_Mode.Text = _mode;
-                // Outside groups 1..5 this setter leaves the bare mode as the label, without the
-                // index prefix.
+                // Outside groups 1..5 the label is the index and the mode, without a group letter.
+                lbl_Mode.Text = _index.ToString("00") + "." + _mode;
                 if (GNumber > 0 && GNumber < _names.Length)
                 {
                     // Index 3, mode "AFD1", group 2 gives "03.AFD1(B)".

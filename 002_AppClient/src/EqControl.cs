@@ -425,8 +425,8 @@ namespace AppClient
             float q = txt_Q.Value;
             // Only a real difference updates Q. Writing txt_Q.Value here may also raise
             // txt_Q_ValueChanged, so listeners can be told twice about one Q change.
-            if (float.Parse(cob_SlvQ.Text) == q) return;
-            txt_Q.Value = float.Parse(cob_SlvQ.Text);
+            if (float.Parse(cob_SlvQ.Text, System.Globalization.CultureInfo.InvariantCulture) == q) return;
+            txt_Q.Value = float.Parse(cob_SlvQ.Text, System.Globalization.CultureInfo.InvariantCulture);
             _changeValue = EqControl.ValueType.Q;
             EqValueChanged?.Invoke(this, e);
             ValueChanged?.Invoke(this, e);
@@ -593,13 +593,16 @@ namespace AppClient
             Graphics g = e.Graphics;
             // The caption is drawn centred in the left strip of txtwidth pixels that Inlit leaves
             // free before the bypass button.
-            Font f = new Font("Arial", 10.5F, FontStyle.Bold);
-            SizeF SZ = g.MeasureString(this.Text, f);
-            float Fheight = SZ.Height;
-            StringFormat sf = new StringFormat(StringFormatFlags.FitBlackBox);
-            sf.Alignment = StringAlignment.Center;
-            sf.LineAlignment = StringAlignment.Center;
-            g.DrawString(this.Text, f, new SolidBrush(this.ForeColor), new RectangleF(1, (Height - Fheight) / 2f, txtwidth, Fheight), sf);
+            using (Font f = new Font("Arial", 10.5F, FontStyle.Bold))
+            using (StringFormat sf = new StringFormat(StringFormatFlags.FitBlackBox))
+            using (SolidBrush b = new SolidBrush(this.ForeColor))
+            {
+                SizeF SZ = g.MeasureString(this.Text, f);
+                float Fheight = SZ.Height;
+                sf.Alignment = StringAlignment.Center;
+                sf.LineAlignment = StringAlignment.Center;
+                g.DrawString(this.Text, f, b, new RectangleF(1, (Height - Fheight) / 2f, txtwidth, Fheight), sf);
+            }
             g.SmoothingMode = SmoothingMode.AntiAlias;
             base.OnPaint(e);
         }
@@ -666,9 +669,7 @@ namespace AppClient
         void txt_LostFocus(object sender, EventArgs e)
         {
             _lostfocus = true;
-            // This calls the base method directly, so the OnLostFocus override is skipped here and
-            // _lostfocus stays true until the override runs.
-            base.OnLostFocus(e);
+            this.OnLostFocus(e);
         }
         protected override void OnLostFocus(EventArgs e)
         {

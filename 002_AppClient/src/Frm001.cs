@@ -217,6 +217,8 @@ namespace AppClient
         /// </summary>
         void dev_Click(object sender, EventArgs e)
         {
+            if (_tempDic.Count > 0) return;
+
             DeviceControl t_dev = sender as DeviceControl;
 
             DataRow[] t_Row = CSysMess.ProjectDt.Select("guid='"
@@ -506,7 +508,7 @@ namespace AppClient
                     // 设备离线, 读取标志清除
                     r["read"] = "F";
 
-                    if (mess.DevInf.GMember == 0) continue;
+                    if (mess.DevInf.GNumber == 0) continue;
                     string t_Name = _names[mess.DevInf.GNumber];
 
                     if (!t_First)
@@ -877,6 +879,7 @@ namespace AppClient
                 t_Item2.DevAddr = t_dc.DevAddr;
                 t_Item2.LeaderAddr = t_dc.LeaderAddr;
                 t_Item2.MouseDown += gitem_MouseDown;
+                t_Item2.Click += gp_Click;
                 t_Item2.Left = 3;
                 t_Item2.Top = 5;
                 t_Item2.Actived = true;
@@ -1175,6 +1178,7 @@ namespace AppClient
 
                 Control t_c2 = t_list.Dequeue();
                 t_c2.Parent.Controls.Remove(t_c2);
+                t_c2.Dispose();
             }
 
             foreach (var item1 in pnl_Gp.Controls)
@@ -1199,6 +1203,7 @@ namespace AppClient
                 t_gp2.LeaderAddr = 0;
                 t_gp2.LeaderGuid = "";
                 t_c2.Parent.Controls.Remove(t_c2);
+                t_c2.Dispose();
             }
         }
 

@@ -250,6 +250,9 @@ namespace AppClient
             DevMess mess = DevRow["mess"] as DevMess;
             mess.GainList[mtb.Name].Gain.Value = mtb.Value;
 
+            // A fader still waiting to be sent goes out now, before the timer takes this one.
+            if (tm_Send.Enabled && tm_Send.Channel != mtb.Name)
+                FrameBuild.BuildFrame(DevRow, mess.GainList[tm_Send.Channel], (byte)0x06, false);
             tm_Send.Channel = mtb.Name;
             tm_Send.Enabled = true;
         }
@@ -265,7 +268,7 @@ namespace AppClient
                 if (md == null)
                     md = delegate
                     {
-                        if( DevRow.RowState == DataRowState.Detached || DevRow.RowState == DataRowState.Deleted )
+                        if( DevRow == null || DevRow.RowState == DataRowState.Detached || DevRow.RowState == DataRowState.Deleted )
                             return;
 
                         if (key != DevRow["guid"].ToString() ) return;
@@ -630,10 +633,12 @@ namespace AppClient
             try
             {
                 byte[] content = ObjHelper.SerializeObject(fac);
-                FileStream fs = new FileStream(path, FileMode.Create);
-                fs.Write(content, 0, content.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                {
+                    fs.Write(content, 0, content.Length);
+                    fs.Flush();
+                    fs.Close();
+                }
 
                 AppCommon.ShowTips("M0006");
 

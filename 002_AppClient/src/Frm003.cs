@@ -115,6 +115,8 @@ namespace AppClient
                     {
                         c.Value = Clip.Value;
                         DevMess.CompList[_chn].RmsDrc.Thrd = Clip.Value;
+                        if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
+                            FrameBuild.BuildFrame(DevRow, DevMess.CompList[tm_Com_Send.Channel], 0x6, false);
                         tm_Com_Send.Channel = _chn;
                         tm_Com_Send.Enabled = true;
                     }
@@ -126,7 +128,9 @@ namespace AppClient
             }
             // The channel is captured on the timer, so a frame sent after the user switches
             // outputs still goes to the edited channel. The send happens once the 150 ms interval
-            // elapses.
+            // elapses; another output's edit still waiting is sent at once.
+            if (tm_Send.Enabled && tm_Send.Channel != _chn)
+                FrameBuild.BuildFrame(DevRow, DevMess.ClipList[tm_Send.Channel], 6, false);
             tm_Send.Channel = _chn;
             tm_Send.Enabled = true;
         }
@@ -181,6 +185,8 @@ namespace AppClient
                     DevMess.CompList[_chn].RmsDrc.Knee = (uint)Com.Value;
                     break;
             }
+            if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
+                FrameBuild.BuildFrame(DevRow, DevMess.CompList[tm_Com_Send.Channel], 0x6, false);
             tm_Com_Send.Channel = _chn;
             tm_Com_Send.Enabled = true;
         }

@@ -106,8 +106,7 @@ namespace AppClient
             DataRow row = dtPara.NewRow();
             int xc = 0;
             // The next xc is one above the highest stored for this product, counting disabled
-            // modes too. No stored rows starts at 1. Rows added in the grid but not yet saved are
-            // not counted.
+            // modes too, and above the rows added in the grid but not yet saved. No rows starts at 1.
             string value = CSysMess.DB.OneExecSql("select Max(xc) from DevMode where proid=" + proId);
             if (value == "")
             {
@@ -117,6 +116,7 @@ namespace AppClient
             {
                 xc = Convert.ToInt32(value) + 1;
             }
+            xc = NextXc(dtPara, xc);
             row["proid"] = proId;
             row["xc"] = xc;
             row["isenable"] = "T";
@@ -161,7 +161,8 @@ namespace AppClient
                 foreach (var row in dtMode.Rows)
                 {
                     // Every row is checked before any SQL runs; the first empty or Chinese name
-                    // stops the whole save.
+                    // stops the whole save. A row still marked deleted has no name to check.
+                    if ((row as DataRow).RowState == DataRowState.Deleted) continue;
                     if ((row as DataRow)["mode"].ToString() == "")
                     {
                         AppCommon.ShowTips("M0015");
@@ -220,7 +221,7 @@ namespace AppClient
                     strBuilder.Append(dtMode.Rows[i]["xc"].ToString());
                     strBuilder.Append("</devNum>");
                     strBuilder.Append("<devName>");
-                    strBuilder.Append(dtMode.Rows[i]["mode"].ToString());
+                    strBuilder.Append(System.Security.SecurityElement.Escape(dtMode.Rows[i]["mode"].ToString()));
                     strBuilder.Append("</devName>");
                     strBuilder.Append("<isEnable>");
                     strBuilder.Append(dtMode.Rows[i]["isenable"].ToString());
@@ -229,11 +230,13 @@ namespace AppClient
                 }
                 strBuilder.Append("</NewDataSet>");
                 // The file is written in the system default code page.
-                StreamWriter sr = new StreamWriter(filePath, false, System.Text.Encoding.Default);  //true是从该文件最后开始编辑，false是全部重写该文件
-                sr.Write(strBuilder);
-                sr.Flush();
-                sr.Close();
-                AppCommon.ShowTips("M0016");
+                using (StreamWriter sr = new StreamWriter(filePath, false, System.Text.Encoding.Default))  //true是从该文件最后开始编辑，false是全部重写该文件
+                {
+                    sr.Write(strBuilder);
+                    sr.Flush();
+                    sr.Close();
+                }
+                AppCommon.ShowTips("M0006");
 
             }
             catch (Exception ex)
@@ -283,12 +286,15 @@ namespace AppClient
                 {
                     newIndex = 1;
                 }
+                newIndex = NextXc(dtMode, newIndex);
                 #endregion
 
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     DataRow dRow = dtMode.NewRow();
                     CCommon.MergeDataRow(ref dRow, ds.Tables[0].Rows[i]);
+                    // The export writes the name as devName.
+                    if (ds.Tables[0].Columns.Contains("devName")) dRow["mode"] = ds.Tables[0].Rows[i]["devName"];
                     // xc, proid and isenable are forced after the merge, so values from the file
                     // never override them.
                     dRow["xc"] = newIndex;
@@ -297,12 +303,25 @@ namespace AppClient
                     dtMode.Rows.Add(dRow);
                     newIndex++;
                 }
-                datagrid.DataSource = ds.Tables[0];
+                datagrid.DataSource = dtMode;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// xc, or one above the highest xc of the rows in the grid if that is more
+        /// </summary>
+        private static int NextXc(DataTable dt, int xc)
+        {
+            foreach (DataRow r in dt.Rows)
+            {
+                if (r.RowState == DataRowState.Deleted) continue;
+                xc = Math.Max(xc, Convert.ToInt32(r["xc"]) + 1);
+            }
+            return xc;
         }
 
         private void close_Click(object sender, EventArgs e)

@@ -66,7 +66,9 @@ namespace AppClient
             curMess.NoiseGateList[dlc.ChannelName].RmsDrc.Attack = dlc.AttackValue;
 
             // Changes within the 150 ms interval collapse into one send of the latest values.
-            // Channel keeps only the last channel changed.
+            // Another channel's change still waiting is sent at once, before Channel moves on.
+            if (tm_Send.Enabled && tm_Send.Channel != dlc.ChannelName)
+                DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NoiseGateList[tm_Send.Channel], 0x06, false);
             tm_Send.Channel = dlc.ChannelName;
             tm_Send.Enabled = true;
         }

@@ -537,7 +537,7 @@ namespace AppClient
                 }
                 else
                 {
-                    DataRow[] r = CSysMess.ProjectDt.Select("addr=" + devInf.DevAddr);
+                    DataRow[] r = CSysMess.ProjectDt.Select("addr=" + devInf.DevAddr + " and guid<>'" + row["guid"] + "'");
                     if (r.Length > 0)
                     {
                         byte addr = FindNouserAddr();
@@ -762,10 +762,12 @@ namespace AppClient
             try
             {
                 byte[] buff = ObjHelper.SerializeObject(fac);
-                FileStream fs = new FileStream(path, FileMode.Create);
-                fs.Write(buff, 0, buff.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                {
+                    fs.Write(buff, 0, buff.Length);
+                    fs.Flush();
+                    fs.Close();
+                }
                 AppCommon.ShowTips("M0006");
             }
             catch (Exception ex)
@@ -989,6 +991,13 @@ namespace AppClient
                     copy.SaveFlag = 1;
                     FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy, false);
                     break;
+                }
+                // A file with no preset from slot 2 on has nothing to write
+                if (presetTotalCount == 1)
+                {
+                    _isRead = false;
+                    Bar.Close();
+                    SetEnable(true);
                 }
 
             }

@@ -224,12 +224,13 @@ namespace AppClient
                 {
                     string[] nameAtext = item.Split('|');
                     // Entries without '|' are skipped, and anything after a second '|' is ignored.
-                    // Find also searches nested controls and uses the first match.
+                    // Find also searches nested controls and uses the first match; it ignores case,
+                    // so a control whose name differs in case (PEQ for "Peq") is skipped.
                     if (nameAtext.Length < 2) continue;
                     Control[] cts = this.Controls.Find(nameAtext[0], true);
                     if (cts.Length == 0) continue;
                     Control ctTemp = cts[0];
-                    if (ctTemp == null) continue;
+                    if (ctTemp == null || ctTemp.Name != nameAtext[0]) continue;
                     ctTemp.Text = nameAtext[1];
                 }
             }

@@ -88,4 +88,14 @@ public class AppClientControlsTests
         Assert.Equal("20", fc.Text);
         Assert.Equal(2, changes);
     }
+
+    [Fact]
+    public void InputModelTextsAreSetBackAsSaved()
+    {
+        InputModel saved = new InputModel();
+        saved.Controls.Find("PEQ", true)[0].Text = "EQ 1";
+        InputModel loaded = new InputModel();
+        loaded.SetLableText(saved.GetLableText());
+        Assert.Equal("EQ 1", loaded.Controls.Find("PEQ", true)[0].Text);
+    }
 }

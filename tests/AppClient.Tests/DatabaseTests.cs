@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using AppClient;
 using DevOpt;
 using Xunit;
 
@@ -90,5 +91,41 @@ public class DatabaseTests : IDisposable
         dt.Rows.Add(6, 1, "AGAIN", "T");
         Assert.False(db.NoExecSqlList(CCommon.AutoSql("DevMode", dt, "proid,xc")));
         Assert.Empty(db.ExecSql(ModeSql, false).Rows);
+    }
+
+    [Fact]
+    public void ProjectFileKeepsEachChannelsDelayVuAndCompressorBypass()
+    {
+        DataSet ds = db.ExecSqlList(new List<string> { "select * from ModIndex where proid=6", "select * from Param where proid=6" });
+        CSysMess.ModuleDt[6] = ds.Tables[0];
+        CSysMess.DefValueDt[6] = ds.Tables[1];
+        DevHelper.InlitTable();
+        DataRow row = CSysMess.ProjectDt.NewRow();
+        DevMess dm = DevHelper.InlitDevMess(ds.Tables[0], ds.Tables[1], row);
+        row["guid"] = "file";
+        row["proid"] = 6u;
+        row["addr"] = (ushort)1;
+        row["xh"] = 1;
+        row["eqshownum"] = new List<int>();
+        row["mess"] = dm;
+        DevHelper.InitlRoute(row);
+        AppCommon.InilitiEqForm(row);
+        CSysMess.ProjectDt.Rows.Add(row);
+        // In B has a delay and In A none; In A and Out 1 have no meter
+        dm.DelayList["In1"] = new ProDelay { Index = 90 };
+        dm.DelayList["In1"].Delay.Time = 3;
+        dm.DspVuList.Remove("In0");
+        dm.DspVuList.Remove("Out0");
+        dm.CompBypassList["Out2"].Bypass.BpValue = 1;
+
+        Assert.True(AppCommon.PcSave(tempDb + ".pro"));
+        AppCommon.ResolvePcSave((SysPreset)ObjHelper.DeserializeObject(File.ReadAllBytes(tempDb + ".pro")));
+        File.Delete(tempDb + ".pro");
+        DevMess back = (DevMess)CSysMess.ProjectDt.Rows[0]["mess"];
+        Assert.Equal(new[] { "In1", "Out0", "Out1", "Out2", "Out3" }, back.DelayList.Keys.OrderBy(k => k));
+        Assert.Equal(3f, back.DelayList["In1"].Delay.Time);
+        Assert.Equal(new[] { "In1", "Out1", "Out2", "Out3" }, back.DspVuList.Keys.OrderBy(k => k));
+        Assert.All(back.DspVuList, v => Assert.Equal(dm.DspVuList[v.Key].Index, v.Value.Index));
+        Assert.Equal(1u, back.CompBypassList["Out2"].Bypass.BpValue);
     }
 }

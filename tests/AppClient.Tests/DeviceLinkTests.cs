@@ -135,4 +135,14 @@ public class DeviceLinkTests
         f[14] ^= 1;
         Assert.False(DataSend.IsFrameIntegrity(f, 3));
     }
+
+    [Fact]
+    public void SendThreadEndsOnCloseAndStartsAgain()
+    {
+        DataSend.SendThreadClose();
+        Assert.True(DataSend.SendThd.Join(5000));
+        DataSend.SendThreadStart();
+        DataSend.SendThd.IsBackground = true;
+        Addressed(8);
+    }
 }
