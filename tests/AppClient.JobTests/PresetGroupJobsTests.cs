@@ -242,8 +242,17 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
     public void SaveAllSetupAndLoadAllIntoAnEmptyDevice()
     {
         Connect(1);
+        string path = Path.Combine(Path.GetTempPath(), "e2e2-" + Guid.NewGuid().ToString("N") + ".D8NSets"), empty = path.Replace("e2e2-", "e2e2-empty-");
+        // a file of a factory-fresh device holds no preset from slot 2 on: nothing to write
+        Click(Field<ToolStripItem>(main, "ts_SaveAll"));
+        ChooseFile(empty);
+        Reply("OK");
+        Click(Field<ToolStripItem>(main, "ts_LoadAll"));
+        ChooseFile(empty);
+        Reply("Yes");
+        Until(() => Idle() && Ui(() => Field<Control>(main, "pnl_Main").Enabled), "window enabled again");
+        File.Delete(empty);
         LivePreset();
-        string path = Path.Combine(Path.GetTempPath(), "e2e2-" + Guid.NewGuid().ToString("N") + ".D8NSets");
         Click(Field<ToolStripItem>(main, "ts_SaveAll"));
         ChooseFile(path);
         Reply("OK");
@@ -260,38 +269,58 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
     }
 
     [Fact]
-    public void DeviceModeAddSaveDeleteAndWriteDevice()
+    public void DeviceModeAddSaveExportImportDeleteAndWriteDevice()
     {
         Connect(1);
-        string db = Path.GetTempFileName();
+        string db = Path.GetTempFileName(), broken = Path.GetTempFileName(), xml = Path.Combine(Path.GetTempPath(), "modes-" + Guid.NewGuid().ToString("N") + ".xml");
         File.Copy(Path.Combine(DeviceFixture.Dir, "database.dll"), db, true);
-        DbOleCtrl keep = CSysMess.DB;
-        CSysMess.DB = new DbOleCtrl(DbOpt.GetDBTypeString("", db, "", "", DataBaseUseType.Normal));
+        DbOleCtrl keep = CSysMess.DB, copy = new DbOleCtrl(DbOpt.GetDBTypeString("", db, "", "", DataBaseUseType.Normal));
+        CSysMess.DB = copy;
+        Func<string, string> count = m => CSysMess.DB.OneExecSql("select count(*) from DevMode where mode='" + m + "'");
+        DataGridView g = null;
+        Func<string, DataGridViewCell> cell = m => g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["mode"].Value.ToString() == m).Cells["mode"];
         try
         {
             Click(Field<ToolStripItem>(main, "ts_Mode"));
             Answer<Frm008>(f => ((Button)f.Controls.Find("btn_Ok", true)[0]).PerformClick());
-            foreach (string mode in new[] { "D8N-B", "D8N-X" })
-            {
-                Answer<Frm007>(f =>
-                {
-                    AppHarness.Click(f.Controls.Find("btn_Add", true)[0]);
-                    DataGridView g = (DataGridView)f.Controls.Find("datagrid", true)[0];
-                    g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells["mode"];
-                    ((DataRowView)g.CurrentRow.DataBoundItem).Row["mode"] = mode;
-                    Click(f.Controls.Find("btn_Save", true)[0]);
-                });
-                Assert.Equal(Text("M0006"), Reply("OK"));
-            }
-            Assert.Equal("2", CSysMess.DB.OneExecSql("select count(*) from DevMode where mode in ('D8N-B','D8N-X')"));
-            Answer<Frm007>(f => Click(f.Controls.Find("btn_Del", true)[0]));
-            Reply("Yes");
-            Reply("OK");
-            Assert.Equal("0", CSysMess.DB.OneExecSql("select count(*) from DevMode where mode='D8N-X'"));
+            // two rows added before one save
             Answer<Frm007>(f =>
             {
-                DataGridView g = (DataGridView)f.Controls.Find("datagrid", true)[0];
-                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["mode"].Value.ToString() == "D8N-B").Cells["mode"];
+                g = (DataGridView)f.Controls.Find("datagrid", true)[0];
+                AppHarness.Click(f.Controls.Find("btn_Add", true)[0]);
+                AppHarness.Click(f.Controls.Find("btn_Add", true)[0]);
+                ((DataTable)g.DataSource).Rows[0]["mode"] = "D8N-B";
+                ((DataTable)g.DataSource).Rows[1]["mode"] = "R&B <X>";
+                Click(f.Controls.Find("btn_Save", true)[0]);
+            });
+            Assert.Equal(Text("M0006"), Reply("OK"));
+            Assert.Equal(new[] { "1", "1" }, new[] { count("D8N-B"), count("R&B <X>") });
+            // the list exported and imported again comes in as two more rows
+            Answer<Frm007>(f => Click(f.Controls.Find("btn_Export", true)[0]));
+            ChooseFile(xml);
+            Assert.Equal(Text("M0006"), Reply("OK"));
+            Answer<Frm007>(f => Click(f.Controls.Find("btn_Import", true)[0]));
+            ChooseFile(xml);
+            Until(() => Ui(() => g.Rows.Count == 4), "rows imported");
+            Answer<Frm007>(f => Click(f.Controls.Find("btn_Save", true)[0]));
+            Assert.Equal(Text("M0006"), Reply("OK"));
+            Assert.Equal(new[] { "2", "2" }, new[] { count("D8N-B"), count("R&B <X>") });
+            // a delete that fails, then a save
+            CSysMess.DB = new DbOleCtrl(DbOpt.GetDBTypeString("", broken, "", "", DataBaseUseType.Normal));
+            Answer<Frm007>(f => { g.CurrentCell = cell("R&B <X>"); Click(f.Controls.Find("btn_Del", true)[0]); });
+            Reply("Yes");
+            Assert.Equal(Text("M0019"), Reply("OK"));
+            CSysMess.DB = copy;
+            Answer<Frm007>(f => Click(f.Controls.Find("btn_Save", true)[0]));
+            Assert.Equal(Text("M0006"), Reply("OK"));
+            Assert.Equal("1", count("R&B <X>"));
+            Answer<Frm007>(f => { g.CurrentCell = cell("R&B <X>"); Click(f.Controls.Find("btn_Del", true)[0]); });
+            Reply("Yes");
+            Assert.Equal(Text("M0020"), Reply("OK"));
+            Assert.Equal("0", count("R&B <X>"));
+            Answer<Frm007>(f =>
+            {
+                g.CurrentCell = cell("D8N-B");
                 Click(f.Controls.Find("btn_Write", true)[0]);
             });
             Reply("OK");
@@ -301,7 +330,7 @@ public class PresetGroupJobsTests : IClassFixture<DeviceFixture>, IDisposable
         finally
         {
             CSysMess.DB = keep;
-            File.Delete(db);
+            foreach (string f in new[] { db, broken, xml }) File.Delete(f);
         }
     }
 
