@@ -111,6 +111,12 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
         Until(() => Mess.Online && CSysMess.CurDevRow["read"].ToString() == "T", "device online", 20);
         Logged("broadcast: unbound SN 5A000001 answers");
         Assert.True(PortHelper.ComPort.IsOpen);
+        // the known device answers a search again with the address it has: it keeps it
+        Mark();
+        Call(app.Main, "InitiEvents", CSysMess.CurDevRow["guid"].ToString(), Mess.BaseMode, Mess.DevInf);
+        Until(() => app.Ui(() => CSysMess.CurDevRow["read"].ToString() == "T" && app.Main.Controls["FrmBar"] == null), "device read again");
+        Logged("-> addr 1, ack");
+        Assert.Equal("1", CSysMess.CurDevRow["addr"].ToString());
     }
 
     [Fact]
