@@ -113,10 +113,11 @@ public class DeviceJobsTests : IClassFixture<DeviceFixture>
         Assert.True(PortHelper.ComPort.IsOpen);
         // the known device answers a search again with the address it has: it keeps it
         Mark();
+        string addr = CSysMess.CurDevRow["addr"].ToString();
         Call(app.Main, "InitiEvents", CSysMess.CurDevRow["guid"].ToString(), Mess.BaseMode, Mess.DevInf);
         Until(() => app.Ui(() => CSysMess.CurDevRow["read"].ToString() == "T" && app.Main.Controls["FrmBar"] == null), "device read again");
-        Logged("-> addr 1, ack");
-        Assert.Equal("1", CSysMess.CurDevRow["addr"].ToString());
+        Logged("-> addr " + addr + ", ack");
+        Assert.Equal(addr, CSysMess.CurDevRow["addr"].ToString());
     }
 
     [Fact]
