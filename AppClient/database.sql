@@ -1,5 +1,5 @@
 -- database.dll (SQLite 3) is built from this file: sqlite3 database.dll < database.sql
--- Tables and rows as shared/docs/DB.md 2.2, 3.6 and 4.2: product 6 "D8N" (In0, In1, Out0..Out3,
+-- Tables and rows: product 6 "D8N" (In0, In1, Out0..Out3,
 -- 5 PEQ bands per channel) and the English interface texts (langid L003).
 -- ModIndex and Param are read without ORDER BY: rows come back in id order, keep it.
 
