@@ -61,8 +61,8 @@ namespace AppClient
         {
             InitializeComponent();
 
-            ((System.Timers.Timer)tmHlp).Elapsed += new System.Timers.ElapsedEventHandler(tmHlp_Elapsed);
-            ((System.Timers.Timer)tmHlp).AutoReset = true;
+            tmHlp.Elapsed += new System.Timers.ElapsedEventHandler(tmHlp_Elapsed);
+            tmHlp.AutoReset = true;
             foreach (Control ctrl in p_Hlp.Controls)
             {
                 if (!(ctrl is MyHighLowTextBar))
@@ -88,8 +88,8 @@ namespace AppClient
                 // Each slope Type indexes the hex list from the definition, so Type 2 takes the
                 // third entry and parses it base 16. InitiForm must run first or the list is empty
                 // and this throws.
-                byte hr = Convert.ToByte(EqhltpList[(int)dvm.HpfList[sChn].Hlpf.Type],16);
-                byte lr = Convert.ToByte(EqhltpList[(int)dvm.LpfList[sChn].Hlpf.Type],16);
+                byte hr = Convert.ToByte(EqhltpList[dvm.HpfList[sChn].Hlpf.Type],16);
+                byte lr = Convert.ToByte(EqhltpList[dvm.LpfList[sChn].Hlpf.Type],16);
                 Eq.SetOtherHlp(iChn, "H", dvm.HpfList[sChn].Hlpf.Fc,hr , dvm.HpfList[sChn].Hlpf.Bypass);
                 Eq.SetOtherHlp(iChn, "L", dvm.LpfList[sChn].Hlpf.Fc, lr, dvm.LpfList[sChn].Hlpf.Bypass);                               
 
@@ -143,20 +143,19 @@ namespace AppClient
             var bar = p_Hlp.Controls[ctrlName] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                // The cast drops any fraction, so 120.7 Hz is stored as 120.
-                dvm.HpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[id][0].Fc;                
+                dvm.HpfList[ch].Hlpf.Fc = Eq.HLpList[id][0].Fc;                
                 bar.FcValue = dvm.HpfList[ch].Hlpf.Fc;
             }
             else
             {
-                dvm.LpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[id][1].Fc;                
+                dvm.LpfList[ch].Hlpf.Fc = Eq.HLpList[id][1].Fc;                
                 bar.FcValue = dvm.LpfList[ch].Hlpf.Fc;
             }
             // The timer carries which output and which filter to send, so only the last edited one
             // is sent when it fires.
             tmHlp.Channel = ch;
             tmHlp.HlpfType = Eq.SelectedHlpItem.HorL;
-            ((System.Timers.Timer)tmHlp).Enabled = true;
+            tmHlp.Enabled = true;
         }
         /// <summary>
         /// Stop the pending tick first, so it cannot send a second frame after the final value sent
@@ -164,7 +163,7 @@ namespace AppClient
         /// </summary>
         void Eq_HlpMouseUp(object sender, EventArgs e)
         {
-            ((System.Timers.Timer)tmHlp).Enabled = false;
+            tmHlp.Enabled = false;
             DevOpt.DevMess dvm = CSysMess.CurDevRow["mess"] as DevOpt.DevMess;
 
             string[] ns = Eq.SelectedHlpItem.Name.Split('_');
@@ -174,15 +173,15 @@ namespace AppClient
             var bar = p_Hlp.Controls[ctrlName] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                dvm.HpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[id][0].Fc;                
+                dvm.HpfList[ch].Hlpf.Fc = Eq.HLpList[id][0].Fc;                
                 bar.FcValue = dvm.HpfList[ch].Hlpf.Fc;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.HpfList[ch], 6);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.HpfList[ch], (byte)FrameFunction.ControlParameters);
             }
             else
             {
-                dvm.LpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[id][1].Fc;                
+                dvm.LpfList[ch].Hlpf.Fc = Eq.HLpList[id][1].Fc;                
                 bar.FcValue = dvm.LpfList[ch].Hlpf.Fc;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.LpfList[ch], 6);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.LpfList[ch], (byte)FrameFunction.ControlParameters);
             }            
         }
 
@@ -196,13 +195,13 @@ namespace AppClient
             DevOpt.DevMess dvm = CSysMess.CurDevRow["mess"] as DevOpt.DevMess;
             if (this.tmHlp.HlpfType == "H")
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.HpfList[tmHlp.Channel], 6);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.HpfList[tmHlp.Channel], (byte)FrameFunction.ControlParameters);
             }
             else
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.LpfList[tmHlp.Channel], 6);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dvm.LpfList[tmHlp.Channel], (byte)FrameFunction.ControlParameters);
             }
-            ((System.Timers.Timer)tmHlp).Enabled = false;
+            tmHlp.Enabled = false;
         }
         private void bar_ValueChanged(object sender, EventArgs e)
         {
@@ -221,7 +220,7 @@ namespace AppClient
                 dvm.HpfList[name[0]].Hlpf.Fc = (uint)bar.FcValue;
                 dvm.HpfList[name[0]].Hlpf.Type = bar.SlopeId;
                 dvm.HpfList[name[0]].Hlpf.Bypass = bar.BypassValue;
-                byte hr = Convert.ToByte(EqhltpList[(int)dvm.HpfList[name[0]].Hlpf.Type], 16);
+                byte hr = Convert.ToByte(EqhltpList[dvm.HpfList[name[0]].Hlpf.Type], 16);
                 Eq.SetOtherHlp(id, "H", dvm.HpfList[name[0]].Hlpf.Fc, hr, dvm.HpfList[name[0]].Hlpf.Bypass);
             }
             else
@@ -233,13 +232,13 @@ namespace AppClient
                 dvm.LpfList[name[0]].Hlpf.Fc = (uint)bar.FcValue;
                 dvm.LpfList[name[0]].Hlpf.Type = bar.SlopeId;
                 dvm.LpfList[name[0]].Hlpf.Bypass = bar.BypassValue;
-                byte lr = Convert.ToByte(EqhltpList[(int)dvm.LpfList[name[0]].Hlpf.Type], 16);
+                byte lr = Convert.ToByte(EqhltpList[dvm.LpfList[name[0]].Hlpf.Type], 16);
                 Eq.SetOtherHlp(id, "L", dvm.LpfList[name[0]].Hlpf.Fc, lr, dvm.LpfList[name[0]].Hlpf.Bypass);
             }
 
             this.tmHlp.Channel = name[0];
             this.tmHlp.HlpfType = name[1];
-            ((System.Timers.Timer)tmHlp).Enabled = true;
+            tmHlp.Enabled = true;
         }       
     }
 }
