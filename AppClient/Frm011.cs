@@ -29,8 +29,8 @@ namespace AppClient
                                                    Color.FromArgb(185, 244,  45),//黄绿
                                                    Color.FromArgb(238, 106, 167),//浅紫
                                                    };
-        private List<string> hltpList = new List<string>();
-        private List<string> EqhltpList = new List<string>();
+        private List<string> slopeNameList = new List<string>();
+        private List<string> slopeCodeList = new List<string>();
 
         public DataRow DevRow { get; set; }
 
@@ -88,19 +88,17 @@ namespace AppClient
                 // Each slope Type indexes the hex list from the definition, so Type 2 takes the
                 // third entry and parses it base 16. InitiForm must run first or the list is empty
                 // and this throws.
-                byte hr = Convert.ToByte(EqhltpList[dvm.HpfList[sChn].Hlpf.Type],16);
-                byte lr = Convert.ToByte(EqhltpList[dvm.LpfList[sChn].Hlpf.Type],16);
-                Eq.SetOtherHlp(iChn, "H", dvm.HpfList[sChn].Hlpf.Fc,hr , dvm.HpfList[sChn].Hlpf.Bypass);
-                Eq.SetOtherHlp(iChn, "L", dvm.LpfList[sChn].Hlpf.Fc, lr, dvm.LpfList[sChn].Hlpf.Bypass);                               
+                byte hpfSlope = Convert.ToByte(slopeCodeList[dvm.HpfList[sChn].Hlpf.Type],16);
+                byte lpfSlope = Convert.ToByte(slopeCodeList[dvm.LpfList[sChn].Hlpf.Type],16);
+                Eq.SetOtherHlp(iChn, "H", dvm.HpfList[sChn].Hlpf.Fc,hpfSlope , dvm.HpfList[sChn].Hlpf.Bypass);
+                Eq.SetOtherHlp(iChn, "L", dvm.LpfList[sChn].Hlpf.Fc, lpfSlope, dvm.LpfList[sChn].Hlpf.Bypass);                               
 
-                string h = sChn + "_H";
-                var bar_H = p_Hlp.Controls[h] as MyHighLowTextBar;
+                var bar_H = p_Hlp.Controls[sChn + "_H"] as MyHighLowTextBar;
                 bar_H.FcValue = dvm.HpfList[sChn].Hlpf.Fc;
                 bar_H.SlopeId = dvm.HpfList[sChn].Hlpf.Type;
                 bar_H.BypassValue = dvm.HpfList[sChn].Hlpf.Bypass;
                 
-                string l = sChn + "_L";
-                var bar_L = p_Hlp.Controls[l] as MyHighLowTextBar;
+                var bar_L = p_Hlp.Controls[sChn + "_L"] as MyHighLowTextBar;
                 bar_L.FcValue = dvm.LpfList[sChn].Hlpf.Fc;
                 bar_L.SlopeId = dvm.LpfList[sChn].Hlpf.Type;                
                 bar_L.BypassValue = dvm.LpfList[sChn].Hlpf.Bypass;
@@ -109,7 +107,7 @@ namespace AppClient
         public void InitiForm()
         {
             DataTable defdt = CSysMess.CurDevRow["defdt"] as DataTable;            
-            hltpList.Clear(); 
+            slopeNameList.Clear(); 
             uint proId = Convert.ToUInt32(CSysMess.CurDevRow["proid"]);
             DataRow[] drs;
             drs = defdt.Select("module='HPF' and chntype='Out' and parmname='Type' ");
@@ -118,8 +116,8 @@ namespace AppClient
             // length and order.
             string[] slopeItems =drs[0]["fixedval"].ToString().Replace("\n","").Split('|');
             string[] slopeNames = slopeItems[0].Split(',');
-            hltpList = slopeNames.ToList();
-            EqhltpList = slopeItems[1].Split(',').ToList();
+            slopeNameList = slopeNames.ToList();
+            slopeCodeList = slopeItems[1].Split(',').ToList();
             byte[] slopeValues = DevOpt.CCommon.ArrStringToArrByte(slopeItems[1].Split(','), true);            
             foreach (Control ctrl in p_Hlp.Controls)
             {
@@ -136,9 +134,9 @@ namespace AppClient
 
             // Curve items are named "<index>_H" or "<index>_L". In HLpList[index], slot 0 is the
             // high-pass and slot 1 the low-pass.
-            string[] ns = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + ns[0];
-            int id = int.Parse(ns[0]);
+            string[] nameParts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + nameParts[0];
+            int id = int.Parse(nameParts[0]);
             string ctrlName = ch +"_"+ Eq.SelectedHlpItem.HorL;
             var bar = p_Hlp.Controls[ctrlName] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
@@ -166,9 +164,9 @@ namespace AppClient
             tmHlp.Enabled = false;
             DevOpt.DevMess dvm = CSysMess.CurDevRow["mess"] as DevOpt.DevMess;
 
-            string[] ns = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + ns[0];
-            int id = int.Parse(ns[0]);
+            string[] nameParts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + nameParts[0];
+            int id = int.Parse(nameParts[0]);
             string ctrlName = ch + "_" + Eq.SelectedHlpItem.HorL;
             var bar = p_Hlp.Controls[ctrlName] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
@@ -208,36 +206,36 @@ namespace AppClient
             var bar = sender as MyHighLowTextBar;
             // Bar names are "Out<n>_H" or "Out<n>_L", and the first part is the key into HpfList
             // and LpfList.
-            string[] name = bar.Name.Split('_');
-            int id = int.Parse(name[0].Replace("Out", ""));
+            string[] nameParts = bar.Name.Split('_');
+            int id = int.Parse(nameParts[0].Replace("Out", ""));
             DevOpt.DevMess dvm = CSysMess.CurDevRow["mess"] as DevOpt.DevMess;
-            if (name[1] == "H")
+            if (nameParts[1] == "H")
             {
                 // The high-pass cutoff may not go above this output's low-pass cutoff. With LPF at
                 // 5000 Hz, an HPF entry of 8000 is pulled back to 5000 before it is stored.
-                if (bar.FcValue > dvm.LpfList[name[0]].Hlpf.Fc)
-                    bar.FcValue = dvm.LpfList[name[0]].Hlpf.Fc;
-                dvm.HpfList[name[0]].Hlpf.Fc = (uint)bar.FcValue;
-                dvm.HpfList[name[0]].Hlpf.Type = bar.SlopeId;
-                dvm.HpfList[name[0]].Hlpf.Bypass = bar.BypassValue;
-                byte hr = Convert.ToByte(EqhltpList[dvm.HpfList[name[0]].Hlpf.Type], 16);
-                Eq.SetOtherHlp(id, "H", dvm.HpfList[name[0]].Hlpf.Fc, hr, dvm.HpfList[name[0]].Hlpf.Bypass);
+                if (bar.FcValue > dvm.LpfList[nameParts[0]].Hlpf.Fc)
+                    bar.FcValue = dvm.LpfList[nameParts[0]].Hlpf.Fc;
+                dvm.HpfList[nameParts[0]].Hlpf.Fc = (uint)bar.FcValue;
+                dvm.HpfList[nameParts[0]].Hlpf.Type = bar.SlopeId;
+                dvm.HpfList[nameParts[0]].Hlpf.Bypass = bar.BypassValue;
+                byte hpfSlope = Convert.ToByte(slopeCodeList[dvm.HpfList[nameParts[0]].Hlpf.Type], 16);
+                Eq.SetOtherHlp(id, "H", dvm.HpfList[nameParts[0]].Hlpf.Fc, hpfSlope, dvm.HpfList[nameParts[0]].Hlpf.Bypass);
             }
             else
             {
                 // The low-pass cutoff may not go below the high-pass cutoff, which keeps HPF ≤ LPF
                 // on each output.
-                if (bar.FcValue < dvm.HpfList[name[0]].Hlpf.Fc)
-                    bar.FcValue = dvm.HpfList[name[0]].Hlpf.Fc;             
-                dvm.LpfList[name[0]].Hlpf.Fc = (uint)bar.FcValue;
-                dvm.LpfList[name[0]].Hlpf.Type = bar.SlopeId;
-                dvm.LpfList[name[0]].Hlpf.Bypass = bar.BypassValue;
-                byte lr = Convert.ToByte(EqhltpList[dvm.LpfList[name[0]].Hlpf.Type], 16);
-                Eq.SetOtherHlp(id, "L", dvm.LpfList[name[0]].Hlpf.Fc, lr, dvm.LpfList[name[0]].Hlpf.Bypass);
+                if (bar.FcValue < dvm.HpfList[nameParts[0]].Hlpf.Fc)
+                    bar.FcValue = dvm.HpfList[nameParts[0]].Hlpf.Fc;             
+                dvm.LpfList[nameParts[0]].Hlpf.Fc = (uint)bar.FcValue;
+                dvm.LpfList[nameParts[0]].Hlpf.Type = bar.SlopeId;
+                dvm.LpfList[nameParts[0]].Hlpf.Bypass = bar.BypassValue;
+                byte lpfSlope = Convert.ToByte(slopeCodeList[dvm.LpfList[nameParts[0]].Hlpf.Type], 16);
+                Eq.SetOtherHlp(id, "L", dvm.LpfList[nameParts[0]].Hlpf.Fc, lpfSlope, dvm.LpfList[nameParts[0]].Hlpf.Bypass);
             }
 
-            this.tmHlp.Channel = name[0];
-            this.tmHlp.HlpfType = name[1];
+            this.tmHlp.Channel = nameParts[0];
+            this.tmHlp.HlpfType = nameParts[1];
             tmHlp.Enabled = true;
         }       
     }
