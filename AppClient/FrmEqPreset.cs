@@ -220,9 +220,9 @@ namespace AppClient
                         return;
                     }
 
-                    string spre = lvi.Tag.ToString();
+                    string presetPath = lvi.Tag.ToString();
 
-                    DevEqPreset ep = CCommon.ReadEqPreset(spre);
+                    DevEqPreset ep = CCommon.ReadEqPreset(presetPath);
 
                     if (Channel.Contains("In"))
                     {
@@ -233,7 +233,7 @@ namespace AppClient
                             // assigned.
                             md.PeqList[Channel][i].Peq = (Peq)ep.EqPreset[i].Peq.Clone();
 
-                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], 6, false);
+                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], (byte)FrameFunction.ControlParameters, false);
                         }
 
                     }
@@ -243,7 +243,7 @@ namespace AppClient
                         {
                             md.PeqList[Channel][i].Peq = (Peq)ep.EqPreset[i].Peq.Clone();
 
-                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], 6, false);
+                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], (byte)FrameFunction.ControlParameters, false);
                         }
 
                         // Only output channels carry high- and low-pass filters, so inputs recall
@@ -252,9 +252,9 @@ namespace AppClient
 
                         md.LpfList[Channel].Hlpf = (Hlpf)ep.LpfPreset.Hlpf.Clone();
 
-                        FrameBuild.BuildFrame(DevRow,md.HpfList[Channel], 6, false);
+                        FrameBuild.BuildFrame(DevRow,md.HpfList[Channel], (byte)FrameFunction.ControlParameters, false);
 
-                        FrameBuild.BuildFrame(DevRow,md.LpfList[Channel], 6, false);
+                        FrameBuild.BuildFrame(DevRow,md.LpfList[Channel], (byte)FrameFunction.ControlParameters, false);
                     }
                 }
                 else
@@ -272,7 +272,7 @@ namespace AppClient
                         {
                             md.PeqList[Channel][i] = (ProPeq)md.EqPreset[Channel][int.Parse(lvi.Name), i].Clone();
 
-                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], 6, false);
+                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], (byte)FrameFunction.ControlParameters, false);
                         }
 
                     }
@@ -282,16 +282,16 @@ namespace AppClient
                         {
                             md.PeqList[Channel][i] = (ProPeq)md.EqPreset[Channel][int.Parse(lvi.Name), i].Clone();
 
-                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], 6, false);
+                            FrameBuild.BuildFrame(DevRow,md.PeqList[Channel][i], (byte)FrameFunction.ControlParameters, false);
                         }
 
                         md.HpfList[Channel] = (ProHlpf)md.HpfPreset[Channel][int.Parse(lvi.Name)].Clone();
 
                         md.LpfList[Channel] = (ProHlpf)md.LpfPreset[Channel][int.Parse(lvi.Name)].Clone();
 
-                        FrameBuild.BuildFrame(DevRow,md.HpfList[Channel], 6, false);
+                        FrameBuild.BuildFrame(DevRow,md.HpfList[Channel], (byte)FrameFunction.ControlParameters, false);
 
-                        FrameBuild.BuildFrame(DevRow,md.LpfList[Channel], 6, false);
+                        FrameBuild.BuildFrame(DevRow,md.LpfList[Channel], (byte)FrameFunction.ControlParameters, false);
                     }
                 }
 
@@ -330,11 +330,11 @@ namespace AppClient
                     return;
                 }
 
-                string spre = lvi.Tag.ToString();
+                string presetPath = lvi.Tag.ToString();
 
-                if (!File.Exists(spre)) return;
+                if (!File.Exists(presetPath)) return;
 
-                File.Delete(spre);
+                File.Delete(presetPath);
 
                 lvi.Tag = "";
             }
