@@ -355,15 +355,15 @@ namespace AppClient
 
         void cob_Type_MyTextChanged(object sender, EventArgs e)
         {
-            int q = Array.IndexOf(cob_Type.Items, cob_Type.Text);
+            int typeIndex = Array.IndexOf(cob_Type.Items, cob_Type.Text);
             #region
             // Returning when the index matches the stored one keeps a programmatic TypeValue set
             // (which writes cob_Type.Text after updating _typeValue) from resetting Q or gain and
             // from raising TypeValueChanged or ValueChanged.
-            if (q == _typeValue) return;
+            if (typeIndex == _typeValue) return;
             // An unknown text gives IndexOf -1, which the cast stores as 255; TypeValue would then
             // throw when indexing Items with it.
-            _typeValue = (byte)q;
+            _typeValue = (byte)typeIndex;
             if (cob_Type.Text == "HSLV" || cob_Type.Text == "LSLV")
             {
                 if (_hLSLVStep == EqControl.SLVStep.Tow)
@@ -614,8 +614,8 @@ namespace AppClient
         /// </summary>
         void txt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Control q = sender as Control;
-            switch (q.Name)
+            Control input = sender as Control;
+            switch (input.Name)
             {
                 case "txt_Freq":
                     _changeValue = EqControl.ValueType.Freq;
@@ -636,10 +636,10 @@ namespace AppClient
         }
         void txt_MouseEnter(object sender, EventArgs e)
         {
-            MyUpDownText q = sender as MyUpDownText;
+            MyUpDownText box = sender as MyUpDownText;
             tp.Active = true;
             // The tooltip shows the child's name without its "txt_" prefix, for example "Gain".
-            tp.SetToolTip(q, q.Name.Replace("txt_", ""));
+            tp.SetToolTip(box, box.Name.Replace("txt_", ""));
         }
         void txt_MouseLeave(object sender, EventArgs e)
         {
