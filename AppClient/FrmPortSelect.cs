@@ -25,11 +25,11 @@ namespace AppClient
         private void AddCom()
         {
             cob_Port.Items.Clear();
-            string[] arr = SerialPort.GetPortNames();
+            string[] portNames = SerialPort.GetPortNames();
             List<string> lstPorts = new List<string>();
             using (MySerialPort _myPort = new MySerialPort())
             {
-                foreach (string port in arr)
+                foreach (string port in portNames)
                 {
                     lstPorts.Add(port);
                 }

@@ -25,26 +25,26 @@ namespace AppClient
             }
 
             //Get all available serial ports 获取可用的所有串口
-            string[] _ports = SerialPort.GetPortNames();
+            string[] portNames = SerialPort.GetPortNames();
             List<string> ports = new List<string>();
 
-            using (MySerialPort SerialPortTemp = new MySerialPort())
+            using (MySerialPort testPort = new MySerialPort())
             {
                 //找到可用串口 Find available serial ports
-                foreach (string port in _ports)
+                foreach (string port in portNames)
                 {
                     // A port that cannot be opened is skipped, so only ports that opened and
                     // closed again are offered.
                     try
                     {
-                        SerialPortTemp.PortName = port;
-                        SerialPortTemp.Open();
+                        testPort.PortName = port;
+                        testPort.Open();
                     }
                     catch
                     {
                         continue;
                     }
-                    SerialPortTemp.Close();
+                    testPort.Close();
                     ports.Add(port);
                 }
             }
