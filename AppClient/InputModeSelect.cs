@@ -17,7 +17,7 @@ namespace AppClient
             
             // Analog is the default selection, so SelectColor and NormalColor have a button to
             // colour before InputMode is ever set.
-            _seletBtn = btn_Analog;
+            _selectedBtn = btn_Analog;
 
             foreach (Control item in this.Controls)
             {
@@ -45,7 +45,7 @@ namespace AppClient
             get { return _selectColor; }
             set { 
                 _selectColor = value;
-                _seletBtn.BaseColor = _selectColor;
+                _selectedBtn.BaseColor = _selectColor;
             }
         }
 
@@ -62,7 +62,7 @@ namespace AppClient
                     if (!(item is MyBaseButton)) continue;
                     MyBaseButton btn = item as MyBaseButton;
                     // The selected button keeps SelectColor. It is matched by Name.
-                    if (item.Name == _seletBtn.Name) continue;
+                    if (item.Name == _selectedBtn.Name) continue;
                     btn.BaseColor = _normalColor;
                 }
             }
@@ -89,7 +89,7 @@ namespace AppClient
                     if (uint.Parse(btn.Tag.ToString())==_inputMode)
                     {
                         btn.BaseColor = _selectColor;
-                        _seletBtn = btn;
+                        _selectedBtn = btn;
                     }
                     else
                     {
@@ -102,7 +102,7 @@ namespace AppClient
         #endregion
 
         #region OnEvent 相关操作
-        private MyBaseButton _seletBtn = null;
+        private MyBaseButton _selectedBtn = null;
         private Color _selectColor = Color.FromArgb(50, 208, 50);
         private Color _normalColor = Color.FromArgb(128, 208, 255);
         private uint _inputMode = 0;
@@ -115,7 +115,7 @@ namespace AppClient
         void btn_Click(object sender, EventArgs e)
         {
             MyBaseButton btn = sender as MyBaseButton;
-            _seletBtn = btn;
+            _selectedBtn = btn;
             // Setting InputMode recolours the buttons before ButtonClick fires, so handlers read
             // the new mode. It fires even when the mode is unchanged.
             InputMode = uint.Parse(btn.Tag.ToString());
