@@ -219,19 +219,19 @@ namespace AppClient
             try
             {
                 if (string.IsNullOrEmpty(NameAndTexts)) return;
-                string[] names = NameAndTexts.Split(';');
-                foreach (string item in names)
+                string[] entries = NameAndTexts.Split(';');
+                foreach (string item in entries)
                 {
-                    string[] nameAtext = item.Split('|');
+                    string[] nameAndText = item.Split('|');
                     // Entries without '|' are skipped, and anything after a second '|' is ignored.
                     // Find also searches nested controls and uses the first match; it ignores case,
                     // so a control whose name differs in case (PEQ for "Peq") is skipped.
-                    if (nameAtext.Length < 2) continue;
-                    Control[] cts = this.Controls.Find(nameAtext[0], true);
+                    if (nameAndText.Length < 2) continue;
+                    Control[] cts = this.Controls.Find(nameAndText[0], true);
                     if (cts.Length == 0) continue;
                     Control ctTemp = cts[0];
-                    if (ctTemp == null || ctTemp.Name != nameAtext[0]) continue;
-                    ctTemp.Text = nameAtext[1];
+                    if (ctTemp == null || ctTemp.Name != nameAndText[0]) continue;
+                    ctTemp.Text = nameAndText[1];
                 }
             }
             catch
