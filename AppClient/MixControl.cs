@@ -78,8 +78,7 @@ namespace AppClient
                 // Stretches the line to just above the last visible button's bottom. Top -2 with
                 // ShowNum 4 (Out3 bottom 140) gives 140; with ShowNum 2 (Out1 bottom 70) it gives
                 // 70.
-                int b = cShow.Bottom - top - 2;
-                pLine.Height = b;
+                pLine.Height = cShow.Bottom - top - 2;
             }
             get { return _showNum; }
         }
