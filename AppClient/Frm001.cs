@@ -461,7 +461,7 @@ namespace AppClient
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
 
                 _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow,
-                    5, 0, true);
+                    (byte)GetMode.GetArchive, 0, true);
                 bar.Maximum = _tempDic.Count;
 
                 _getPrest = false;
@@ -959,7 +959,7 @@ namespace AppClient
                 t_dvm1.BaseMode.GMember = t_dvm1.DevInf.GMember;
                 t_dvm1.BaseMode.GNumber = t_dvm1.DevInf.GNumber;
 
-                _tempDic = AppCommon.GetDevParam(t_rows3[0], 6, 
+                _tempDic = AppCommon.GetDevParam(t_rows3[0], (byte)GetMode.OtherGet, 
                     0, false);
 
                 Form frm = FindMain();
