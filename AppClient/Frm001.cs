@@ -44,14 +44,14 @@ namespace AppClient
         /// Frames still waiting to be sent for the current read. While it is not empty, the click
         /// and menu handlers return early, so group edits cannot overlap a read.
         /// </summary>
-        Queue<DataFrame> _tempDic = new Queue<DataFrame>();
-        bool _isRead = false;
+        Queue<DataFrame> _readQueue = new Queue<DataFrame>();
+        bool _reading = false;
         /// <summary>
         /// 0 means the read targets CurDevRow. 1 means it targets the device named by _key and was
         /// started by adding a member to a group.
         /// </summary>
         int _readMark = 0;
-        bool _getPrest = false;
+        bool _getPreset = false;
         string _key = "";
         bool _grouping = false;
 
@@ -217,7 +217,7 @@ namespace AppClient
         /// </summary>
         void dev_Click(object sender, EventArgs e)
         {
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             DeviceControl t_dev = sender as DeviceControl;
 
@@ -237,9 +237,9 @@ namespace AppClient
                 // "T" marks a device whose presets and parameters were already read, so it is not
                 // read again.
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _tempDic.Clear();
+                _readQueue.Clear();
 
-                _getPrest = true;
+                _getPreset = true;
                 CSysMess.IsReadVu = false;
 
                 ProPresetInfoGet t_Pro = new ProPresetInfoGet();
@@ -341,7 +341,7 @@ namespace AppClient
             // Invoke needs a window handle, and acks can arrive before one exists or after it is
             // gone.
             if (!IsHandleCreated) return;
-            if (!_isRead) return;
+            if (!_reading) return;
 
             Invoke(new MethodInvoker(() =>
                 {
@@ -355,10 +355,10 @@ namespace AppClient
                     {
                         case 0:
                             {
-                                if (_tempDic.Count == 0)
+                                if (_readQueue.Count == 0)
                                 {
                                     bar.BarValue = bar.Maximum;
-                                    _isRead = false;
+                                    _reading = false;
 
                                     frm.InitiForm();
                                     frm.RefreshForm();
@@ -373,19 +373,19 @@ namespace AppClient
                                     // 40 and 10 still queued, the bar shows 30 before the next
                                     // frame is sent.
                                     bar.BarValue = bar.Maximum -
-                                        _tempDic.Count;
+                                        _readQueue.Count;
                                     DataSend.DevFrameList[CSysMess.
                                         CurDevRow["guid"].ToString()].
-                                        Enqueue(_tempDic.Dequeue());
+                                        Enqueue(_readQueue.Dequeue());
                                 }
                                 break;
                             }
                         case 1:
                             {
-                                if (_tempDic.Count == 0)
+                                if (_readQueue.Count == 0)
                                 {
                                     bar.BarValue = bar.Maximum;
-                                    _isRead = false;
+                                    _reading = false;
 
                                     frm.InitiForm();
                                     frm.RefreshForm();
@@ -427,9 +427,9 @@ namespace AppClient
                                 else
                                 {
                                     bar.BarValue = bar.Maximum -
-                                        _tempDic.Count;
+                                        _readQueue.Count;
                                     DataSend.DevFrameList[_key].Enqueue(
-                                        _tempDic.Dequeue());
+                                        _readQueue.Dequeue());
                                 }
                                 break;
                             }
@@ -452,7 +452,7 @@ namespace AppClient
         {
             if (!IsHandleCreated) return;
             // Only replies that this panel asked for start a read.
-            if (!_getPrest) return;
+            if (!_getPreset) return;
 
             Invoke(new MethodInvoker(() =>
             {
@@ -460,17 +460,17 @@ namespace AppClient
                 AppCommon.SetBar(frm);
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
 
-                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow,
+                _readQueue = AppCommon.GetDevParam(CSysMess.CurDevRow,
                     (byte)GetMode.GetArchive, 0, true);
-                bar.Maximum = _tempDic.Count;
+                bar.Maximum = _readQueue.Count;
 
-                _getPrest = false;
+                _getPreset = false;
                 _readMark = 0;
-                _isRead = true;
+                _reading = true;
 
                 DataSend.DevFrameList[
                     CSysMess.CurDevRow["guid"].ToString()].
-                    Enqueue(_tempDic.Dequeue());
+                    Enqueue(_readQueue.Dequeue());
 
             }));
 
@@ -688,7 +688,7 @@ namespace AppClient
             if (t_Dev.Online)
             {
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _tempDic.Clear();
+                _readQueue.Clear();
 
                 Form frm = FindMain();
                 AppCommon.SetBar(frm);
@@ -697,8 +697,8 @@ namespace AppClient
                 CSysMess.IsReadVu = false;
 
                 _readMark = 0;
-                _isRead = true;
-                _getPrest = true;
+                _reading = true;
+                _getPreset = true;
 
                 ProPresetInfoGet t_Pro = new ProPresetInfoGet();
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro,
@@ -724,7 +724,7 @@ namespace AppClient
         /// </summary>
         void gp_Click(object sender, EventArgs e)
         {
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             GroupControl t_Gp = null;
             if (sender is GroupControl)
@@ -766,7 +766,7 @@ namespace AppClient
             if (t_dev.Online)
             {
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _tempDic.Clear();
+                _readQueue.Clear();
 
                 AppCommon.SetBar(t_Main);
                 FrmBar bar = t_Main.Controls["FrmBar"] as FrmBar;
@@ -774,8 +774,8 @@ namespace AppClient
                 CSysMess.IsReadVu = false;
 
                 _readMark = 0;
-                _isRead = true;
-                _getPrest = true;
+                _reading = true;
+                _getPreset = true;
 
                 ProPresetInfoGet t_Pro = new ProPresetInfoGet();
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro,
@@ -787,7 +787,7 @@ namespace AppClient
         void ts_Click(object sender, EventArgs e)
         {
             // 停止轮询时方可操作
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             // Adds the device under the context menu to the group named by the menu item. The
             // device joins as leader if the group is empty, or as member otherwise.
@@ -949,7 +949,7 @@ namespace AppClient
 
                 // 分组读取设备参数和部件设置
 
-                _tempDic.Clear();
+                _readQueue.Clear();
 
                 FrameBuild.BuildFrame(t_rows[0], t_Pro,
                     (byte)EProFrame.NetGroup ,false);
@@ -959,13 +959,13 @@ namespace AppClient
                 t_dvm1.BaseMode.GMember = t_dvm1.DevInf.GMember;
                 t_dvm1.BaseMode.GNumber = t_dvm1.DevInf.GNumber;
 
-                _tempDic = AppCommon.GetDevParam(t_rows3[0], (byte)GetMode.OtherGet, 
+                _readQueue = AppCommon.GetDevParam(t_rows3[0], (byte)GetMode.OtherGet, 
                     0, false);
 
                 Form frm = FindMain();
                 AppCommon.SetBar(frm);
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
-                bar.Maximum = _tempDic.Count;
+                bar.Maximum = _readQueue.Count;
 
 
                 _grouping = true;
@@ -976,9 +976,9 @@ namespace AppClient
                 // The first frame is sent here. ReadForAck sends the rest, one per ack, through
                 // _key.
                 DataSend.DevFrameList[_key].Enqueue(
-                    _tempDic.Dequeue());
+                    _readQueue.Dequeue());
 
-                _isRead = true;
+                _reading = true;
             }
             else
             {
@@ -1019,7 +1019,7 @@ namespace AppClient
         void ts_Del_Click(object sender, EventArgs e)
         {
             // 停止轮询时方可操作
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             ToolStripMenuItem t_item = sender
                 as ToolStripMenuItem;
@@ -1138,7 +1138,7 @@ namespace AppClient
             // info request starts its read.
             CSysMess.CurDevRow = t_rows[0];
             if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-            _tempDic.Clear();
+            _readQueue.Clear();
 
             Form t_Form2 = FindMain();
             AppCommon.SetBar(t_Form2);
@@ -1146,7 +1146,7 @@ namespace AppClient
 
             CSysMess.IsReadVu = false;
 
-            _getPrest = true;
+            _getPreset = true;
 
             ProPresetInfoGet t_Pro2 = new ProPresetInfoGet();
             FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro2,
@@ -1214,7 +1214,7 @@ namespace AppClient
         void dev_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             DeviceControl t_dev = sender as DeviceControl;
             
@@ -1235,7 +1235,7 @@ namespace AppClient
         void gitem_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             GroupItem t_gi = sender as GroupItem;
 
