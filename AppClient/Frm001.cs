@@ -104,9 +104,9 @@ namespace AppClient
                 // pnl_1 already holds the "LIST" label, so Count - 1 is the number of devices
                 // already listed. With 2 devices and a height of 30, the next one sits at 23 + 31
                 // * 2 = 85.
-                int t_i = pnl_1.Controls.Count - 1;
+                int t_Count = pnl_1.Controls.Count - 1;
                 t_dev.Left = 4;
-                t_dev.Top = 23 + (t_dev.Height + _offset) * t_i;
+                t_dev.Top = 23 + (t_dev.Height + _offset) * t_Count;
                 t_dev.Click += dev_Click;
 
                 pnl_1.Controls.Add(t_dev);
@@ -153,16 +153,16 @@ namespace AppClient
                 // bytes.
                 byte[] t_ModeBytes=                Encoding.ASCII.GetBytes(t_dev.Mode);
 
-                List<byte> t_l=new List<byte>();
+                List<byte> t_Padded=new List<byte>();
                 for (int i = 0; i < 12; i++)
                 {
                     if (i < t_ModeBytes.Length)
                     {
-                        t_l.Add(t_ModeBytes[i]);
+                        t_Padded.Add(t_ModeBytes[i]);
                     }
                     else
                     {
-                        t_l.Add(0);
+                        t_Padded.Add(0);
                     }
                 }
 
@@ -179,7 +179,7 @@ namespace AppClient
 
                     DevMode t_Mode = new DevMode();
                     t_Mode =(DevMode)
-                        ObjHelper.RawDeserialize(t_l.ToArray(),
+                        ObjHelper.RawDeserialize(t_Padded.ToArray(),
                         t_Mode);
                     t_Mess.DevInf.Mode = t_Mode;
 
@@ -254,8 +254,8 @@ namespace AppClient
         /// </summary>
         private void RefreshDev(DeviceControl dev)
         {
-            Control t_Con = dev.Parent;
-            foreach (var item in t_Con.Controls)
+            Control t_Parent = dev.Parent;
+            foreach (var item in t_Parent.Controls)
             {
                 Control t_Item = (Control)item;
                 if (t_Item is DeviceControl == false) continue;
@@ -487,7 +487,7 @@ namespace AppClient
         {
             if (CSysMess.ProjectDt == null) return;
 
-            bool t_First = false;
+            bool t_TipShown = false;
 
             foreach (DataRow r in CSysMess.ProjectDt.Rows)
             {
@@ -511,7 +511,7 @@ namespace AppClient
                     if (mess.DevInf.GNumber == 0) continue;
                     string t_Name = _names[mess.DevInf.GNumber];
 
-                    if (!t_First)
+                    if (!t_TipShown)
                     {
                         string t_Format = AppCommon.
                             GetText("FrmMessBox", "M0029");
@@ -520,7 +520,7 @@ namespace AppClient
                             Replace("@", t_Name);
 
                         AppCommon.ShowTips(t_Message);
-                        t_First = true;
+                        t_TipShown = true;
                     }
                 }
             }
@@ -654,8 +654,8 @@ namespace AppClient
                 t_Group.Controls.Add(t_Item);
             }
 
-            string t_Addr = "";
-            bool t_Pass = false;
+            string t_LeaderGuid = "";
+            bool t_Found = false;
             // Only the first non-empty group, checking A to E in order, is marked active. Its
             // leader becomes the current device, and a read starts if that leader is online and
             // unread.
@@ -664,23 +664,23 @@ namespace AppClient
                 GroupControl t_Gp = pnl_Gp.Controls["gp_" +
                     i] as GroupControl;
 
-                if (t_Gp.Controls.Count > 0 && !t_Pass)
+                if (t_Gp.Controls.Count > 0 && !t_Found)
                 {
                     t_Gp.Actived = true;
-                    t_Pass = true;
-                    t_Addr = t_Gp.LeaderGuid;
+                    t_Found = true;
+                    t_LeaderGuid = t_Gp.LeaderGuid;
                 }
                 else
                 {
                     t_Gp.Actived = false;
                 }
             }
-            if (t_Addr == "") return;
+            if (t_LeaderGuid == "") return;
 
             DataRow[] t_rows1 = CSysMess.ProjectDt.Select("guid='"
-            + t_Addr + "'");
+            + t_LeaderGuid + "'");
             CSysMess.CurDevRow = t_rows1[0];
-            DeviceControl t_Dev = pnl_1.Controls[t_Addr]
+            DeviceControl t_Dev = pnl_1.Controls[t_LeaderGuid]
                 as DeviceControl;
 
             RefreshDev(t_Dev);
@@ -791,7 +791,7 @@ namespace AppClient
 
             // Adds the device under the context menu to the group named by the menu item. The
             // device joins as leader if the group is empty, or as member otherwise.
-            ToolStripMenuItem t_item = sender
+            ToolStripMenuItem t_Menu = sender
                 as ToolStripMenuItem;
             DeviceControl t_dc = pMenu_Add.SourceControl
                 as DeviceControl;
@@ -802,7 +802,7 @@ namespace AppClient
             DevMess t_dvm1 = t_rows[0]["mess"] as DevMess;
             if (t_dvm1.Online == false) return;
 
-            GroupControl t_Gp = pnl_Gp.Controls[t_item.Name.
+            GroupControl t_Gp = pnl_Gp.Controls[t_Menu.Name.
                 Replace("ts","gp")] as GroupControl;
             if (t_Gp == null) return;
 
@@ -852,9 +852,9 @@ namespace AppClient
             // The group number is the digit after "ts_", from 1 to 5. It must match the gp_N box
             // chosen above.
             t_Pro.NetGroup.GNumber = byte.
-                Parse(t_item.Name.Replace("ts_",""));
+                Parse(t_Menu.Name.Replace("ts_",""));
 
-            bool t_Fir = false;
+            bool t_IsLeader = false;
             // 1.检测是否需要主导, 如果需要, 设置主导身份
             // 给出分组命令
             if (t_Gp.Controls.Count == 0)
@@ -885,7 +885,7 @@ namespace AppClient
                 t_Item2.Actived = true;
                 t_Gp.Controls.Add(t_Item2);
 
-                t_Fir = true;
+                t_IsLeader = true;
 
                 CSysMess.CurDevRow = t_rows[0];
             }
@@ -936,7 +936,7 @@ namespace AppClient
 
             // A new member takes the leader's current preset archive, is sent NetGroup, and then
             // has its parameters read with _readMark 1. The leader path only sends NetGroup.
-            if (t_Fir == false)
+            if (t_IsLeader == false)
             {
                 // 迁移当前预置
                 DataRow[] t_rows2 = CSysMess.ProjectDt.Select("guid='" +
@@ -1021,15 +1021,13 @@ namespace AppClient
             // 停止轮询时方可操作
             if (_readQueue.Count > 0) return;
 
-            ToolStripMenuItem t_item = sender
-                as ToolStripMenuItem;
-            GroupItem t_dc = pMenu_Del.SourceControl
+            GroupItem t_gi = pMenu_Del.SourceControl
                 as GroupItem;
-            GroupControl t_Gp = t_dc.Parent as GroupControl;
+            GroupControl t_Gp = t_gi.Parent as GroupControl;
 
             // 检测当前设备是主导还是组员
             DataRow[] t_rows = CSysMess.ProjectDt.Select("guid='"
-                + t_dc.Name + "'");
+                + t_gi.Name + "'");
             if (t_rows.Length == 0) return;
             DevMess t_dvm1 = t_rows[0]["mess"] as DevMess;
             if (t_dvm1.Online == false) return;
@@ -1048,11 +1046,11 @@ namespace AppClient
                     Control t_Control = (Control)item;
                     if (t_Control is GroupItem == false) continue;
 
-                    GroupItem t_GroupControl = t_Control
+                    GroupItem t_GroupItem = t_Control
                         as GroupItem;
 
                     DataRow[] t_rows1 = CSysMess.ProjectDt.
-                        Select("guid='" + t_GroupControl.Name
+                        Select("guid='" + t_GroupItem.Name
                         + "'");
                     if (t_rows1.Length == 0) return;
                     // Every device in the broken group is marked unread, so selecting it later
@@ -1100,7 +1098,7 @@ namespace AppClient
 
                 t_rows[0]["read"] = "F";
 
-                t_Gp.Controls.Remove(t_dc);
+                t_Gp.Controls.Remove(t_gi);
 
                 // 重新排列 
                 if (t_Gp.Controls.Count > 1)
@@ -1123,7 +1121,7 @@ namespace AppClient
 
                 DeviceControl t_dev = t_Item as DeviceControl;
 
-                t_dev.Actived = t_dev.Name == t_dc.Name;
+                t_dev.Actived = t_dev.Name == t_gi.Name;
             }
 
             foreach (var item in pnl_Gp.Controls)
@@ -1160,50 +1158,50 @@ namespace AppClient
         {
             // Controls are first collected and then removed, because removing them while
             // enumerating the Controls collection would change the collection mid-loop.
-            Queue<Control> t_list = new Queue<Control>();
+            Queue<Control> t_ToRemove = new Queue<Control>();
             foreach (var item1 in pnl_Port.Controls)
             {
-                Control t_c1 = (Control)item1;
-                foreach (var item2 in t_c1.Controls)
+                Control t_Container = (Control)item1;
+                foreach (var item2 in t_Container.Controls)
                 {
-                    Control t_c2 = (Control)item2;
+                    Control t_Child = (Control)item2;
                     
-                    if(t_c2 is DeviceControl)t_list.Enqueue(t_c2);
+                    if(t_Child is DeviceControl)t_ToRemove.Enqueue(t_Child);
                 }
             }
 
             while (true)
             {
-                if (t_list.Count == 0) break;
+                if (t_ToRemove.Count == 0) break;
 
-                Control t_c2 = t_list.Dequeue();
-                t_c2.Parent.Controls.Remove(t_c2);
-                t_c2.Dispose();
+                Control t_Child = t_ToRemove.Dequeue();
+                t_Child.Parent.Controls.Remove(t_Child);
+                t_Child.Dispose();
             }
 
             foreach (var item1 in pnl_Gp.Controls)
             {
-                Control t_c1 = (Control)item1;
-                foreach (var item2 in t_c1.Controls)
+                Control t_Container = (Control)item1;
+                foreach (var item2 in t_Container.Controls)
                 {
-                    Control t_c2 = (Control)item2;
+                    Control t_Child = (Control)item2;
 
-                    if (t_c2 is GroupItem) t_list.Enqueue(t_c2);
+                    if (t_Child is GroupItem) t_ToRemove.Enqueue(t_Child);
                 }
             }
 
             while (true)
             {
-                if (t_list.Count == 0) break;
+                if (t_ToRemove.Count == 0) break;
 
-                Control t_c2 = t_list.Dequeue();
-                GroupControl t_gp2 = t_c2.Parent as GroupControl;
+                Control t_Child = t_ToRemove.Dequeue();
+                GroupControl t_Gp = t_Child.Parent as GroupControl;
                 // Each group box that loses an item also loses its leader address and guid, so an
                 // emptied box takes a new leader on the next add.
-                t_gp2.LeaderAddr = 0;
-                t_gp2.LeaderGuid = "";
-                t_c2.Parent.Controls.Remove(t_c2);
-                t_c2.Dispose();
+                t_Gp.LeaderAddr = 0;
+                t_Gp.LeaderGuid = "";
+                t_Child.Parent.Controls.Remove(t_Child);
+                t_Child.Dispose();
             }
         }
 
