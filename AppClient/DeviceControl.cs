@@ -13,7 +13,7 @@ namespace AppClient
         /// Slot 0 is blank so group 0 means no group. Groups 1..5 get a letter, and any other value
         /// drops the bracket suffix.
         /// </summary>
-        private string[] _names = { "", "A", "B", "C", "D", "E" };
+        private string[] _groupLetters = { "", "A", "B", "C", "D", "E" };
         private string _mode = "AFD1";
         private byte _devAddr = 0;
         private byte _gNumber = 0;
@@ -41,10 +41,10 @@ namespace AppClient
                 _mode = value;
                 // Outside groups 1..5 the label is the index and the mode, without a group letter.
                 lbl_Mode.Text = _index.ToString("00") + "." + _mode;
-                if (GNumber > 0 && GNumber < _names.Length)
+                if (GNumber > 0 && GNumber < _groupLetters.Length)
                 {
                     // Index 3, mode "AFD1", group 2 gives "03.AFD1(B)".
-                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _names[GNumber] + ")";
+                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _groupLetters[GNumber] + ")";
                 }
             }
             get { return _mode; }
@@ -71,9 +71,9 @@ namespace AppClient
             set
             {
                 _gNumber = value;
-                if (_gNumber > 0 && _gNumber < _names.Length)
+                if (_gNumber > 0 && _gNumber < _groupLetters.Length)
                 {
-                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _names[GNumber] + ")";
+                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _groupLetters[GNumber] + ")";
                 }
                 else
                 {
@@ -125,9 +125,9 @@ namespace AppClient
             set
             {
                 _index = value;
-                if (_gNumber > 0 && _gNumber < _names.Length)
+                if (_gNumber > 0 && _gNumber < _groupLetters.Length)
                 {
-                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _names[GNumber] + ")";
+                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _groupLetters[GNumber] + ")";
                 }
                 else
                 {

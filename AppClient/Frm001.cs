@@ -34,7 +34,7 @@ namespace AppClient
         /// Index 0 is empty so that a group number 1 to 5 maps straight to the letters A to E.
         /// Group number 0 means the device is in no group.
         /// </summary>
-        string[] _names = new string[] { "", "A", "B", "C", "D", "E" };
+        string[] _groupLetters = new string[] { "", "A", "B", "C", "D", "E" };
         /// <summary>
         /// Vertical gap in pixels between stacked device and group item controls.
         /// </summary>
@@ -509,7 +509,7 @@ namespace AppClient
                     r["read"] = "F";
 
                     if (mess.DevInf.GNumber == 0) continue;
-                    string t_Name = _names[mess.DevInf.GNumber];
+                    string t_Letter = _groupLetters[mess.DevInf.GNumber];
 
                     if (!t_TipShown)
                     {
@@ -517,7 +517,7 @@ namespace AppClient
                             GetText("FrmMessBox", "M0029");
 
                         string t_Message = t_Format.
-                            Replace("@", t_Name);
+                            Replace("@", t_Letter);
 
                         AppCommon.ShowTips(t_Message);
                         t_TipShown = true;
