@@ -30,8 +30,8 @@ namespace AppClient
         {
             InitializeComponent();
 
-            this.btn_Online.MouseDown += new MouseEventHandler(c_MouseDown);
-            this.lbl_Mode.MouseDown += new MouseEventHandler(c_MouseDown);
+            this.btn_Online.MouseDown += new MouseEventHandler(Child_MouseDown);
+            this.lbl_Mode.MouseDown += new MouseEventHandler(Child_MouseDown);
         }
 
         public string Mode
@@ -105,7 +105,7 @@ namespace AppClient
             set
             {
                 _online = value;
-                btn_Online.Selected = Convert.ToBoolean(_online);
+                btn_Online.Selected = _online;
             }
             get { return _online; }
         }
@@ -137,11 +137,11 @@ namespace AppClient
             get { return _index; }
         }
 
-        private void btn_Chn_Click(object sender, EventArgs e)
+        private void btn_Online_Click(object sender, EventArgs e)
         {
             // Re-applies the stored online state, so the indicator shows _online after a click and
             // not the click itself.
-            btn_Online.Selected = Convert.ToBoolean(_online);
+            btn_Online.Selected = _online;
             this.OnClick(e);
         }
 
@@ -169,7 +169,7 @@ namespace AppClient
         /// Raises this control's MouseDown for presses on a child; the coordinates stay relative to
         /// that child.
         /// </summary>
-        private void c_MouseDown(object sender, MouseEventArgs e)
+        private void Child_MouseDown(object sender, MouseEventArgs e)
         {
             base.OnMouseDown(e);
         }
@@ -224,7 +224,7 @@ namespace AppClient
             this.btn_Online.TabStop = false;
             this.btn_Online.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_Online.ToolTipText = null;
-            this.btn_Online.Click += new System.EventHandler(this.btn_Chn_Click);
+            this.btn_Online.Click += new System.EventHandler(this.btn_Online_Click);
             // 
             // DeviceControl
             // 
