@@ -45,11 +45,11 @@ namespace AppClient
             // Only rows matching the database (Unchanged) can be written, so a new or edited name
             // that is not yet saved is not sent.
             if ((selDr.DataBoundItem as DataRowView).Row.RowState != DataRowState.Unchanged) return;
-            string MODE = selDr.Cells["mode"].Value.ToString();
+            string modeName = selDr.Cells["mode"].Value.ToString();
             if (DevRow == null) return;
             DevMess dev = DevRow["mess"] as DevMess;
             if (!dev.Online) return;
-            if (MODE.Trim() == "")
+            if (modeName.Trim() == "")
             {
                 AppCommon.ShowTips("M0015");
                 return;
@@ -57,7 +57,7 @@ namespace AppClient
             // This matches only the CJK range U+4E00–U+9FA5; other non-ASCII text passes.
             string sPattern = @"[\u4e00-\u9fa5]";
             Regex rx = new Regex(sPattern);
-            Match FoundMatch = rx.Match(MODE);
+            Match FoundMatch = rx.Match(modeName);
             if (FoundMatch.Success)
             {
                 AppCommon.ShowTips("M0016");
@@ -65,13 +65,13 @@ namespace AppClient
             }
             // Characters outside ASCII become '?' here. The Chinese-character check above stops
             // the common case before this point.
-            byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(MODE);
+            byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(modeName);
             // The device mode is exactly 12 bytes. Shorter names are padded with 0x00 and longer
             // ones are cut at 12, e.g. "AUTO" gives 41 55 54 4F followed by eight zero bytes.
             List<byte> list = new List<byte>(); //12个字节
             for (int i = 0; i < 12; i++)
             {
-                if (i < byteArray.Count())
+                if (i < byteArray.Length)
                 {
                     list.Add(byteArray[i]);
                 }
@@ -86,12 +86,12 @@ namespace AppClient
             // The device's own row shows the new mode at once, before the frame is sent.
             DevRow["unit"] = dev.DevInf.Mode.ToString();
             //发送
-            ProMode devMode = new ProMode();
+            ProMode modeFrame = new ProMode();
             // The frame is padded with spaces, not zeros, so the local DevMode and the sent frame
             // differ in padding. PadRight never shortens, so a name over 12 characters is sent at
             // full length.
-            devMode.Mode = MODE.PadRight(12, ' ').ToArray();
-            FrameBuild.BuildFrame(DevRow, devMode, 0x34, false);
+            modeFrame.Mode = modeName.PadRight(12, ' ').ToArray();
+            FrameBuild.BuildFrame(DevRow, modeFrame, (byte)EProFrame.ModeWrite, false);
             AppCommon.ShowTips("M0006");
             // OK tells the caller a mode was written.
             this.DialogResult = DialogResult.OK;
@@ -102,25 +102,25 @@ namespace AppClient
         private void AddData_Click(object sender, EventArgs e)
         {
             uint proId = Convert.ToUInt32(DevRow["proid"].ToString());
-            DataTable dtPara = datagrid.DataSource as DataTable;
-            DataRow row = dtPara.NewRow();
+            DataTable dtMode = datagrid.DataSource as DataTable;
+            DataRow row = dtMode.NewRow();
             int xc = 0;
             // The next xc is one above the highest stored for this product, counting disabled
             // modes too, and above the rows added in the grid but not yet saved. No rows starts at 1.
-            string value = CSysMess.DB.OneExecSql("select Max(xc) from DevMode where proid=" + proId);
-            if (value == "")
+            string maxXc = CSysMess.DB.OneExecSql("select Max(xc) from DevMode where proid=" + proId);
+            if (maxXc == "")
             {
                 xc = 1;
             }
             else
             {
-                xc = Convert.ToInt32(value) + 1;
+                xc = Convert.ToInt32(maxXc) + 1;
             }
-            xc = NextXc(dtPara, xc);
+            xc = NextXc(dtMode, xc);
             row["proid"] = proId;
             row["xc"] = xc;
             row["isenable"] = "T";
-            dtPara.Rows.Add(row);
+            dtMode.Rows.Add(row);
             // Selects and scrolls to the new row so its name can be typed straight away.
             datagrid.Rows[datagrid.Rows.Count - 1].Selected = true;
             datagrid.FirstDisplayedScrollingRowIndex = datagrid.Rows.Count - 1;
@@ -230,11 +230,11 @@ namespace AppClient
                 }
                 strBuilder.Append("</NewDataSet>");
                 // The file is written in the system default code page.
-                using (StreamWriter sr = new StreamWriter(filePath, false, System.Text.Encoding.Default))  //true是从该文件最后开始编辑，false是全部重写该文件
+                using (StreamWriter sw = new StreamWriter(filePath, false, System.Text.Encoding.Default))  //true是从该文件最后开始编辑，false是全部重写该文件
                 {
-                    sr.Write(strBuilder);
-                    sr.Flush();
-                    sr.Close();
+                    sw.Write(strBuilder);
+                    sw.Flush();
+                    sw.Close();
                 }
                 AppCommon.ShowTips("M0006");
 
@@ -276,11 +276,11 @@ namespace AppClient
 
                 #region 获取最大编号
                 // Imported rows are numbered after the stored maximum, with the same rule as Add.
-                string xc = CSysMess.DB.OneExecSql("select Max(xc) from DevMode where proid=" + proId);
+                string maxXc = CSysMess.DB.OneExecSql("select Max(xc) from DevMode where proid=" + proId);
                 int newIndex = 0;
-                if (xc != "")
+                if (maxXc != "")
                 {
-                    newIndex = int.Parse(xc) + 1;
+                    newIndex = int.Parse(maxXc) + 1;
                 }
                 else
                 {
