@@ -70,7 +70,7 @@ namespace AppClient
             // The text box MaxLength of 20 caps typed names, so the padded name is 20 chars:
             // "Live" becomes "Live" plus 16 spaces.
             preSave.PresetName = txt_name.Text.PadRight(20, ' ').ToArray();
-            DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, preSave, 0x0A, true);
+            DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, preSave, (byte)DevOpt.CmdList.Cmd_PresetSave, true);
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
