@@ -13,7 +13,7 @@ namespace AppClient
         /// Slot 0 is blank so group 0 means no group. Groups 1..5 get a letter, and any other value
         /// drops the bracket suffix.
         /// </summary>
-        private string[] _names = { "", "A", "B", "C", "D", "E" };
+        private string[] _groupLetters = { "", "A", "B", "C", "D", "E" };
         private string _mode = "AFD1";
         private byte _devAddr = 0;
         private byte _gNumber = 0;
@@ -30,8 +30,8 @@ namespace AppClient
         {
             InitializeComponent();
 
-            this.btn_Online.MouseDown += new MouseEventHandler(c_MouseDown);
-            this.lbl_Mode.MouseDown += new MouseEventHandler(c_MouseDown);
+            this.btn_Online.MouseDown += new MouseEventHandler(Child_MouseDown);
+            this.lbl_Mode.MouseDown += new MouseEventHandler(Child_MouseDown);
         }
 
         public string Mode
@@ -41,10 +41,10 @@ namespace AppClient
                 _mode = value;
                 // Outside groups 1..5 the label is the index and the mode, without a group letter.
                 lbl_Mode.Text = _index.ToString("00") + "." + _mode;
-                if (GNumber > 0 && GNumber < _names.Length)
+                if (GNumber > 0 && GNumber < _groupLetters.Length)
                 {
                     // Index 3, mode "AFD1", group 2 gives "03.AFD1(B)".
-                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _names[GNumber] + ")";
+                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _groupLetters[GNumber] + ")";
                 }
             }
             get { return _mode; }
@@ -71,9 +71,9 @@ namespace AppClient
             set
             {
                 _gNumber = value;
-                if (_gNumber > 0 && _gNumber < _names.Length)
+                if (_gNumber > 0 && _gNumber < _groupLetters.Length)
                 {
-                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _names[GNumber] + ")";
+                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _groupLetters[GNumber] + ")";
                 }
                 else
                 {
@@ -105,7 +105,7 @@ namespace AppClient
             set
             {
                 _online = value;
-                btn_Online.Selected = Convert.ToBoolean(_online);
+                btn_Online.Selected = _online;
             }
             get { return _online; }
         }
@@ -125,9 +125,9 @@ namespace AppClient
             set
             {
                 _index = value;
-                if (_gNumber > 0 && _gNumber < _names.Length)
+                if (_gNumber > 0 && _gNumber < _groupLetters.Length)
                 {
-                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _names[GNumber] + ")";
+                    lbl_Mode.Text = _index.ToString("00") + "." + _mode + "(" + _groupLetters[GNumber] + ")";
                 }
                 else
                 {
@@ -137,11 +137,11 @@ namespace AppClient
             get { return _index; }
         }
 
-        private void btn_Chn_Click(object sender, EventArgs e)
+        private void btn_Online_Click(object sender, EventArgs e)
         {
             // Re-applies the stored online state, so the indicator shows _online after a click and
             // not the click itself.
-            btn_Online.Selected = Convert.ToBoolean(_online);
+            btn_Online.Selected = _online;
             this.OnClick(e);
         }
 
@@ -169,7 +169,7 @@ namespace AppClient
         /// Raises this control's MouseDown for presses on a child; the coordinates stay relative to
         /// that child.
         /// </summary>
-        private void c_MouseDown(object sender, MouseEventArgs e)
+        private void Child_MouseDown(object sender, MouseEventArgs e)
         {
             base.OnMouseDown(e);
         }
@@ -224,7 +224,7 @@ namespace AppClient
             this.btn_Online.TabStop = false;
             this.btn_Online.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_Online.ToolTipText = null;
-            this.btn_Online.Click += new System.EventHandler(this.btn_Chn_Click);
+            this.btn_Online.Click += new System.EventHandler(this.btn_Online_Click);
             // 
             // DeviceControl
             // 

@@ -34,7 +34,7 @@ namespace AppClient
         /// Index 0 is empty so that a group number 1 to 5 maps straight to the letters A to E.
         /// Group number 0 means the device is in no group.
         /// </summary>
-        string[] _names = new string[] { "", "A", "B", "C", "D", "E" };
+        string[] _groupLetters = new string[] { "", "A", "B", "C", "D", "E" };
         /// <summary>
         /// Vertical gap in pixels between stacked device and group item controls.
         /// </summary>
@@ -44,14 +44,14 @@ namespace AppClient
         /// Frames still waiting to be sent for the current read. While it is not empty, the click
         /// and menu handlers return early, so group edits cannot overlap a read.
         /// </summary>
-        Queue<DataFrame> _tempDic = new Queue<DataFrame>();
-        bool _isRead = false;
+        Queue<DataFrame> _readQueue = new Queue<DataFrame>();
+        bool _reading = false;
         /// <summary>
         /// 0 means the read targets CurDevRow. 1 means it targets the device named by _key and was
         /// started by adding a member to a group.
         /// </summary>
         int _readMark = 0;
-        bool _getPrest = false;
+        bool _getPreset = false;
         string _key = "";
         bool _grouping = false;
 
@@ -104,9 +104,9 @@ namespace AppClient
                 // pnl_1 already holds the "LIST" label, so Count - 1 is the number of devices
                 // already listed. With 2 devices and a height of 30, the next one sits at 23 + 31
                 // * 2 = 85.
-                int t_i = pnl_1.Controls.Count - 1;
+                int t_Count = pnl_1.Controls.Count - 1;
                 t_dev.Left = 4;
-                t_dev.Top = 23 + (t_dev.Height + _offset) * t_i;
+                t_dev.Top = 23 + (t_dev.Height + _offset) * t_Count;
                 t_dev.Click += dev_Click;
 
                 pnl_1.Controls.Add(t_dev);
@@ -153,16 +153,16 @@ namespace AppClient
                 // bytes.
                 byte[] t_ModeBytes=                Encoding.ASCII.GetBytes(t_dev.Mode);
 
-                List<byte> t_l=new List<byte>();
+                List<byte> t_Padded=new List<byte>();
                 for (int i = 0; i < 12; i++)
                 {
                     if (i < t_ModeBytes.Length)
                     {
-                        t_l.Add(t_ModeBytes[i]);
+                        t_Padded.Add(t_ModeBytes[i]);
                     }
                     else
                     {
-                        t_l.Add(0);
+                        t_Padded.Add(0);
                     }
                 }
 
@@ -179,7 +179,7 @@ namespace AppClient
 
                     DevMode t_Mode = new DevMode();
                     t_Mode =(DevMode)
-                        ObjHelper.RawDeserialize(t_l.ToArray(),
+                        ObjHelper.RawDeserialize(t_Padded.ToArray(),
                         t_Mode);
                     t_Mess.DevInf.Mode = t_Mode;
 
@@ -217,7 +217,7 @@ namespace AppClient
         /// </summary>
         void dev_Click(object sender, EventArgs e)
         {
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             DeviceControl t_dev = sender as DeviceControl;
 
@@ -237,9 +237,9 @@ namespace AppClient
                 // "T" marks a device whose presets and parameters were already read, so it is not
                 // read again.
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _tempDic.Clear();
+                _readQueue.Clear();
 
-                _getPrest = true;
+                _getPreset = true;
                 CSysMess.IsReadVu = false;
 
                 ProPresetInfoGet t_Pro = new ProPresetInfoGet();
@@ -254,8 +254,8 @@ namespace AppClient
         /// </summary>
         private void RefreshDev(DeviceControl dev)
         {
-            Control t_Con = dev.Parent;
-            foreach (var item in t_Con.Controls)
+            Control t_Parent = dev.Parent;
+            foreach (var item in t_Parent.Controls)
             {
                 Control t_Item = (Control)item;
                 if (t_Item is DeviceControl == false) continue;
@@ -341,7 +341,7 @@ namespace AppClient
             // Invoke needs a window handle, and acks can arrive before one exists or after it is
             // gone.
             if (!IsHandleCreated) return;
-            if (!_isRead) return;
+            if (!_reading) return;
 
             Invoke(new MethodInvoker(() =>
                 {
@@ -355,10 +355,10 @@ namespace AppClient
                     {
                         case 0:
                             {
-                                if (_tempDic.Count == 0)
+                                if (_readQueue.Count == 0)
                                 {
                                     bar.BarValue = bar.Maximum;
-                                    _isRead = false;
+                                    _reading = false;
 
                                     frm.InitiForm();
                                     frm.RefreshForm();
@@ -373,19 +373,19 @@ namespace AppClient
                                     // 40 and 10 still queued, the bar shows 30 before the next
                                     // frame is sent.
                                     bar.BarValue = bar.Maximum -
-                                        _tempDic.Count;
+                                        _readQueue.Count;
                                     DataSend.DevFrameList[CSysMess.
                                         CurDevRow["guid"].ToString()].
-                                        Enqueue(_tempDic.Dequeue());
+                                        Enqueue(_readQueue.Dequeue());
                                 }
                                 break;
                             }
                         case 1:
                             {
-                                if (_tempDic.Count == 0)
+                                if (_readQueue.Count == 0)
                                 {
                                     bar.BarValue = bar.Maximum;
-                                    _isRead = false;
+                                    _reading = false;
 
                                     frm.InitiForm();
                                     frm.RefreshForm();
@@ -427,9 +427,9 @@ namespace AppClient
                                 else
                                 {
                                     bar.BarValue = bar.Maximum -
-                                        _tempDic.Count;
+                                        _readQueue.Count;
                                     DataSend.DevFrameList[_key].Enqueue(
-                                        _tempDic.Dequeue());
+                                        _readQueue.Dequeue());
                                 }
                                 break;
                             }
@@ -452,7 +452,7 @@ namespace AppClient
         {
             if (!IsHandleCreated) return;
             // Only replies that this panel asked for start a read.
-            if (!_getPrest) return;
+            if (!_getPreset) return;
 
             Invoke(new MethodInvoker(() =>
             {
@@ -460,17 +460,17 @@ namespace AppClient
                 AppCommon.SetBar(frm);
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
 
-                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow,
-                    5, 0, true);
-                bar.Maximum = _tempDic.Count;
+                _readQueue = AppCommon.GetDevParam(CSysMess.CurDevRow,
+                    (byte)GetMode.GetArchive, 0, true);
+                bar.Maximum = _readQueue.Count;
 
-                _getPrest = false;
+                _getPreset = false;
                 _readMark = 0;
-                _isRead = true;
+                _reading = true;
 
                 DataSend.DevFrameList[
                     CSysMess.CurDevRow["guid"].ToString()].
-                    Enqueue(_tempDic.Dequeue());
+                    Enqueue(_readQueue.Dequeue());
 
             }));
 
@@ -487,7 +487,7 @@ namespace AppClient
         {
             if (CSysMess.ProjectDt == null) return;
 
-            bool t_First = false;
+            bool t_TipShown = false;
 
             foreach (DataRow r in CSysMess.ProjectDt.Rows)
             {
@@ -509,18 +509,18 @@ namespace AppClient
                     r["read"] = "F";
 
                     if (mess.DevInf.GNumber == 0) continue;
-                    string t_Name = _names[mess.DevInf.GNumber];
+                    string t_Letter = _groupLetters[mess.DevInf.GNumber];
 
-                    if (!t_First)
+                    if (!t_TipShown)
                     {
                         string t_Format = AppCommon.
                             GetText("FrmMessBox", "M0029");
 
                         string t_Message = t_Format.
-                            Replace("@", t_Name);
+                            Replace("@", t_Letter);
 
                         AppCommon.ShowTips(t_Message);
-                        t_First = true;
+                        t_TipShown = true;
                     }
                 }
             }
@@ -654,8 +654,8 @@ namespace AppClient
                 t_Group.Controls.Add(t_Item);
             }
 
-            string t_Addr = "";
-            bool t_Pass = false;
+            string t_LeaderGuid = "";
+            bool t_Found = false;
             // Only the first non-empty group, checking A to E in order, is marked active. Its
             // leader becomes the current device, and a read starts if that leader is online and
             // unread.
@@ -664,23 +664,23 @@ namespace AppClient
                 GroupControl t_Gp = pnl_Gp.Controls["gp_" +
                     i] as GroupControl;
 
-                if (t_Gp.Controls.Count > 0 && !t_Pass)
+                if (t_Gp.Controls.Count > 0 && !t_Found)
                 {
                     t_Gp.Actived = true;
-                    t_Pass = true;
-                    t_Addr = t_Gp.LeaderGuid;
+                    t_Found = true;
+                    t_LeaderGuid = t_Gp.LeaderGuid;
                 }
                 else
                 {
                     t_Gp.Actived = false;
                 }
             }
-            if (t_Addr == "") return;
+            if (t_LeaderGuid == "") return;
 
             DataRow[] t_rows1 = CSysMess.ProjectDt.Select("guid='"
-            + t_Addr + "'");
+            + t_LeaderGuid + "'");
             CSysMess.CurDevRow = t_rows1[0];
-            DeviceControl t_Dev = pnl_1.Controls[t_Addr]
+            DeviceControl t_Dev = pnl_1.Controls[t_LeaderGuid]
                 as DeviceControl;
 
             RefreshDev(t_Dev);
@@ -688,7 +688,7 @@ namespace AppClient
             if (t_Dev.Online)
             {
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _tempDic.Clear();
+                _readQueue.Clear();
 
                 Form frm = FindMain();
                 AppCommon.SetBar(frm);
@@ -697,8 +697,8 @@ namespace AppClient
                 CSysMess.IsReadVu = false;
 
                 _readMark = 0;
-                _isRead = true;
-                _getPrest = true;
+                _reading = true;
+                _getPreset = true;
 
                 ProPresetInfoGet t_Pro = new ProPresetInfoGet();
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro,
@@ -724,7 +724,7 @@ namespace AppClient
         /// </summary>
         void gp_Click(object sender, EventArgs e)
         {
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             GroupControl t_Gp = null;
             if (sender is GroupControl)
@@ -766,7 +766,7 @@ namespace AppClient
             if (t_dev.Online)
             {
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _tempDic.Clear();
+                _readQueue.Clear();
 
                 AppCommon.SetBar(t_Main);
                 FrmBar bar = t_Main.Controls["FrmBar"] as FrmBar;
@@ -774,8 +774,8 @@ namespace AppClient
                 CSysMess.IsReadVu = false;
 
                 _readMark = 0;
-                _isRead = true;
-                _getPrest = true;
+                _reading = true;
+                _getPreset = true;
 
                 ProPresetInfoGet t_Pro = new ProPresetInfoGet();
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro,
@@ -787,11 +787,11 @@ namespace AppClient
         void ts_Click(object sender, EventArgs e)
         {
             // 停止轮询时方可操作
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             // Adds the device under the context menu to the group named by the menu item. The
             // device joins as leader if the group is empty, or as member otherwise.
-            ToolStripMenuItem t_item = sender
+            ToolStripMenuItem t_Menu = sender
                 as ToolStripMenuItem;
             DeviceControl t_dc = pMenu_Add.SourceControl
                 as DeviceControl;
@@ -802,7 +802,7 @@ namespace AppClient
             DevMess t_dvm1 = t_rows[0]["mess"] as DevMess;
             if (t_dvm1.Online == false) return;
 
-            GroupControl t_Gp = pnl_Gp.Controls[t_item.Name.
+            GroupControl t_Gp = pnl_Gp.Controls[t_Menu.Name.
                 Replace("ts","gp")] as GroupControl;
             if (t_Gp == null) return;
 
@@ -852,9 +852,9 @@ namespace AppClient
             // The group number is the digit after "ts_", from 1 to 5. It must match the gp_N box
             // chosen above.
             t_Pro.NetGroup.GNumber = byte.
-                Parse(t_item.Name.Replace("ts_",""));
+                Parse(t_Menu.Name.Replace("ts_",""));
 
-            bool t_Fir = false;
+            bool t_IsLeader = false;
             // 1.检测是否需要主导, 如果需要, 设置主导身份
             // 给出分组命令
             if (t_Gp.Controls.Count == 0)
@@ -885,7 +885,7 @@ namespace AppClient
                 t_Item2.Actived = true;
                 t_Gp.Controls.Add(t_Item2);
 
-                t_Fir = true;
+                t_IsLeader = true;
 
                 CSysMess.CurDevRow = t_rows[0];
             }
@@ -936,7 +936,7 @@ namespace AppClient
 
             // A new member takes the leader's current preset archive, is sent NetGroup, and then
             // has its parameters read with _readMark 1. The leader path only sends NetGroup.
-            if (t_Fir == false)
+            if (t_IsLeader == false)
             {
                 // 迁移当前预置
                 DataRow[] t_rows2 = CSysMess.ProjectDt.Select("guid='" +
@@ -949,7 +949,7 @@ namespace AppClient
 
                 // 分组读取设备参数和部件设置
 
-                _tempDic.Clear();
+                _readQueue.Clear();
 
                 FrameBuild.BuildFrame(t_rows[0], t_Pro,
                     (byte)EProFrame.NetGroup ,false);
@@ -959,13 +959,13 @@ namespace AppClient
                 t_dvm1.BaseMode.GMember = t_dvm1.DevInf.GMember;
                 t_dvm1.BaseMode.GNumber = t_dvm1.DevInf.GNumber;
 
-                _tempDic = AppCommon.GetDevParam(t_rows3[0], 6, 
+                _readQueue = AppCommon.GetDevParam(t_rows3[0], (byte)GetMode.OtherGet, 
                     0, false);
 
                 Form frm = FindMain();
                 AppCommon.SetBar(frm);
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
-                bar.Maximum = _tempDic.Count;
+                bar.Maximum = _readQueue.Count;
 
 
                 _grouping = true;
@@ -976,9 +976,9 @@ namespace AppClient
                 // The first frame is sent here. ReadForAck sends the rest, one per ack, through
                 // _key.
                 DataSend.DevFrameList[_key].Enqueue(
-                    _tempDic.Dequeue());
+                    _readQueue.Dequeue());
 
-                _isRead = true;
+                _reading = true;
             }
             else
             {
@@ -1019,17 +1019,15 @@ namespace AppClient
         void ts_Del_Click(object sender, EventArgs e)
         {
             // 停止轮询时方可操作
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
-            ToolStripMenuItem t_item = sender
-                as ToolStripMenuItem;
-            GroupItem t_dc = pMenu_Del.SourceControl
+            GroupItem t_gi = pMenu_Del.SourceControl
                 as GroupItem;
-            GroupControl t_Gp = t_dc.Parent as GroupControl;
+            GroupControl t_Gp = t_gi.Parent as GroupControl;
 
             // 检测当前设备是主导还是组员
             DataRow[] t_rows = CSysMess.ProjectDt.Select("guid='"
-                + t_dc.Name + "'");
+                + t_gi.Name + "'");
             if (t_rows.Length == 0) return;
             DevMess t_dvm1 = t_rows[0]["mess"] as DevMess;
             if (t_dvm1.Online == false) return;
@@ -1048,11 +1046,11 @@ namespace AppClient
                     Control t_Control = (Control)item;
                     if (t_Control is GroupItem == false) continue;
 
-                    GroupItem t_GroupControl = t_Control
+                    GroupItem t_GroupItem = t_Control
                         as GroupItem;
 
                     DataRow[] t_rows1 = CSysMess.ProjectDt.
-                        Select("guid='" + t_GroupControl.Name
+                        Select("guid='" + t_GroupItem.Name
                         + "'");
                     if (t_rows1.Length == 0) return;
                     // Every device in the broken group is marked unread, so selecting it later
@@ -1100,7 +1098,7 @@ namespace AppClient
 
                 t_rows[0]["read"] = "F";
 
-                t_Gp.Controls.Remove(t_dc);
+                t_Gp.Controls.Remove(t_gi);
 
                 // 重新排列 
                 if (t_Gp.Controls.Count > 1)
@@ -1123,7 +1121,7 @@ namespace AppClient
 
                 DeviceControl t_dev = t_Item as DeviceControl;
 
-                t_dev.Actived = t_dev.Name == t_dc.Name;
+                t_dev.Actived = t_dev.Name == t_gi.Name;
             }
 
             foreach (var item in pnl_Gp.Controls)
@@ -1138,7 +1136,7 @@ namespace AppClient
             // info request starts its read.
             CSysMess.CurDevRow = t_rows[0];
             if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-            _tempDic.Clear();
+            _readQueue.Clear();
 
             Form t_Form2 = FindMain();
             AppCommon.SetBar(t_Form2);
@@ -1146,7 +1144,7 @@ namespace AppClient
 
             CSysMess.IsReadVu = false;
 
-            _getPrest = true;
+            _getPreset = true;
 
             ProPresetInfoGet t_Pro2 = new ProPresetInfoGet();
             FrameBuild.BuildFrame(CSysMess.CurDevRow, t_Pro2,
@@ -1160,50 +1158,50 @@ namespace AppClient
         {
             // Controls are first collected and then removed, because removing them while
             // enumerating the Controls collection would change the collection mid-loop.
-            Queue<Control> t_list = new Queue<Control>();
+            Queue<Control> t_ToRemove = new Queue<Control>();
             foreach (var item1 in pnl_Port.Controls)
             {
-                Control t_c1 = (Control)item1;
-                foreach (var item2 in t_c1.Controls)
+                Control t_Container = (Control)item1;
+                foreach (var item2 in t_Container.Controls)
                 {
-                    Control t_c2 = (Control)item2;
+                    Control t_Child = (Control)item2;
                     
-                    if(t_c2 is DeviceControl)t_list.Enqueue(t_c2);
+                    if(t_Child is DeviceControl)t_ToRemove.Enqueue(t_Child);
                 }
             }
 
             while (true)
             {
-                if (t_list.Count == 0) break;
+                if (t_ToRemove.Count == 0) break;
 
-                Control t_c2 = t_list.Dequeue();
-                t_c2.Parent.Controls.Remove(t_c2);
-                t_c2.Dispose();
+                Control t_Child = t_ToRemove.Dequeue();
+                t_Child.Parent.Controls.Remove(t_Child);
+                t_Child.Dispose();
             }
 
             foreach (var item1 in pnl_Gp.Controls)
             {
-                Control t_c1 = (Control)item1;
-                foreach (var item2 in t_c1.Controls)
+                Control t_Container = (Control)item1;
+                foreach (var item2 in t_Container.Controls)
                 {
-                    Control t_c2 = (Control)item2;
+                    Control t_Child = (Control)item2;
 
-                    if (t_c2 is GroupItem) t_list.Enqueue(t_c2);
+                    if (t_Child is GroupItem) t_ToRemove.Enqueue(t_Child);
                 }
             }
 
             while (true)
             {
-                if (t_list.Count == 0) break;
+                if (t_ToRemove.Count == 0) break;
 
-                Control t_c2 = t_list.Dequeue();
-                GroupControl t_gp2 = t_c2.Parent as GroupControl;
+                Control t_Child = t_ToRemove.Dequeue();
+                GroupControl t_Gp = t_Child.Parent as GroupControl;
                 // Each group box that loses an item also loses its leader address and guid, so an
                 // emptied box takes a new leader on the next add.
-                t_gp2.LeaderAddr = 0;
-                t_gp2.LeaderGuid = "";
-                t_c2.Parent.Controls.Remove(t_c2);
-                t_c2.Dispose();
+                t_Gp.LeaderAddr = 0;
+                t_Gp.LeaderGuid = "";
+                t_Child.Parent.Controls.Remove(t_Child);
+                t_Child.Dispose();
             }
         }
 
@@ -1214,7 +1212,7 @@ namespace AppClient
         void dev_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             DeviceControl t_dev = sender as DeviceControl;
             
@@ -1235,7 +1233,7 @@ namespace AppClient
         void gitem_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (_tempDic.Count > 0) return;
+            if (_readQueue.Count > 0) return;
 
             GroupItem t_gi = sender as GroupItem;
 
