@@ -151,7 +151,7 @@ namespace AppClient
                 dm.HpfList[chn].Hlpf.Bypass = hlpf.Hlpf.Bypass;
                 dm.HpfList[chn].Hlpf.Fc = hlpf.Hlpf.Fc;
                 dm.HpfList[chn].Hlpf.Type = hlpf.Hlpf.Type;
-                FrameBuild.BuildFrame(dr, dm.HpfList[chn], 6, false);
+                FrameBuild.BuildFrame(dr, dm.HpfList[chn], (byte)FrameFunction.ControlParameters, false);
             }
             if (dm.LpfList.ContainsKey(chn))
             {
@@ -159,7 +159,7 @@ namespace AppClient
                 dm.LpfList[chn].Hlpf.Bypass = hlpf.Hlpf.Bypass;
                 dm.LpfList[chn].Hlpf.Fc = hlpf.Hlpf.Fc;
                 dm.LpfList[chn].Hlpf.Type = hlpf.Hlpf.Type;
-                FrameBuild.BuildFrame(dr, dm.LpfList[chn], 6, false);
+                FrameBuild.BuildFrame(dr, dm.LpfList[chn], (byte)FrameFunction.ControlParameters, false);
             }
             // Assumes the target channel has at least as many PEQ bands as the source.
             ProPeq[] peqs = (ProPeq[])pas[2];
@@ -170,7 +170,7 @@ namespace AppClient
                 dm.PeqList[chn][i].Peq.Gain = peqs[i].Peq.Gain;
                 dm.PeqList[chn][i].Peq.Q = peqs[i].Peq.Q;
                 dm.PeqList[chn][i].Peq.Type = peqs[i].Peq.Type;
-                FrameBuild.BuildFrame(dr, dm.PeqList[chn][i], 6, false);
+                FrameBuild.BuildFrame(dr, dm.PeqList[chn][i], (byte)FrameFunction.ControlParameters, false);
             }
         }
 
@@ -945,7 +945,7 @@ namespace AppClient
                 {
                     if (dm.PresetFlag[i] != 1) continue;
                     saver.PresetNo = Convert.ToUInt32(i);
-                    DataFrame frame = FrameBuild.BuildFrame(dr, saver, 9);
+                    DataFrame frame = FrameBuild.BuildFrame(dr, saver, (byte)CmdList.Cmd_PresetNameGet);
                     outList.Enqueue(frame);
                 }
             }
