@@ -69,22 +69,22 @@ namespace AppClient
         /// <summary>
         /// 如果对象的Key含有FrmBar,说明已提示正在处理
         /// </summary>
-        public static void SetBar(Control p)
+        public static void SetBar(Control parent)
         {
-            FrmBar FrmBar = new FrmBar();
-            FrmBar.ProStyle = FrmBar.Style.ProcessBar;
-            FrmBar.TopLevel = false;
-            FrmBar.FormBorderStyle = FormBorderStyle.None;
+            FrmBar bar = new FrmBar();
+            bar.ProStyle = FrmBar.Style.ProcessBar;
+            bar.TopLevel = false;
+            bar.FormBorderStyle = FormBorderStyle.None;
             // A bar is added only when none named "FrmBar" already exists; the form is set up even
             // when it then goes unused.
-            if (!p.Controls.ContainsKey("FrmBar"))
+            if (!parent.Controls.ContainsKey("FrmBar"))
             {
-                FrmBar.Show();
-                // Centred within p's current size.
-                FrmBar.Top = (p.Height - FrmBar.Height) / 2;
-                FrmBar.Left = (p.Width - FrmBar.Width) / 2;
-                p.Controls.Add(FrmBar);
-                FrmBar.BringToFront();
+                bar.Show();
+                // Centred within the parent's current size.
+                bar.Top = (parent.Height - bar.Height) / 2;
+                bar.Left = (parent.Width - bar.Width) / 2;
+                parent.Controls.Add(bar);
+                bar.BringToFront();
             }
         }
 
