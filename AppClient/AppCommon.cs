@@ -92,7 +92,7 @@ namespace AppClient
         /// <summary>
         ///拷贝滤波器参数 
         /// </summary>
-        public static void CopyFilter(string Ex, DataRow dr, string chn)
+        public static void CopyFilter(string prefix, DataRow dr, string chn)
         {
             if (dr == null) return;
             DevMess dm = dr["mess"] as DevMess;
@@ -100,7 +100,7 @@ namespace AppClient
             // The clipboard key is the prefix plus the current device's proid, so a copy is only
             // offered for pasting on devices with the same proid. Note this uses CurDevRow and not
             // dr.
-            string key = Ex + CSysMess.CurDevRow["proid"];
+            string key = prefix + CSysMess.CurDevRow["proid"];
             List<Object> pas = new List<object>();
             // A channel without a high- or low-pass stores an empty ProHlpf so that the list
             // always keeps three entries in order: HP, LP, PEQ.
@@ -137,13 +137,12 @@ namespace AppClient
         /// <summary>
         ///粘贴滤波器参数 
         /// </summary>
-        public static void PrasteFilter(string Ex, DataRow dr, string chn)
+        public static void PasteFilter(string prefix, DataRow dr, string chn)
         {
-            string key = Ex + CSysMess.CurDevRow["proid"];
+            string key = prefix + CSysMess.CurDevRow["proid"];
             // Throws when nothing has been copied under this key; CheckCMenu enables the paste
             // item only when a key matches.
-            Object o = CopyDic[key];
-            List<Object> pas = (List<Object>)o;
+            List<Object> pas = (List<Object>)CopyDic[key];
             DevMess dm = dr["mess"] as DevMess;
             if (dm.HpfList.ContainsKey(chn))
             {
@@ -181,17 +180,16 @@ namespace AppClient
         /// <param name="dr">当前的设备</param>
         public static void CheckCMenu(MyContextMenuStrip CMenu, DataRow dr)
         {
-            System.Windows.Forms.Control pictureBox1 = ((System.Windows.Forms.ContextMenuStrip)CMenu).SourceControl;
             //判断是否有可以粘贴的
             foreach (string key in CopyDic.Keys)
             {
                 // Keys are expected as "Copy<Kind>_<proid>", which becomes menu item
                 // "cm_Paste<Kind>"; a prefix that contains '_' gives more than two parts and is
                 // skipped.
-                string[] k = key.Replace("Copy", "Paste").Split('_');
-                if (k == null || k.Length != 2) continue;
-                if (k[1] != dr["proid"].ToString()) continue;
-                string ItemName = "cm_" + k[0];
+                string[] parts = key.Replace("Copy", "Paste").Split('_');
+                if (parts == null || parts.Length != 2) continue;
+                if (parts[1] != dr["proid"].ToString()) continue;
+                string ItemName = "cm_" + parts[0];
                 if (CMenu.Items.ContainsKey(ItemName))
                 {
                     CMenu.Items[ItemName].Enabled = true;
