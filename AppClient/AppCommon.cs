@@ -228,13 +228,12 @@ namespace AppClient
                 // exception here is only logged and SystemSet may stay null.
                 if (File.Exists(settingPath))
                 {
-                    using (FileStream fsStreamReader = new FileStream(settingPath, FileMode.Open, FileAccess.Read))
+                    using (FileStream fs = new FileStream(settingPath, FileMode.Open, FileAccess.Read))
                     {
-                        byte[] fsStreamByte = new byte[fsStreamReader.Length];
-                        fsStreamReader.Read(fsStreamByte, 0, Convert.ToInt32(fsStreamReader.Length));
-                        fsStreamReader.Close();
-                        object OSetting = ObjHelper.DeserializeObject(fsStreamByte);
-                        CSysMess.SystemSet = OSetting as SystemSet;
+                        byte[] buffer = new byte[fs.Length];
+                        fs.Read(buffer, 0, Convert.ToInt32(fs.Length));
+                        fs.Close();
+                        CSysMess.SystemSet = ObjHelper.DeserializeObject(buffer) as SystemSet;
                         // AppLanguage 0 selects Chinese; every other value selects the second
                         // language.
                         if (CSysMess.SystemSet.AppLanguage == 0) WinCtls.LanguageHelper.AppLanguage = WinCtls.LanguageHelper.Language.ZHCN;
@@ -579,18 +578,17 @@ namespace AppClient
                 DevPreset[] proSet = new DevPreset[CSysMess.ProjectDt.Rows.Count];
                 for (int i = 0; i < CSysMess.ProjectDt.Rows.Count; i++)
                 {
-                    DevMess dm = CSysMess.ProjectDt.Rows[i]["mess"] as DevMess;
                     proSet[i] = BuildDevSet(CSysMess.ProjectDt.Rows[i]);
                 }
                 SysPreset pcset = new SysPreset();
                 pcset.ProMode = CSysMess.ProMode;
                 pcset.sPreset = proSet;
-                byte[] psBte = ObjHelper.SerializeObject(pcset);
+                byte[] buffer = ObjHelper.SerializeObject(pcset);
                 // FileMode.Create truncates an existing file, so a failed write can leave a
                 // partial file; the stream is closed either way.
                 using (FileStream fst = new FileStream(path, FileMode.Create))
                 {
-                    fst.Write(psBte, 0, psBte.Length);
+                    fst.Write(buffer, 0, buffer.Length);
                     fst.Flush();
                     fst.Close();
                 }
@@ -788,7 +786,7 @@ namespace AppClient
                     peqs[j] = ps.OutPeqList[i, j];
                 }
                 dm.PeqList.Add(ps.OutChannelList[i], peqs);
-                ProPeq[,] epPrset = new ProPeq[CSysMess.EqPresetCount, dm.OutPeqCount];
+                ProPeq[,] epPreset = new ProPeq[CSysMess.EqPresetCount, dm.OutPeqCount];
                 ProHlpf[] hpPreset = new ProHlpf[CSysMess.EqPresetCount];
                 ProHlpf[] lpPreset = new ProHlpf[CSysMess.EqPresetCount];
                 string[] epName = new string[CSysMess.EqPresetCount];
@@ -798,7 +796,7 @@ namespace AppClient
                     {
                         if (ps.OutEqPreset[i, j, k] != null)
                         {
-                            epPrset[j, k] = ps.OutEqPreset[i, j, k];
+                            epPreset[j, k] = ps.OutEqPreset[i, j, k];
                         }
                     }
                     // HpfPreset and LpfPreset may be null in files that lack them; the slots then
@@ -816,7 +814,7 @@ namespace AppClient
                         epName[j] = ps.OutEqPresetNames[i, j];
                     }
                 }
-                dm.EqPreset.Add(ps.OutChannelList[i], epPrset);
+                dm.EqPreset.Add(ps.OutChannelList[i], epPreset);
                 dm.EqPresetNames.Add(ps.OutChannelList[i], epName);
                 dm.HpfPreset.Add(ps.OutChannelList[i], hpPreset);
                 dm.LpfPreset.Add(ps.OutChannelList[i], lpPreset);
@@ -852,9 +850,8 @@ namespace AppClient
             int n = 0;
             // n must follow the same key order BuildArchive used, or values land on the wrong
             // channel.
-            foreach (string mkey in dm.OutputNames.Keys)
+            foreach (string chn in dm.OutputNames.Keys)
             {
-                string chn = mkey;
                 if (dm.DelayList.ContainsKey(chn))
                 {
                     dm.DelayList[chn].Delay = (Delay)arc.OutDelayList[n].Delay.Clone();
@@ -889,9 +886,8 @@ namespace AppClient
                 n++;
             }
             n = 0;
-            foreach (string mkey in dm.InputNames.Keys)
+            foreach (string chn in dm.InputNames.Keys)
             {
-                string chn = mkey;
                 dm.GainList[chn].Gain = (Gain)arc.InGainList[n].Gain.Clone();
                 if (dm.DelayList.ContainsKey(chn))
                 {
@@ -912,9 +908,8 @@ namespace AppClient
                 n++;
             }
             n = 0;
-            foreach (string s in dm.MixerList.Keys)
+            foreach (string chn in dm.MixerList.Keys)
             {
-                string chn = s;
                 dm.MixerList[chn].Mixer = (Mixer)arc.MixerList[n].Mixer.Clone();
                 n++;
             }
@@ -969,11 +964,9 @@ namespace AppClient
                 DataFrame frame = FrameBuild.BuildFrame(dr, dm.LpfList[chn], funIndex);
                 outList.Enqueue(frame);
             }
-            foreach (string key in dm.PeqList.Keys)
+            foreach (string chn in dm.PeqList.Keys)
             {
-                string chn = key;
-                ProPeq[] pps = dm.PeqList[chn];
-                foreach (ProPeq pp in pps)
+                foreach (ProPeq pp in dm.PeqList[chn])
                 {
                     DataFrame frame = FrameBuild.BuildFrame(dr, pp, funIndex);
                     outList.Enqueue(frame);
@@ -1165,8 +1158,7 @@ namespace AppClient
             // filter.
             DataRow[] drs = CSysMess.TextDt.Select("frm='Control' and cname='" + textIndex + "' and texttype=2");
             if (drs.Length == 0) return restr;
-            string ctext = "ctext";
-            restr = drs[0][ctext].ToString();
+            restr = drs[0]["ctext"].ToString();
             return restr;
         }
 
@@ -1182,8 +1174,7 @@ namespace AppClient
             if (CSysMess.TextDt == null) return restr;
             DataRow[] drs = CSysMess.TextDt.Select("frm='" + frm + "' and cname='" + textIndex + "'");
             if (drs.Length == 0) return restr;
-            string ctext = "ctext";
-            restr = drs[0][ctext].ToString();
+            restr = drs[0]["ctext"].ToString();
             return restr;
         }
 
@@ -1340,8 +1331,7 @@ namespace AppClient
             }
             // Every unit, ms included, is rounded to two decimals, so a round trip through
             // OtherToMs can differ from the starting value in the last digit.
-            float newV = (float)Math.Round(unitV, 2);
-            return newV;
+            return (float)Math.Round(unitV, 2);
         }
 
 
@@ -1388,8 +1378,7 @@ namespace AppClient
 
             }
             // The result is rounded to two decimals, the same as in MsToOther.
-            float newV = (float)Math.Round(unitV, 2);
-            return newV;
+            return (float)Math.Round(unitV, 2);
         }
     }
 }
