@@ -136,8 +136,7 @@ namespace AppClient
                 pnl_Main.AutoScroll = true;
             }
             StartPosition = FormStartPosition.CenterScreen;
-            string fmName = "AFD2  " + CSysMess.Ver;
-            this.Text = fmName;
+            this.Text = "AFD2  " + CSysMess.Ver;
            
 
             DataSend.SendThreadStart();
@@ -370,7 +369,7 @@ namespace AppClient
             if (!this.IsHandleCreated) return;
             this.Invoke(new MethodInvoker(delegate
             {
-                if (!(CSysMess.ModuleDt.ContainsKey((uint)inf.ProId) && CSysMess.DefValueDt.ContainsKey((uint)inf.ProId))) return;
+                if (!(CSysMess.ModuleDt.ContainsKey(inf.ProId) && CSysMess.DefValueDt.ContainsKey(inf.ProId))) return;
 
                 InitiNewDev(bm, inf, key);
 
@@ -413,8 +412,7 @@ namespace AppClient
             row["addr"] = 0;
             row["cpuid"] = 0;
             row["devname"] = "Device" + row["xh"];
-            string uint1 = "D8N";
-            row["unit"] = uint1;
+            row["unit"] = "D8N";
             row["dt"] = CSysMess.ModuleDt[proid];
             row["defdt"] = CSysMess.DefValueDt[proid];
             row["read"] = "F";
@@ -519,9 +517,9 @@ namespace AppClient
                 mess.BaseMode = bm;
                 mess.DevInf = devInf;
                 mess.Online = true;
-                DevArchive temp = AppCommon.BuildArchive(row);
+                DevArchive archive = AppCommon.BuildArchive(row);
 
-                mess.Aarhive[1] = temp;
+                mess.Aarhive[1] = archive;
                 mess.PresetFlag = new byte[32];
                 mess.ArchiveNames[1] = "Default";
                 mess.BootPreset = 1;
@@ -772,8 +770,7 @@ namespace AppClient
             }
             catch (Exception ex)
             {
-                string message = ex.ToString();
-                AppCommon.ShowTips(message);
+                AppCommon.ShowTips(ex.ToString());
             }
         }
         private void menu_Click(object sender, EventArgs e)
@@ -896,7 +893,7 @@ namespace AppClient
                 AppCommon.SetBar(this.FindForm());
                 FrmBar Bar = this.Controls["FrmBar"] as FrmBar;
                 //生成临时代码集
-                _readMark = (byte)1;
+                _readMark = 1;
                 _isRead = true;
                 SetEnable(false);
                 _presetIndex = (byte)i;
@@ -936,8 +933,7 @@ namespace AppClient
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, (int)fs.Length);
                 fs.Close();
-                object a = ObjHelper.DeserializeObject(buffer);
-                _fac = (DevFactory)a;
+                _fac = (DevFactory)ObjHelper.DeserializeObject(buffer);
                 if (mess.DevInf.ProId != _fac.ProId) return; //设备系列不一样，不能装载
 
                 AppCommon.SetBar(this);
@@ -951,7 +947,7 @@ namespace AppClient
                     mess.PresetFlag[i] = 0;
                 }
                 SetEnable(false);
-                _readMark = (byte)2;
+                _readMark = 2;
                 _isRead = true;
                 _presetIndex = 2;
 
