@@ -691,22 +691,22 @@ namespace AppClient
                                 ProPresetSave save = new ProPresetSave();
                                 save.PresetNo = _presetIndex;
                                 save.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
-                                DataFrame fm = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
-                                _tempDic.Enqueue(fm);
+                                DataFrame saveFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
+                                _tempDic.Enqueue(saveFrame);
 
                                 ProPresetCopy copy = new ProPresetCopy();
                                 copy.PresetNo = _presetIndex;
                                 copy.SaveFlag = 2;
-                                DataFrame fm1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
-                                _tempDic.Enqueue(fm1);
+                                DataFrame copyFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
+                                _tempDic.Enqueue(copyFrame);
                                 //启动设置为当前不同时
                                 if (_fac.BootPreset == _presetIndex)
                                 {
                                     mess.CurrentPreset = _presetIndex;
                                     ProPresetLoad load = new ProPresetLoad();
                                     load.LoadNo = mess.CurrentPreset;
-                                    DataFrame fm2 = FrameBuild.BuildFrame(CSysMess.CurDevRow, load, (byte)CmdList.Cmd_PresetLoad);
-                                    _tempDic.Enqueue(fm2);
+                                    DataFrame loadFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, load, (byte)CmdList.Cmd_PresetLoad);
+                                    _tempDic.Enqueue(loadFrame);
                                 }
                                 #endregion
 
@@ -913,19 +913,19 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             if (!mess.Online) return;
-            OpenFileDialog save = new OpenFileDialog();//播放文件夹
+            OpenFileDialog open = new OpenFileDialog();//播放文件夹
             string fileType = CSysMess.CurDevRow["unit"] + "Sets";
-            save.Filter = fileType + " files(*." + fileType + ")|*." + fileType;//设置文件类型
-            save.FilterIndex = 1;//设置默认文件类型显示顺序
-            save.RestoreDirectory = true;
-            if (save.ShowDialog() != DialogResult.OK) return;
+            open.Filter = fileType + " files(*." + fileType + ")|*." + fileType;//设置文件类型
+            open.FilterIndex = 1;//设置默认文件类型显示顺序
+            open.RestoreDirectory = true;
+            if (open.ShowDialog() != DialogResult.OK) return;
 
             if (AppCommon.ShowYesNoQuestion("M0002") != DialogResult.Yes) return;
 
             DevArchive AfdArchive = AppCommon.BuildArchive(CSysMess.CurDevRow);//当前模块档案
             mess.Aarhive[0] = AfdArchive;
 
-            string path = save.FileName;
+            string path = open.FileName;
             if (!File.Exists(path)) return;
             try
             {
@@ -969,18 +969,18 @@ namespace AppClient
 
                     #region 写入二进制
 
-                    ProPresetSave save1 = new ProPresetSave();
-                    save1.PresetNo = _presetIndex;
-                    save1.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
+                    ProPresetSave save = new ProPresetSave();
+                    save.PresetNo = _presetIndex;
+                    save.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
 
-                    DataFrame fm = FrameBuild.BuildFrame(CSysMess.CurDevRow, save1, (byte)CmdList.Cmd_PresetSave);
-                    _tempDic.Enqueue(fm);
+                    DataFrame saveFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
+                    _tempDic.Enqueue(saveFrame);
 
                     ProPresetCopy copy = new ProPresetCopy();
                     copy.PresetNo = _presetIndex;
                     copy.SaveFlag = 2;
-                    DataFrame fm1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
-                    _tempDic.Enqueue(fm1);
+                    DataFrame copyFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
+                    _tempDic.Enqueue(copyFrame);
                     #endregion
 
                     Bar.Maximum = _tempDic.Count * presetTotalCount;
