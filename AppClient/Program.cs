@@ -21,7 +21,6 @@ namespace AppClient
             #region 系统变量
             AppCommon.InitiSystemSet();
             //初始化系统
-            string customCulture = System.Globalization.CultureInfo.InstalledUICulture.Name;
             CSysMess.SystemSet.SysLang = "L003";
             CSysMess.SysLang = CSysMess.SystemSet.SysLang;
             CSysMess.IsAdmin = false;//系统管理员  
@@ -38,7 +37,7 @@ namespace AppClient
             CSysMess.DevListDt = devListDt;
             List<string> sqlList;
             DataSet ds;
-            uint IPId;
+            uint proId;
 
             foreach (DataRow row in devListDt.Rows)
             {
@@ -49,11 +48,11 @@ namespace AppClient
                 ds = CSysMess.DB.ExecSqlList(sqlList);
                 // proId is parsed from its string form, so an empty or non-numeric value throws
                 // here and stops startup before the main window opens.
-                IPId = Convert.ToUInt32(row["proId"].ToString());
+                proId = Convert.ToUInt32(row["proId"].ToString());
                 // Keyed by proId, so two enabled DevList rows with the same proId make Add throw
                 // on the second one.
-                CSysMess.ModuleDt.Add(IPId, ds.Tables[0]);//所有模块信息
-                CSysMess.DefValueDt.Add(IPId, ds.Tables[1]);//所有默认值信息
+                CSysMess.ModuleDt.Add(proId, ds.Tables[0]);//所有模块信息
+                CSysMess.DefValueDt.Add(proId, ds.Tables[1]);//所有默认值信息
             }
 
             #endregion
