@@ -69,22 +69,22 @@ namespace AppClient
         /// <summary>
         /// 如果对象的Key含有FrmBar,说明已提示正在处理
         /// </summary>
-        public static void SetBar(Control p)
+        public static void SetBar(Control parent)
         {
-            FrmBar FrmBar = new FrmBar();
-            FrmBar.ProStyle = FrmBar.Style.ProcessBar;
-            FrmBar.TopLevel = false;
-            FrmBar.FormBorderStyle = FormBorderStyle.None;
+            FrmBar bar = new FrmBar();
+            bar.ProStyle = FrmBar.Style.ProcessBar;
+            bar.TopLevel = false;
+            bar.FormBorderStyle = FormBorderStyle.None;
             // A bar is added only when none named "FrmBar" already exists; the form is set up even
             // when it then goes unused.
-            if (!p.Controls.ContainsKey("FrmBar"))
+            if (!parent.Controls.ContainsKey("FrmBar"))
             {
-                FrmBar.Show();
-                // Centred within p's current size.
-                FrmBar.Top = (p.Height - FrmBar.Height) / 2;
-                FrmBar.Left = (p.Width - FrmBar.Width) / 2;
-                p.Controls.Add(FrmBar);
-                FrmBar.BringToFront();
+                bar.Show();
+                // Centred within the parent's current size.
+                bar.Top = (parent.Height - bar.Height) / 2;
+                bar.Left = (parent.Width - bar.Width) / 2;
+                parent.Controls.Add(bar);
+                bar.BringToFront();
             }
         }
 
@@ -92,7 +92,7 @@ namespace AppClient
         /// <summary>
         ///拷贝滤波器参数 
         /// </summary>
-        public static void CopyFilter(string Ex, DataRow dr, string chn)
+        public static void CopyFilter(string prefix, DataRow dr, string chn)
         {
             if (dr == null) return;
             DevMess dm = dr["mess"] as DevMess;
@@ -100,7 +100,7 @@ namespace AppClient
             // The clipboard key is the prefix plus the current device's proid, so a copy is only
             // offered for pasting on devices with the same proid. Note this uses CurDevRow and not
             // dr.
-            string key = Ex + CSysMess.CurDevRow["proid"];
+            string key = prefix + CSysMess.CurDevRow["proid"];
             List<Object> pas = new List<object>();
             // A channel without a high- or low-pass stores an empty ProHlpf so that the list
             // always keeps three entries in order: HP, LP, PEQ.
@@ -137,13 +137,12 @@ namespace AppClient
         /// <summary>
         ///粘贴滤波器参数 
         /// </summary>
-        public static void PrasteFilter(string Ex, DataRow dr, string chn)
+        public static void PasteFilter(string prefix, DataRow dr, string chn)
         {
-            string key = Ex + CSysMess.CurDevRow["proid"];
+            string key = prefix + CSysMess.CurDevRow["proid"];
             // Throws when nothing has been copied under this key; CheckCMenu enables the paste
             // item only when a key matches.
-            Object o = CopyDic[key];
-            List<Object> pas = (List<Object>)o;
+            List<Object> pas = (List<Object>)CopyDic[key];
             DevMess dm = dr["mess"] as DevMess;
             if (dm.HpfList.ContainsKey(chn))
             {
@@ -151,7 +150,7 @@ namespace AppClient
                 dm.HpfList[chn].Hlpf.Bypass = hlpf.Hlpf.Bypass;
                 dm.HpfList[chn].Hlpf.Fc = hlpf.Hlpf.Fc;
                 dm.HpfList[chn].Hlpf.Type = hlpf.Hlpf.Type;
-                FrameBuild.BuildFrame(dr, dm.HpfList[chn], 6, false);
+                FrameBuild.BuildFrame(dr, dm.HpfList[chn], (byte)FrameFunction.ControlParameters, false);
             }
             if (dm.LpfList.ContainsKey(chn))
             {
@@ -159,7 +158,7 @@ namespace AppClient
                 dm.LpfList[chn].Hlpf.Bypass = hlpf.Hlpf.Bypass;
                 dm.LpfList[chn].Hlpf.Fc = hlpf.Hlpf.Fc;
                 dm.LpfList[chn].Hlpf.Type = hlpf.Hlpf.Type;
-                FrameBuild.BuildFrame(dr, dm.LpfList[chn], 6, false);
+                FrameBuild.BuildFrame(dr, dm.LpfList[chn], (byte)FrameFunction.ControlParameters, false);
             }
             // Assumes the target channel has at least as many PEQ bands as the source.
             ProPeq[] peqs = (ProPeq[])pas[2];
@@ -170,7 +169,7 @@ namespace AppClient
                 dm.PeqList[chn][i].Peq.Gain = peqs[i].Peq.Gain;
                 dm.PeqList[chn][i].Peq.Q = peqs[i].Peq.Q;
                 dm.PeqList[chn][i].Peq.Type = peqs[i].Peq.Type;
-                FrameBuild.BuildFrame(dr, dm.PeqList[chn][i], 6, false);
+                FrameBuild.BuildFrame(dr, dm.PeqList[chn][i], (byte)FrameFunction.ControlParameters, false);
             }
         }
 
@@ -181,17 +180,16 @@ namespace AppClient
         /// <param name="dr">当前的设备</param>
         public static void CheckCMenu(MyContextMenuStrip CMenu, DataRow dr)
         {
-            System.Windows.Forms.Control pictureBox1 = ((System.Windows.Forms.ContextMenuStrip)CMenu).SourceControl;
             //判断是否有可以粘贴的
             foreach (string key in CopyDic.Keys)
             {
                 // Keys are expected as "Copy<Kind>_<proid>", which becomes menu item
                 // "cm_Paste<Kind>"; a prefix that contains '_' gives more than two parts and is
                 // skipped.
-                string[] k = key.Replace("Copy", "Paste").Split('_');
-                if (k == null || k.Length != 2) continue;
-                if (k[1] != dr["proid"].ToString()) continue;
-                string ItemName = "cm_" + k[0];
+                string[] parts = key.Replace("Copy", "Paste").Split('_');
+                if (parts == null || parts.Length != 2) continue;
+                if (parts[1] != dr["proid"].ToString()) continue;
+                string ItemName = "cm_" + parts[0];
                 if (CMenu.Items.ContainsKey(ItemName))
                 {
                     CMenu.Items[ItemName].Enabled = true;
@@ -230,13 +228,12 @@ namespace AppClient
                 // exception here is only logged and SystemSet may stay null.
                 if (File.Exists(settingPath))
                 {
-                    using (FileStream fsStreamReader = new FileStream(settingPath, FileMode.Open, FileAccess.Read))
+                    using (FileStream fs = new FileStream(settingPath, FileMode.Open, FileAccess.Read))
                     {
-                        byte[] fsStreamByte = new byte[fsStreamReader.Length];
-                        fsStreamReader.Read(fsStreamByte, 0, Convert.ToInt32(fsStreamReader.Length));
-                        fsStreamReader.Close();
-                        object OSetting = ObjHelper.DeserializeObject(fsStreamByte);
-                        CSysMess.SystemSet = OSetting as SystemSet;
+                        byte[] buffer = new byte[fs.Length];
+                        fs.Read(buffer, 0, Convert.ToInt32(fs.Length));
+                        fs.Close();
+                        CSysMess.SystemSet = ObjHelper.DeserializeObject(buffer) as SystemSet;
                         // AppLanguage 0 selects Chinese; every other value selects the second
                         // language.
                         if (CSysMess.SystemSet.AppLanguage == 0) WinCtls.LanguageHelper.AppLanguage = WinCtls.LanguageHelper.Language.ZHCN;
@@ -581,18 +578,17 @@ namespace AppClient
                 DevPreset[] proSet = new DevPreset[CSysMess.ProjectDt.Rows.Count];
                 for (int i = 0; i < CSysMess.ProjectDt.Rows.Count; i++)
                 {
-                    DevMess dm = CSysMess.ProjectDt.Rows[i]["mess"] as DevMess;
                     proSet[i] = BuildDevSet(CSysMess.ProjectDt.Rows[i]);
                 }
                 SysPreset pcset = new SysPreset();
                 pcset.ProMode = CSysMess.ProMode;
                 pcset.sPreset = proSet;
-                byte[] psBte = ObjHelper.SerializeObject(pcset);
+                byte[] buffer = ObjHelper.SerializeObject(pcset);
                 // FileMode.Create truncates an existing file, so a failed write can leave a
                 // partial file; the stream is closed either way.
                 using (FileStream fst = new FileStream(path, FileMode.Create))
                 {
-                    fst.Write(psBte, 0, psBte.Length);
+                    fst.Write(buffer, 0, buffer.Length);
                     fst.Flush();
                     fst.Close();
                 }
@@ -790,7 +786,7 @@ namespace AppClient
                     peqs[j] = ps.OutPeqList[i, j];
                 }
                 dm.PeqList.Add(ps.OutChannelList[i], peqs);
-                ProPeq[,] epPrset = new ProPeq[CSysMess.EqPresetCount, dm.OutPeqCount];
+                ProPeq[,] epPreset = new ProPeq[CSysMess.EqPresetCount, dm.OutPeqCount];
                 ProHlpf[] hpPreset = new ProHlpf[CSysMess.EqPresetCount];
                 ProHlpf[] lpPreset = new ProHlpf[CSysMess.EqPresetCount];
                 string[] epName = new string[CSysMess.EqPresetCount];
@@ -800,7 +796,7 @@ namespace AppClient
                     {
                         if (ps.OutEqPreset[i, j, k] != null)
                         {
-                            epPrset[j, k] = ps.OutEqPreset[i, j, k];
+                            epPreset[j, k] = ps.OutEqPreset[i, j, k];
                         }
                     }
                     // HpfPreset and LpfPreset may be null in files that lack them; the slots then
@@ -818,7 +814,7 @@ namespace AppClient
                         epName[j] = ps.OutEqPresetNames[i, j];
                     }
                 }
-                dm.EqPreset.Add(ps.OutChannelList[i], epPrset);
+                dm.EqPreset.Add(ps.OutChannelList[i], epPreset);
                 dm.EqPresetNames.Add(ps.OutChannelList[i], epName);
                 dm.HpfPreset.Add(ps.OutChannelList[i], hpPreset);
                 dm.LpfPreset.Add(ps.OutChannelList[i], lpPreset);
@@ -854,9 +850,8 @@ namespace AppClient
             int n = 0;
             // n must follow the same key order BuildArchive used, or values land on the wrong
             // channel.
-            foreach (string mkey in dm.OutputNames.Keys)
+            foreach (string chn in dm.OutputNames.Keys)
             {
-                string chn = mkey;
                 if (dm.DelayList.ContainsKey(chn))
                 {
                     dm.DelayList[chn].Delay = (Delay)arc.OutDelayList[n].Delay.Clone();
@@ -891,9 +886,8 @@ namespace AppClient
                 n++;
             }
             n = 0;
-            foreach (string mkey in dm.InputNames.Keys)
+            foreach (string chn in dm.InputNames.Keys)
             {
-                string chn = mkey;
                 dm.GainList[chn].Gain = (Gain)arc.InGainList[n].Gain.Clone();
                 if (dm.DelayList.ContainsKey(chn))
                 {
@@ -914,9 +908,8 @@ namespace AppClient
                 n++;
             }
             n = 0;
-            foreach (string s in dm.MixerList.Keys)
+            foreach (string chn in dm.MixerList.Keys)
             {
-                string chn = s;
                 dm.MixerList[chn].Mixer = (Mixer)arc.MixerList[n].Mixer.Clone();
                 n++;
             }
@@ -945,7 +938,7 @@ namespace AppClient
                 {
                     if (dm.PresetFlag[i] != 1) continue;
                     saver.PresetNo = Convert.ToUInt32(i);
-                    DataFrame frame = FrameBuild.BuildFrame(dr, saver, 9);
+                    DataFrame frame = FrameBuild.BuildFrame(dr, saver, (byte)CmdList.Cmd_PresetNameGet);
                     outList.Enqueue(frame);
                 }
             }
@@ -971,11 +964,9 @@ namespace AppClient
                 DataFrame frame = FrameBuild.BuildFrame(dr, dm.LpfList[chn], funIndex);
                 outList.Enqueue(frame);
             }
-            foreach (string key in dm.PeqList.Keys)
+            foreach (string chn in dm.PeqList.Keys)
             {
-                string chn = key;
-                ProPeq[] pps = dm.PeqList[chn];
-                foreach (ProPeq pp in pps)
+                foreach (ProPeq pp in dm.PeqList[chn])
                 {
                     DataFrame frame = FrameBuild.BuildFrame(dr, pp, funIndex);
                     outList.Enqueue(frame);
@@ -1167,8 +1158,7 @@ namespace AppClient
             // filter.
             DataRow[] drs = CSysMess.TextDt.Select("frm='Control' and cname='" + textIndex + "' and texttype=2");
             if (drs.Length == 0) return restr;
-            string ctext = "ctext";
-            restr = drs[0][ctext].ToString();
+            restr = drs[0]["ctext"].ToString();
             return restr;
         }
 
@@ -1184,8 +1174,7 @@ namespace AppClient
             if (CSysMess.TextDt == null) return restr;
             DataRow[] drs = CSysMess.TextDt.Select("frm='" + frm + "' and cname='" + textIndex + "'");
             if (drs.Length == 0) return restr;
-            string ctext = "ctext";
-            restr = drs[0][ctext].ToString();
+            restr = drs[0]["ctext"].ToString();
             return restr;
         }
 
@@ -1342,8 +1331,7 @@ namespace AppClient
             }
             // Every unit, ms included, is rounded to two decimals, so a round trip through
             // OtherToMs can differ from the starting value in the last digit.
-            float newV = (float)Math.Round(unitV, 2);
-            return newV;
+            return (float)Math.Round(unitV, 2);
         }
 
 
@@ -1390,8 +1378,7 @@ namespace AppClient
 
             }
             // The result is rounded to two decimals, the same as in MsToOther.
-            float newV = (float)Math.Round(unitV, 2);
-            return newV;
+            return (float)Math.Round(unitV, 2);
         }
     }
 }

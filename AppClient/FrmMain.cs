@@ -136,8 +136,7 @@ namespace AppClient
                 pnl_Main.AutoScroll = true;
             }
             StartPosition = FormStartPosition.CenterScreen;
-            string fmName = "AFD2  " + CSysMess.Ver;
-            this.Text = fmName;
+            this.Text = "AFD2  " + CSysMess.Ver;
            
 
             DataSend.SendThreadStart();
@@ -370,7 +369,7 @@ namespace AppClient
             if (!this.IsHandleCreated) return;
             this.Invoke(new MethodInvoker(delegate
             {
-                if (!(CSysMess.ModuleDt.ContainsKey((uint)inf.ProId) && CSysMess.DefValueDt.ContainsKey((uint)inf.ProId))) return;
+                if (!(CSysMess.ModuleDt.ContainsKey(inf.ProId) && CSysMess.DefValueDt.ContainsKey(inf.ProId))) return;
 
                 InitiNewDev(bm, inf, key);
 
@@ -413,8 +412,7 @@ namespace AppClient
             row["addr"] = 0;
             row["cpuid"] = 0;
             row["devname"] = "Device" + row["xh"];
-            string uint1 = "D8N";
-            row["unit"] = uint1;
+            row["unit"] = "D8N";
             row["dt"] = CSysMess.ModuleDt[proid];
             row["defdt"] = CSysMess.DefValueDt[proid];
             row["read"] = "F";
@@ -519,9 +517,9 @@ namespace AppClient
                 mess.BaseMode = bm;
                 mess.DevInf = devInf;
                 mess.Online = true;
-                DevArchive temp = AppCommon.BuildArchive(row);
+                DevArchive archive = AppCommon.BuildArchive(row);
 
-                mess.Aarhive[1] = temp;
+                mess.Aarhive[1] = archive;
                 mess.PresetFlag = new byte[32];
                 mess.ArchiveNames[1] = "Default";
                 mess.BootPreset = 1;
@@ -693,22 +691,22 @@ namespace AppClient
                                 ProPresetSave save = new ProPresetSave();
                                 save.PresetNo = _presetIndex;
                                 save.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
-                                DataFrame fm = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
-                                _tempDic.Enqueue(fm);
+                                DataFrame saveFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
+                                _tempDic.Enqueue(saveFrame);
 
                                 ProPresetCopy copy = new ProPresetCopy();
                                 copy.PresetNo = _presetIndex;
                                 copy.SaveFlag = 2;
-                                DataFrame fm1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
-                                _tempDic.Enqueue(fm1);
+                                DataFrame copyFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
+                                _tempDic.Enqueue(copyFrame);
                                 //启动设置为当前不同时
                                 if (_fac.BootPreset == _presetIndex)
                                 {
                                     mess.CurrentPreset = _presetIndex;
                                     ProPresetLoad load = new ProPresetLoad();
                                     load.LoadNo = mess.CurrentPreset;
-                                    DataFrame fm2 = FrameBuild.BuildFrame(CSysMess.CurDevRow, load, (byte)CmdList.Cmd_PresetLoad);
-                                    _tempDic.Enqueue(fm2);
+                                    DataFrame loadFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, load, (byte)CmdList.Cmd_PresetLoad);
+                                    _tempDic.Enqueue(loadFrame);
                                 }
                                 #endregion
 
@@ -772,8 +770,7 @@ namespace AppClient
             }
             catch (Exception ex)
             {
-                string message = ex.ToString();
-                AppCommon.ShowTips(message);
+                AppCommon.ShowTips(ex.ToString());
             }
         }
         private void menu_Click(object sender, EventArgs e)
@@ -896,7 +893,7 @@ namespace AppClient
                 AppCommon.SetBar(this.FindForm());
                 FrmBar Bar = this.Controls["FrmBar"] as FrmBar;
                 //生成临时代码集
-                _readMark = (byte)1;
+                _readMark = 1;
                 _isRead = true;
                 SetEnable(false);
                 _presetIndex = (byte)i;
@@ -916,19 +913,19 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             if (!mess.Online) return;
-            OpenFileDialog save = new OpenFileDialog();//播放文件夹
+            OpenFileDialog open = new OpenFileDialog();//播放文件夹
             string fileType = CSysMess.CurDevRow["unit"] + "Sets";
-            save.Filter = fileType + " files(*." + fileType + ")|*." + fileType;//设置文件类型
-            save.FilterIndex = 1;//设置默认文件类型显示顺序
-            save.RestoreDirectory = true;
-            if (save.ShowDialog() != DialogResult.OK) return;
+            open.Filter = fileType + " files(*." + fileType + ")|*." + fileType;//设置文件类型
+            open.FilterIndex = 1;//设置默认文件类型显示顺序
+            open.RestoreDirectory = true;
+            if (open.ShowDialog() != DialogResult.OK) return;
 
             if (AppCommon.ShowYesNoQuestion("M0002") != DialogResult.Yes) return;
 
             DevArchive AfdArchive = AppCommon.BuildArchive(CSysMess.CurDevRow);//当前模块档案
             mess.Aarhive[0] = AfdArchive;
 
-            string path = save.FileName;
+            string path = open.FileName;
             if (!File.Exists(path)) return;
             try
             {
@@ -936,8 +933,7 @@ namespace AppClient
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, (int)fs.Length);
                 fs.Close();
-                object a = ObjHelper.DeserializeObject(buffer);
-                _fac = (DevFactory)a;
+                _fac = (DevFactory)ObjHelper.DeserializeObject(buffer);
                 if (mess.DevInf.ProId != _fac.ProId) return; //设备系列不一样，不能装载
 
                 AppCommon.SetBar(this);
@@ -951,7 +947,7 @@ namespace AppClient
                     mess.PresetFlag[i] = 0;
                 }
                 SetEnable(false);
-                _readMark = (byte)2;
+                _readMark = 2;
                 _isRead = true;
                 _presetIndex = 2;
 
@@ -973,18 +969,18 @@ namespace AppClient
 
                     #region 写入二进制
 
-                    ProPresetSave save1 = new ProPresetSave();
-                    save1.PresetNo = _presetIndex;
-                    save1.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
+                    ProPresetSave save = new ProPresetSave();
+                    save.PresetNo = _presetIndex;
+                    save.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
 
-                    DataFrame fm = FrameBuild.BuildFrame(CSysMess.CurDevRow, save1, (byte)CmdList.Cmd_PresetSave);
-                    _tempDic.Enqueue(fm);
+                    DataFrame saveFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
+                    _tempDic.Enqueue(saveFrame);
 
                     ProPresetCopy copy = new ProPresetCopy();
                     copy.PresetNo = _presetIndex;
                     copy.SaveFlag = 2;
-                    DataFrame fm1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
-                    _tempDic.Enqueue(fm1);
+                    DataFrame copyFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
+                    _tempDic.Enqueue(copyFrame);
                     #endregion
 
                     Bar.Maximum = _tempDic.Count * presetTotalCount;
