@@ -148,7 +148,7 @@ namespace DevOpt
                                                             continue;
                                                     }
                                                 }
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
                                             //设置设备参数
                                             case (ushort)FrameFunction.ControlParameters:
@@ -158,18 +158,18 @@ namespace DevOpt
                                             //设备地址修改
                                             case (ushort)FrameFunction.ModifyDevAddr:
                                                 timeout = 3000;
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
 
                                             //时钟闹钟设置
                                             case (ushort)FrameFunction.Clock:
                                                 timeout = 5000;
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
 
                                             case (ushort)FrameFunction.GetDevState:
                                                 timeout = 5000;
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
 
                                             default:
@@ -182,7 +182,7 @@ namespace DevOpt
                                             if (!receiveSucceed)
                                             {
                                                 //不连接设备，超时也表示OK
-                                                if (checkList.IndexOf((ushort)mode.FunIndex) < 0)
+                                                if (checkList.IndexOf(mode.FunIndex) < 0)
                                                 {
                                                     PortHelper.ComPort.Write(write.Data, write.Offset, write.Size);
                                                     receiveSucceed = ReceiveData(key, timeout, write);
@@ -279,11 +279,11 @@ namespace DevOpt
                 // The receive buffer and count are static and shared. This works only while one
                 // thread, the send thread, uses them, and every return path resets them first.
                 received_count = 0;
-                Array.Clear(buffer, 0, 4096);
+                Array.Clear(buffer, 0, buffer.Length);
 
                 byte[] readBuffer = new byte[4096];
 
-                int eplisoe_count = 0; //超时计数
+                int wait_count = 0; //超时计数
                 DateTime start = DateTime.Now;
 
                 while (true)
@@ -307,13 +307,13 @@ namespace DevOpt
                                 LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, receData, "接收超时");
                             }
                             //超时返回
-                            Array.Clear(buffer, 0, 4096);
+                            Array.Clear(buffer, 0, buffer.Length);
                             received_count = 0;
                             return false;
                         }
 
                         Thread.Sleep(1);
-                        eplisoe_count++;
+                        wait_count++;
                     }
                     else
                     {
@@ -321,11 +321,11 @@ namespace DevOpt
                         int tempN = PortHelper.ComPort.Read(readBuffer, 0, n);
                         // This caps the assembled reply at the 4096-byte buffer. A longer reply is
                         // dropped and counts as a failed exchange.
-                        if ((received_count + tempN) > 4096)
+                        if ((received_count + tempN) > buffer.Length)
                         {
                             string writeData = CCommon.ByteToString(write.Data, write.Size);
                             LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, "", "数据超出范围");
-                            Array.Clear(buffer, 0, 4096);
+                            Array.Clear(buffer, 0, buffer.Length);
                             received_count = 0;
                             return false;
                         }
@@ -341,19 +341,19 @@ namespace DevOpt
                             if (start2 < 0)
                             {
                                 Thread.Sleep(1);
-                                eplisoe_count++;
+                                wait_count++;
                                 continue;
                             }
-                            Array.Copy(readBuffer, (long)start2, buffer, received_count, (long)(tempN - start2));
+                            Array.Copy(readBuffer, start2, buffer, received_count, tempN - start2);
                             received_count = received_count + tempN - start2;
                         }
                         else
                         {
-                            Array.Copy(readBuffer, (long)0, buffer, received_count, (long)tempN);
+                            Array.Copy(readBuffer, 0, buffer, received_count, tempN);
                             received_count = received_count + tempN;
                         }
 
-                        Array.Clear(readBuffer, 0, 4096);
+                        Array.Clear(readBuffer, 0, readBuffer.Length);
 
                         // The header is 12 bytes, so the length field cannot be read before that
                         // many bytes have arrived.
@@ -361,7 +361,7 @@ namespace DevOpt
                         {
                             //重新读取数据
                             Thread.Sleep(1);
-                            eplisoe_count++;
+                            wait_count++;
                         }
                         else
                         {
@@ -376,7 +376,7 @@ namespace DevOpt
                                 string writeData = CCommon.ByteToString(write.Data, write.Size);
                                 string receData = CCommon.ByteToString(buffer, (int)received_count);
                                 LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, receData, "帧头不正确");
-                                Array.Clear(buffer, 0, 4096);
+                                Array.Clear(buffer, 0, buffer.Length);
                                 received_count = 0;
                                 return false;
                             }
@@ -406,23 +406,23 @@ namespace DevOpt
                             {
                                 //数据未接收完整，继续读取
                                 Thread.Sleep(1);
-                                eplisoe_count++;
+                                wait_count++;
                                 continue;
                             }
 
                             byte[] frame = new byte[fullFrameLen];
-                            Array.Copy(buffer, (long)0, frame, 0, (long)fullFrameLen);
+                            Array.Copy(buffer, 0, frame, 0, fullFrameLen);
 
                             if (IsFrameIntegrity(frame, length))
                             {
                                 DataReceive.MReceiveData(key, frame);
-                                Array.Clear(buffer, 0, 4096);
+                                Array.Clear(buffer, 0, buffer.Length);
                                 received_count = 0;
                                 return true;
                             }
                             else
                             {
-                                Array.Clear(buffer, 0, 4096);
+                                Array.Clear(buffer, 0, buffer.Length);
                                 received_count = 0;
                                 string frameStr = CCommon.ByteToString(frame, (int)fullFrameLen);
                                 string writeData = CCommon.ByteToString(write.Data, write.Size);
