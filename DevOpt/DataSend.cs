@@ -19,7 +19,7 @@ namespace DevOpt
             remove { _IdleEvent -= value; }
         }
 
-        public delegate void OffLine(string proId);
+        public delegate void OffLine(string key);
         static OffLine _DevOffLine;
         public static event OffLine DevOffLine
         {
@@ -27,7 +27,7 @@ namespace DevOpt
             remove { _DevOffLine -= value; }
         }
 
-        public delegate void Reconnect(string proId);
+        public delegate void Reconnect(string key);
         static Reconnect _DevReconnect;
         public static event Reconnect DevReconnect
         {
@@ -56,7 +56,7 @@ namespace DevOpt
         {
             try
             {
-                int count = 0;
+                int idleCount = 0;
                 while (true)
                 {
                     // While SetWait(true) is in effect, the thread polls every 10 ms and sends
@@ -109,7 +109,7 @@ namespace DevOpt
                                 {
                                     try
                                     {
-                                        count = 0;
+                                        idleCount = 0;
                                         DataFrame write = q.Dequeue();
 
                                         if (write == null)
@@ -214,15 +214,15 @@ namespace DevOpt
                                     }
                                 }
 
-                                // count is reset before each frame is sent, so it only rises on
+                                // idleCount is reset before each frame is sent, so it only rises on
                                 // passes that send nothing. After more than 200 such passes
                                 // (device keys in a row with empty queues), the idle handling
                                 // runs.
-                                count++;
+                                idleCount++;
 
-                                if (count > 200)
+                                if (idleCount > 200)
                                 {
-                                    count = 0;
+                                    idleCount = 0;
                                     //当在修改设备地址时，不进行设备断线处理
                                     if (CSysMess.IsEditAddr || CSysMess.IsAddNew)
                                     {
@@ -318,10 +318,10 @@ namespace DevOpt
                     else
                     {
                         //先准备再拷贝
-                        int tempN = PortHelper.ComPort.Read(readBuffer, 0, n);
+                        int readCount = PortHelper.ComPort.Read(readBuffer, 0, n);
                         // This caps the assembled reply at the 4096-byte buffer. A longer reply is
                         // dropped and counts as a failed exchange.
-                        if ((received_count + tempN) > buffer.Length)
+                        if ((received_count + readCount) > buffer.Length)
                         {
                             string writeData = CCommon.ByteToString(write.Data, write.Size);
                             LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, "", "数据超出范围");
@@ -335,22 +335,22 @@ namespace DevOpt
                         // they continue a frame that has already started.
                         if (received_count == 0)
                         {
-                            int start2 = Array.IndexOf(readBuffer, Convert.ToByte("55", 16));
+                            int headIndex = Array.IndexOf(readBuffer, Convert.ToByte("55", 16));
                             // If a chunk has no start byte, it is thrown away and the wait goes
                             // on. A reply that never shows 0x55 ends in the normal timeout.
-                            if (start2 < 0)
+                            if (headIndex < 0)
                             {
                                 Thread.Sleep(1);
                                 wait_count++;
                                 continue;
                             }
-                            Array.Copy(readBuffer, start2, buffer, received_count, tempN - start2);
-                            received_count = received_count + tempN - start2;
+                            Array.Copy(readBuffer, headIndex, buffer, received_count, readCount - headIndex);
+                            received_count = received_count + readCount - headIndex;
                         }
                         else
                         {
-                            Array.Copy(readBuffer, 0, buffer, received_count, tempN);
-                            received_count = received_count + tempN;
+                            Array.Copy(readBuffer, 0, buffer, received_count, readCount);
+                            received_count = received_count + readCount;
                         }
 
                         Array.Clear(readBuffer, 0, readBuffer.Length);
@@ -504,21 +504,21 @@ namespace DevOpt
                 if (dataByte == null)
                     return false;
 
-                byte[] tempArr = new byte[4];
+                byte[] wordBytes = new byte[4];
                 for (int i = 0; i < 4 * size; i++)
                 {
                     if (i % 4 == 0)
                     {
-                        tempArr = new byte[4];
+                        wordBytes = new byte[4];
                     }
-                    tempArr[i % 4] = dataByte[i];
+                    wordBytes[i % 4] = dataByte[i];
 
                     if (i % 4 == 3)
                     {
                         //解析4字节数据
-                        string tempArrStr = CCommon.ByteArrToStr(tempArr, 4);
-                        uint sum = Convert.ToUInt32(tempArrStr, 16);
-                        dataSum += sum;
+                        string wordStr = CCommon.ByteArrToStr(wordBytes, 4);
+                        uint word = Convert.ToUInt32(wordStr, 16);
+                        dataSum += word;
                     }
                 }
 
