@@ -77,7 +77,8 @@ namespace DevOpt
                     uint err = w.Length > 0 ? w[0] : 1;
                     if (fun == (byte)FrameFunction.ModifyDevAddr)
                         FoundCallBack?.Invoke(key, NewAck(err));
-                    else if (fun == 0x03 || fun == 0x05 || fun == 0x06 || (fun >= 0x09 && fun <= 0x0C) || fun == 0x33 || fun == 0x34)
+                    else if (fun == (byte)FrameFunction.Clock || fun == (byte)FrameFunction.ReadParameters || fun == (byte)FrameFunction.ControlParameters
+                        || (fun >= (byte)CmdList.Cmd_PresetNameGet && fun <= (byte)CmdList.Cmd_PresetCopy) || fun == (byte)EProFrame.NetGroup || fun == (byte)EProFrame.ModeWrite)
                         RecAckEvents?.Invoke(key, err);
                     return;
                 }
