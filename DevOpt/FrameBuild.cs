@@ -131,7 +131,7 @@ namespace DevOpt
         {
             DevMess dm = row["mess"] as DevMess;
             List<uint> w = new List<uint>();
-            w.Add(Convert.ToUInt32(dm.DevInf.DevSN)); w.Add(addr);
+            w.Add(dm.DevInf.DevSN); w.Add(addr);
             Enqueue(row["guid"].ToString(), Build(255, 0, 0, (byte)FrameFunction.ModifyDevAddr, 0, 0, 0, w));
         }
 
