@@ -11,13 +11,13 @@ namespace DevOpt
     {
         public object Clone()
         {
-            object obj = this.MemberwiseClone();
+            object copy = this.MemberwiseClone();
             foreach (FieldInfo fi in GetType().GetFields())
             {
                 ICloneable v = fi.GetValue(this) as ICloneable;
-                if (v != null) fi.SetValue(obj, v.Clone());
+                if (v != null) fi.SetValue(copy, v.Clone());
             }
-            return obj;
+            return copy;
         }
     }
 
