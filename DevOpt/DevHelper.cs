@@ -1088,7 +1088,7 @@ namespace DevOpt
         /// <returns></returns>
         public static float GetValidValue(float value, string symbol)
         {
-            float fresult = (float)value;
+            float original = value;
             uint x;
             float fy;
             while (true)
@@ -1099,10 +1099,10 @@ namespace DevOpt
                 // stops and 100 is returned.
                 x = (uint)Math.Round(20000 / (value * Math.Log(10)));
                 fy = Convert.ToSingle(Math.Round(20000 / (x * Math.Log(10))));
-                // fresult always keeps the original value, so the loop goes on only while the
+                // original keeps the value passed in, so the loop goes on only while the
                 // round trip lands exactly one away from it. Each pass steps value one further in
                 // the direction of symbol until the result differs by some other amount.
-                if (fy == fresult - 1 || fy == fresult + 1)
+                if (fy == original - 1 || fy == original + 1)
                 {
                     //加减1
                     if (symbol == "+")
