@@ -317,14 +317,14 @@ namespace DevOpt
                     
                 }
                 gain.Index = Convert.ToByte(dr["mdindex"].ToString());
-                string str = "module='GAIN' and chntype='" + type + "'";
-                DataRow[] r = defVarDt.Select(str + " and parmname='Mute'");
+                string filter = "module='GAIN' and chntype='" + type + "'";
+                DataRow[] r = defVarDt.Select(filter + " and parmname='Mute'");
                 // Every parameter lookup takes r[0]. If the default table has no row for a module,
                 // chntype and parameter, that lookup throws IndexOutOfRangeException.
                 gain.Gain.Mute = Convert.ToByte(r[0]["defvalue"].ToString());
-                DataRow[] r1 = defVarDt.Select(str + " and parmname='Phase'");
+                DataRow[] r1 = defVarDt.Select(filter + " and parmname='Phase'");
                 gain.Gain.Phase = Convert.ToByte(r1[0]["defvalue"].ToString());
-                DataRow[] r2 = defVarDt.Select(str + " and parmname='Gain'");
+                DataRow[] r2 = defVarDt.Select(filter + " and parmname='Gain'");
                 // Decimal defaults are parsed with the invariant culture, so "0.5" reads the same
                 // on any system locale. Whole-number fields use Convert with the current culture.
                 gain.Gain.Value = (float)Convert.ToDecimal(r2[0]["defvalue"].ToString(), invaCul);
@@ -385,14 +385,14 @@ namespace DevOpt
                     outPeqCount = peqs.Length;
                 }
                 
-                string sCondtion = "module='PEQ' and chntype='" + type + "'";
+                string filter = "module='PEQ' and chntype='" + type + "'";
                 foreach (DataRow dr in curRows)
                 {
                     ProPeq peq = new ProPeq();
                     peq.Index = Convert.ToByte(dr["mdindex"].ToString());
                     // Bypass, gain, Q and type come from one default per In/Out type. Only Fc
                     // differs from band to band.
-                    DataRow[] r1 = defVarDt.Select(sCondtion + " and parmname='Bypass'");
+                    DataRow[] r1 = defVarDt.Select(filter + " and parmname='Bypass'");
                     peq.Peq.Bypass = Convert.ToByte(r1[0]["defvalue"].ToString());
                     if (type == "In")
                     {
@@ -406,11 +406,11 @@ namespace DevOpt
                     {
                         peq.Peq.Fc = uint.Parse(gOutFc[Convert.ToInt32(dr["xh"].ToString())]);
                     }
-                    DataRow[] r2 = defVarDt.Select(sCondtion + " and parmname='Gain'");
+                    DataRow[] r2 = defVarDt.Select(filter + " and parmname='Gain'");
                     peq.Peq.Gain = (float)Convert.ToDecimal(r2[0]["defvalue"].ToString(), invaCul);
-                    DataRow[] r3 = defVarDt.Select(sCondtion + " and parmname='Q'");
+                    DataRow[] r3 = defVarDt.Select(filter + " and parmname='Q'");
                     peq.Peq.Q = (float)Convert.ToDecimal(r3[0]["defvalue"].ToString(), invaCul);
-                    DataRow[] r4 = defVarDt.Select(sCondtion + " and parmname='Type'");
+                    DataRow[] r4 = defVarDt.Select(filter + " and parmname='Type'");
                     peq.Peq.Type = Convert.ToByte(r4[0]["defvalue"].ToString());
                     peqs[Convert.ToInt32(dr["xh"].ToString())] = peq;
                 }
@@ -431,18 +431,18 @@ namespace DevOpt
 
             // Filter defaults are read only from the "Out" entries, even for a channel whose name
             // contains "In".
-            string str = "module='HPF' and chntype='Out'";
+            string filter = "module='HPF' and chntype='Out'";
             foreach (DataRow dr in rows)
             {
                 ProHlpf hlp = new ProHlpf();
                 hlp.Index = Convert.ToByte(dr["mdindex"].ToString());
-                DataRow[] r1 = defVarDt.Select(str + " and parmname='Bypass'");
+                DataRow[] r1 = defVarDt.Select(filter + " and parmname='Bypass'");
                 hlp.Hlpf.Bypass = Convert.ToByte(r1[0]["defvalue"].ToString());
 
-                DataRow[] r2 = defVarDt.Select(str + " and parmname='Fc'");
+                DataRow[] r2 = defVarDt.Select(filter + " and parmname='Fc'");
                 hlp.Hlpf.Fc = Convert.ToUInt32(r2[0]["defvalue"].ToString());
 
-                DataRow[] r3 = defVarDt.Select(str + " and parmname='Type'");
+                DataRow[] r3 = defVarDt.Select(filter + " and parmname='Type'");
                 hlp.Hlpf.Type = Convert.ToByte(r3[0]["defvalue"].ToString());
                 hlpList.Add(dr["channel"].ToString(), hlp);
             }
@@ -459,18 +459,18 @@ namespace DevOpt
             Dictionary<string, ProHlpf> hlpList = new Dictionary<string, ProHlpf>();
             DataRow[] rows = mdDt.Select("module='LPF'");
 
-            string str = "module='LPF' and chntype='Out'";
+            string filter = "module='LPF' and chntype='Out'";
             foreach (DataRow dr in rows)
             {
                 ProHlpf hlp = new ProHlpf();
                 hlp.Index = Convert.ToByte(dr["mdindex"].ToString());
-                DataRow[] r1 = defVarDt.Select(str + " and parmname='Bypass'");
+                DataRow[] r1 = defVarDt.Select(filter + " and parmname='Bypass'");
                 hlp.Hlpf.Bypass = Convert.ToByte(r1[0]["defvalue"].ToString());
 
-                DataRow[] r2 = defVarDt.Select(str + " and parmname='Fc'");
+                DataRow[] r2 = defVarDt.Select(filter + " and parmname='Fc'");
                 hlp.Hlpf.Fc = Convert.ToUInt32(r2[0]["defvalue"].ToString());
 
-                DataRow[] r3 = defVarDt.Select(str + " and parmname='Type'");
+                DataRow[] r3 = defVarDt.Select(filter + " and parmname='Type'");
                 hlp.Hlpf.Type = Convert.ToByte(r3[0]["defvalue"].ToString());
                 hlpList.Add(dr["channel"].ToString(), hlp);
             }
@@ -499,24 +499,24 @@ namespace DevOpt
                 {
                     type = "Out";
                 }
-                string str = "module='RMS_DRC' and chntype='" + type + "'";
+                string filter = "module='RMS_DRC' and chntype='" + type + "'";
                 comp.Index = Convert.ToByte(dr["mdindex"].ToString());
-                DataRow[] r1 = defVarDt.Select(str + " and parmname='Attack'");
+                DataRow[] r1 = defVarDt.Select(filter + " and parmname='Attack'");
                 comp.RmsDrc.Attack = Convert.ToUInt32(r1[0]["defvalue"].ToString());
 
-                DataRow[] r2 = defVarDt.Select(str + " and parmname='Hold'");
+                DataRow[] r2 = defVarDt.Select(filter + " and parmname='Hold'");
                 comp.RmsDrc.Hold = Convert.ToUInt32(r2[0]["defvalue"].ToString());
 
-                DataRow[] r3 = defVarDt.Select(str + " and parmname='Knee'");
+                DataRow[] r3 = defVarDt.Select(filter + " and parmname='Knee'");
                 comp.RmsDrc.Knee = Convert.ToUInt32(r3[0]["defvalue"].ToString());
 
-                DataRow[] r4 = defVarDt.Select(str + " and parmname='Ratio'");
+                DataRow[] r4 = defVarDt.Select(filter + " and parmname='Ratio'");
                 comp.RmsDrc.Ratio = (float)Convert.ToDecimal(r4[0]["defvalue"].ToString(), invaCul);
 
-                DataRow[] r5 = defVarDt.Select(str + " and parmname='Release'");
+                DataRow[] r5 = defVarDt.Select(filter + " and parmname='Release'");
                 comp.RmsDrc.Release = Convert.ToUInt32(r5[0]["defvalue"].ToString());
 
-                DataRow[] r6 = defVarDt.Select(str + " and parmname='Thrd'");
+                DataRow[] r6 = defVarDt.Select(filter + " and parmname='Thrd'");
                 comp.RmsDrc.Thrd = (float)Convert.ToDecimal(r6[0]["defvalue"].ToString(), invaCul);
                 compList.Add(dr["channel"].ToString(), comp);
             }
@@ -546,23 +546,23 @@ namespace DevOpt
                 {
                     type = "Out";
                 }
-                string str = "module='PEAK_DRC' and chntype='" + type + "'";
+                string filter = "module='PEAK_DRC' and chntype='" + type + "'";
                 
 
                 clip.Index = Convert.ToByte(dr["mdindex"].ToString());
-                DataRow[] r2 = defVarDt.Select(str + " and parmname='Hold'");
+                DataRow[] r2 = defVarDt.Select(filter + " and parmname='Hold'");
                 clip.PeakDrc.Hold = Convert.ToUInt32(r2[0]["defvalue"].ToString());
 
-                DataRow[] r3 = defVarDt.Select(str + " and parmname='Knee'");
+                DataRow[] r3 = defVarDt.Select(filter + " and parmname='Knee'");
                 clip.PeakDrc.Knee = Convert.ToUInt32(r3[0]["defvalue"].ToString());
 
-                DataRow[] r4 = defVarDt.Select(str + " and parmname='Ratio'");
+                DataRow[] r4 = defVarDt.Select(filter + " and parmname='Ratio'");
                 clip.PeakDrc.Ratio = (float)Convert.ToDecimal(r4[0]["defvalue"].ToString(), invaCul);
 
-                DataRow[] r5 = defVarDt.Select(str + " and parmname='Release'");
+                DataRow[] r5 = defVarDt.Select(filter + " and parmname='Release'");
                 clip.PeakDrc.Release = Convert.ToUInt32(r5[0]["defvalue"].ToString());
 
-                DataRow[] r6 = defVarDt.Select(str + " and parmname='Thrd'");
+                DataRow[] r6 = defVarDt.Select(filter + " and parmname='Thrd'");
                 clip.PeakDrc.Thrd = (float)Convert.ToDecimal(r6[0]["defvalue"].ToString(), invaCul);
                 clipList.Add(dr["channel"].ToString(), clip);
             }
@@ -592,10 +592,10 @@ namespace DevOpt
                     type = "Out";
                 }
                 bp.Index = Convert.ToByte(dr["mdindex"].ToString());
-                string tmp = "module='PEAK_DRC_BPS' and chntype='" + type + "'";
+                string filter = "module='PEAK_DRC_BPS' and chntype='" + type + "'";
                 // The filter string has no space before "and". DataTable.Select still parses it
                 // because the closing quote ends the preceding value.
-                DataRow[] r = defVarDt.Select(tmp + "and parmname='Bypass'");
+                DataRow[] r = defVarDt.Select(filter + "and parmname='Bypass'");
                 bp.Bypass.BpValue = Convert.ToUInt32(r[0]["defvalue"].ToString());
                 bpList.Add(dr["channel"].ToString(), bp);
             }
@@ -624,8 +624,8 @@ namespace DevOpt
                     type = "Out";
                 }
                 bp.Index = Convert.ToByte(dr["mdindex"].ToString());
-                string tmp = "module='RMS_DRC_BPS' and chntype='" + type + "'";
-                DataRow[] r = defVarDt.Select(tmp + "and parmname='Bypass'");
+                string filter = "module='RMS_DRC_BPS' and chntype='" + type + "'";
+                DataRow[] r = defVarDt.Select(filter + "and parmname='Bypass'");
                 bp.Bypass.BpValue = Convert.ToUInt32(r[0]["defvalue"].ToString());
                 bpList.Add(dr["channel"].ToString(), bp);
             }
@@ -654,25 +654,25 @@ namespace DevOpt
                 {
                     type = "Out";
                 }
-                string str = "module='NG' and chntype='" + type + "'";
+                string filter = "module='NG' and chntype='" + type + "'";
                 ng.Index = Convert.ToByte(dr["mdindex"].ToString());
 
-                DataRow[] r1 = defVarDt.Select(str + " and parmname='Attack'");
+                DataRow[] r1 = defVarDt.Select(filter + " and parmname='Attack'");
                 ng.RmsDrc.Attack = Convert.ToUInt32(r1[0]["defvalue"].ToString());
 
-                DataRow[] r2 = defVarDt.Select(str + " and parmname='Hold'");
+                DataRow[] r2 = defVarDt.Select(filter + " and parmname='Hold'");
                 ng.RmsDrc.Hold = Convert.ToUInt32(r2[0]["defvalue"].ToString());
 
-                DataRow[] r3 = defVarDt.Select(str + " and parmname='Knee'");
+                DataRow[] r3 = defVarDt.Select(filter + " and parmname='Knee'");
                 ng.RmsDrc.Knee = Convert.ToUInt32(r3[0]["defvalue"].ToString());
 
-                DataRow[] r4 = defVarDt.Select(str + " and parmname='Ratio'");
+                DataRow[] r4 = defVarDt.Select(filter + " and parmname='Ratio'");
                 ng.RmsDrc.Ratio = (float)Convert.ToDecimal(r4[0]["defvalue"].ToString(), invaCul);
 
-                DataRow[] r5 = defVarDt.Select(str + " and parmname='Release'");
+                DataRow[] r5 = defVarDt.Select(filter + " and parmname='Release'");
                 ng.RmsDrc.Release = Convert.ToUInt32(r5[0]["defvalue"].ToString());
 
-                DataRow[] r6 = defVarDt.Select(str + " and parmname='Thrd'");
+                DataRow[] r6 = defVarDt.Select(filter + " and parmname='Thrd'");
                 ng.RmsDrc.Thrd = (float)Convert.ToDecimal(r6[0]["defvalue"].ToString(), invaCul);
                 ngList.Add(dr["channel"].ToString(), ng);
             }
@@ -702,8 +702,8 @@ namespace DevOpt
                     type = "Out";
                 }
                 bp.Index = Convert.ToByte(dr["mdindex"].ToString());
-                string tmp = "module='NG_BPS' and chntype='" + type + "'";
-                DataRow[] r = defVarDt.Select(tmp + "and parmname='Bypass'");
+                string filter = "module='NG_BPS' and chntype='" + type + "'";
+                DataRow[] r = defVarDt.Select(filter + "and parmname='Bypass'");
                 bp.Bypass.BpValue = Convert.ToUInt32(r[0]["defvalue"].ToString());
                 bpList.Add(dr["channel"].ToString(), bp);
             }
@@ -724,10 +724,10 @@ namespace DevOpt
             {
                 ProMixer mix = new ProMixer();
                 mix.Index = Convert.ToByte(dr["mdindex"].ToString());
-                string tpm = "module='MIXER' and chntype='In-Out'";
-                DataRow[] r1 = defVarDt.Select(tpm+"and parmname='Gain'");
+                string filter = "module='MIXER' and chntype='In-Out'";
+                DataRow[] r1 = defVarDt.Select(filter+"and parmname='Gain'");
                 mix.Mixer.Gain = (float)Convert.ToDecimal(r1[0]["defvalue"].ToString(), invaCul);
-                DataRow[] r2 = defVarDt.Select(tpm + "and parmname='Mute'");
+                DataRow[] r2 = defVarDt.Select(filter + "and parmname='Mute'");
                 string[] strList = r2[0]["defvalue"].ToString().Split(new char[] { ',' });
                 // A mixer cross-point is unmuted (0) only when its channel key appears in the
                 // comma-separated Mute default list. Every other cross-point starts muted (1). The
@@ -742,7 +742,7 @@ namespace DevOpt
                     mix.Mixer.Mute = 1;
                 }
                 
-                DataRow[] r4 = defVarDt.Select(tpm + "and parmname='Phase'");
+                DataRow[] r4 = defVarDt.Select(filter + "and parmname='Phase'");
                 mix.Mixer.Phase = byte.Parse(r4[0]["defvalue"].ToString());
                 mixList.Add(dr["channel"].ToString(), mix);
             }
@@ -765,10 +765,10 @@ namespace DevOpt
                 dl.Index = Convert.ToByte(dr["mdindex"].ToString());
                 // Delay defaults are not filtered by chntype, so every delay channel takes the
                 // first Bypass and Time rows found.
-                string tmp = "module='DELAY' ";
-                DataRow[] r1 = defVarDt.Select(tmp + "and parmname='Bypass'");
+                string filter = "module='DELAY' ";
+                DataRow[] r1 = defVarDt.Select(filter + "and parmname='Bypass'");
                 dl.Delay.Bypass = Convert.ToByte(r1[0]["defvalue"].ToString());
-                DataRow[] r2 = defVarDt.Select(tmp + "and parmname='Time'");
+                DataRow[] r2 = defVarDt.Select(filter + "and parmname='Time'");
                 dl.Delay.Time = (float)Convert.ToDecimal(r2[0]["defvalue"].ToString(), invaCul);
                 dlList.Add(dr["channel"].ToString(), dl);
             }
