@@ -877,19 +877,19 @@ namespace DevOpt
         private static ProWhiteNoise InlitWhiteNoise(DataTable mdDt, DataTable defVarDt)
         {
             CultureInfo invaCul = CultureInfo.InvariantCulture;
-            ProWhiteNoise pn = new ProWhiteNoise();
+            ProWhiteNoise wn = new ProWhiteNoise();
             // Builds the white-noise generator in the same way as the pink-noise one.
             DataRow[] rows = mdDt.Select("module='WHITE_NOISE'");
             if (rows.Length > 0)
             {
-                pn.DevModule.Index = Convert.ToByte(rows[0]["mdindex"].ToString());
+                wn.DevModule.Index = Convert.ToByte(rows[0]["mdindex"].ToString());
 
                 DataRow[] rows2 = defVarDt.Select("module='WHITE_NOISE' and parmname='Gain'");
-                pn.WhiteNoise.Gain = (float)Convert.ToDecimal(rows2[0]["defvalue"].ToString(), invaCul);
+                wn.WhiteNoise.Gain = (float)Convert.ToDecimal(rows2[0]["defvalue"].ToString(), invaCul);
                 DataRow[] rows3 = defVarDt.Select("module='WHITE_NOISE' and parmname='OnOff'");
-                pn.WhiteNoise.OnOff = Convert.ToByte(rows3[0]["defvalue"].ToString());
+                wn.WhiteNoise.OnOff = Convert.ToByte(rows3[0]["defvalue"].ToString());
             }
-            return pn;
+            return wn;
         }
 
         /// <summary>
@@ -941,16 +941,16 @@ namespace DevOpt
         /// <returns></returns>
         private static ProSpdifMd InlitSpdifMd(DataTable mdDt, DataTable defVarDt)
         {
-            ProSpdifMd inSrc = new ProSpdifMd();
+            ProSpdifMd spdifMd = new ProSpdifMd();
             // Builds the SPDIF mode from its single Mode default.
             DataRow[] rows = mdDt.Select("module='SPDIFMODE'");
             if (rows.Length > 0)
             {
-                inSrc.DevModule.Index = Convert.ToByte(rows[0]["mdindex"].ToString());
+                spdifMd.DevModule.Index = Convert.ToByte(rows[0]["mdindex"].ToString());
                 DataRow[] rows2 = defVarDt.Select("module='SPDIFMODE' and parmname='Mode'");
-                inSrc.SpdifMode.Mode = byte.Parse(rows2[0]["defvalue"].ToString());
+                spdifMd.SpdifMode.Mode = byte.Parse(rows2[0]["defvalue"].ToString());
             }
-            return inSrc;
+            return spdifMd;
         }
 
         /// <summary>
