@@ -445,11 +445,11 @@ namespace DevOpt
         /// 数据帧整体性验证
         /// </summary>        
         /// <returns>True:完好，False:损坏</returns>
-        public static bool IsFrameIntegrity(byte[] buffer, uint Datalen)
+        public static bool IsFrameIntegrity(byte[] frame, uint Datalen)
         {
             try
             {
-                if (VerifyCheckSum(buffer, Datalen) == true)
+                if (VerifyCheckSum(frame, Datalen) == true)
                 {
                     return true;
                 }
