@@ -19,7 +19,7 @@ namespace DevOpt
             remove { _IdleEvent -= value; }
         }
 
-        public delegate void OffLine(string proId);
+        public delegate void OffLine(string key);
         static OffLine _DevOffLine;
         public static event OffLine DevOffLine
         {
@@ -27,7 +27,7 @@ namespace DevOpt
             remove { _DevOffLine -= value; }
         }
 
-        public delegate void Reconnect(string proId);
+        public delegate void Reconnect(string key);
         static Reconnect _DevReconnect;
         public static event Reconnect DevReconnect
         {
@@ -56,7 +56,7 @@ namespace DevOpt
         {
             try
             {
-                int count = 0;
+                int idleCount = 0;
                 while (true)
                 {
                     // While SetWait(true) is in effect, the thread polls every 10 ms and sends
@@ -109,7 +109,7 @@ namespace DevOpt
                                 {
                                     try
                                     {
-                                        count = 0;
+                                        idleCount = 0;
                                         DataFrame write = q.Dequeue();
 
                                         if (write == null)
@@ -148,7 +148,7 @@ namespace DevOpt
                                                             continue;
                                                     }
                                                 }
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
                                             //设置设备参数
                                             case (ushort)FrameFunction.ControlParameters:
@@ -158,18 +158,18 @@ namespace DevOpt
                                             //设备地址修改
                                             case (ushort)FrameFunction.ModifyDevAddr:
                                                 timeout = 3000;
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
 
                                             //时钟闹钟设置
                                             case (ushort)FrameFunction.Clock:
                                                 timeout = 5000;
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
 
                                             case (ushort)FrameFunction.GetDevState:
                                                 timeout = 5000;
-                                                checkList.Add((ushort)mode.FunIndex);
+                                                checkList.Add(mode.FunIndex);
                                                 break;
 
                                             default:
@@ -182,7 +182,7 @@ namespace DevOpt
                                             if (!receiveSucceed)
                                             {
                                                 //不连接设备，超时也表示OK
-                                                if (checkList.IndexOf((ushort)mode.FunIndex) < 0)
+                                                if (checkList.IndexOf(mode.FunIndex) < 0)
                                                 {
                                                     PortHelper.ComPort.Write(write.Data, write.Offset, write.Size);
                                                     receiveSucceed = ReceiveData(key, timeout, write);
@@ -214,15 +214,15 @@ namespace DevOpt
                                     }
                                 }
 
-                                // count is reset before each frame is sent, so it only rises on
+                                // idleCount is reset before each frame is sent, so it only rises on
                                 // passes that send nothing. After more than 200 such passes
                                 // (device keys in a row with empty queues), the idle handling
                                 // runs.
-                                count++;
+                                idleCount++;
 
-                                if (count > 200)
+                                if (idleCount > 200)
                                 {
-                                    count = 0;
+                                    idleCount = 0;
                                     //当在修改设备地址时，不进行设备断线处理
                                     if (CSysMess.IsEditAddr || CSysMess.IsAddNew)
                                     {
@@ -279,11 +279,11 @@ namespace DevOpt
                 // The receive buffer and count are static and shared. This works only while one
                 // thread, the send thread, uses them, and every return path resets them first.
                 received_count = 0;
-                Array.Clear(buffer, 0, 4096);
+                Array.Clear(buffer, 0, buffer.Length);
 
                 byte[] readBuffer = new byte[4096];
 
-                int eplisoe_count = 0; //超时计数
+                int wait_count = 0; //超时计数
                 DateTime start = DateTime.Now;
 
                 while (true)
@@ -307,25 +307,25 @@ namespace DevOpt
                                 LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, receData, "接收超时");
                             }
                             //超时返回
-                            Array.Clear(buffer, 0, 4096);
+                            Array.Clear(buffer, 0, buffer.Length);
                             received_count = 0;
                             return false;
                         }
 
                         Thread.Sleep(1);
-                        eplisoe_count++;
+                        wait_count++;
                     }
                     else
                     {
                         //先准备再拷贝
-                        int tempN = PortHelper.ComPort.Read(readBuffer, 0, n);
+                        int readCount = PortHelper.ComPort.Read(readBuffer, 0, n);
                         // This caps the assembled reply at the 4096-byte buffer. A longer reply is
                         // dropped and counts as a failed exchange.
-                        if ((received_count + tempN) > 4096)
+                        if ((received_count + readCount) > buffer.Length)
                         {
                             string writeData = CCommon.ByteToString(write.Data, write.Size);
                             LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, "", "数据超出范围");
-                            Array.Clear(buffer, 0, 4096);
+                            Array.Clear(buffer, 0, buffer.Length);
                             received_count = 0;
                             return false;
                         }
@@ -335,25 +335,25 @@ namespace DevOpt
                         // they continue a frame that has already started.
                         if (received_count == 0)
                         {
-                            int start2 = Array.IndexOf(readBuffer, Convert.ToByte("55", 16));
+                            int headIndex = Array.IndexOf(readBuffer, Convert.ToByte("55", 16));
                             // If a chunk has no start byte, it is thrown away and the wait goes
                             // on. A reply that never shows 0x55 ends in the normal timeout.
-                            if (start2 < 0)
+                            if (headIndex < 0)
                             {
                                 Thread.Sleep(1);
-                                eplisoe_count++;
+                                wait_count++;
                                 continue;
                             }
-                            Array.Copy(readBuffer, (long)start2, buffer, received_count, (long)(tempN - start2));
-                            received_count = received_count + tempN - start2;
+                            Array.Copy(readBuffer, headIndex, buffer, received_count, readCount - headIndex);
+                            received_count = received_count + readCount - headIndex;
                         }
                         else
                         {
-                            Array.Copy(readBuffer, (long)0, buffer, received_count, (long)tempN);
-                            received_count = received_count + tempN;
+                            Array.Copy(readBuffer, 0, buffer, received_count, readCount);
+                            received_count = received_count + readCount;
                         }
 
-                        Array.Clear(readBuffer, 0, 4096);
+                        Array.Clear(readBuffer, 0, readBuffer.Length);
 
                         // The header is 12 bytes, so the length field cannot be read before that
                         // many bytes have arrived.
@@ -361,7 +361,7 @@ namespace DevOpt
                         {
                             //重新读取数据
                             Thread.Sleep(1);
-                            eplisoe_count++;
+                            wait_count++;
                         }
                         else
                         {
@@ -376,7 +376,7 @@ namespace DevOpt
                                 string writeData = CCommon.ByteToString(write.Data, write.Size);
                                 string receData = CCommon.ByteToString(buffer, (int)received_count);
                                 LogHelper.WriteLog(CSysMess.DBConnecting, timeout, writeData, receData, "帧头不正确");
-                                Array.Clear(buffer, 0, 4096);
+                                Array.Clear(buffer, 0, buffer.Length);
                                 received_count = 0;
                                 return false;
                             }
@@ -406,23 +406,23 @@ namespace DevOpt
                             {
                                 //数据未接收完整，继续读取
                                 Thread.Sleep(1);
-                                eplisoe_count++;
+                                wait_count++;
                                 continue;
                             }
 
                             byte[] frame = new byte[fullFrameLen];
-                            Array.Copy(buffer, (long)0, frame, 0, (long)fullFrameLen);
+                            Array.Copy(buffer, 0, frame, 0, fullFrameLen);
 
                             if (IsFrameIntegrity(frame, length))
                             {
                                 DataReceive.MReceiveData(key, frame);
-                                Array.Clear(buffer, 0, 4096);
+                                Array.Clear(buffer, 0, buffer.Length);
                                 received_count = 0;
                                 return true;
                             }
                             else
                             {
-                                Array.Clear(buffer, 0, 4096);
+                                Array.Clear(buffer, 0, buffer.Length);
                                 received_count = 0;
                                 string frameStr = CCommon.ByteToString(frame, (int)fullFrameLen);
                                 string writeData = CCommon.ByteToString(write.Data, write.Size);
@@ -445,11 +445,11 @@ namespace DevOpt
         /// 数据帧整体性验证
         /// </summary>        
         /// <returns>True:完好，False:损坏</returns>
-        public static bool IsFrameIntegrity(byte[] buffer, uint Datalen)
+        public static bool IsFrameIntegrity(byte[] frame, uint Datalen)
         {
             try
             {
-                if (VerifyCheckSum(buffer, Datalen) == true)
+                if (VerifyCheckSum(frame, Datalen) == true)
                 {
                     return true;
                 }
@@ -504,21 +504,21 @@ namespace DevOpt
                 if (dataByte == null)
                     return false;
 
-                byte[] tempArr = new byte[4];
+                byte[] wordBytes = new byte[4];
                 for (int i = 0; i < 4 * size; i++)
                 {
                     if (i % 4 == 0)
                     {
-                        tempArr = new byte[4];
+                        wordBytes = new byte[4];
                     }
-                    tempArr[i % 4] = dataByte[i];
+                    wordBytes[i % 4] = dataByte[i];
 
                     if (i % 4 == 3)
                     {
                         //解析4字节数据
-                        string tempArrStr = CCommon.ByteArrToStr(tempArr, 4);
-                        uint sum = Convert.ToUInt32(tempArrStr, 16);
-                        dataSum += sum;
+                        string wordStr = CCommon.ByteArrToStr(wordBytes, 4);
+                        uint word = Convert.ToUInt32(wordStr, 16);
+                        dataSum += word;
                     }
                 }
 
