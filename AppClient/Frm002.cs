@@ -229,7 +229,7 @@ namespace AppClient
 
             DevMess mess = DevRow["mess"] as DevMess;
             mess.GainList[mtb.Name].Gain.Phase = mtb.PhaseValue;
-            FrameBuild.BuildFrame(DevRow, mess.GainList[mtb.Name], (byte)0x06, false);
+            FrameBuild.BuildFrame(DevRow, mess.GainList[mtb.Name], (byte)FrameFunction.ControlParameters, false);
         }
         void tb_MuteButtonClick(object sender, EventArgs e)
         {
@@ -238,7 +238,7 @@ namespace AppClient
 
             DevMess mess = DevRow["mess"] as DevMess;
             mess.GainList[mtb.Name].Gain.Mute = mtb.MuteValue;
-            FrameBuild.BuildFrame(DevRow, mess.GainList[mtb.Name], (byte)0x06, false);
+            FrameBuild.BuildFrame(DevRow, mess.GainList[mtb.Name], (byte)FrameFunction.ControlParameters, false);
         }
         void tb_ValueChanged(object sender, EventArgs e)
         {
@@ -252,7 +252,7 @@ namespace AppClient
 
             // A fader still waiting to be sent goes out now, before the timer takes this one.
             if (tm_Send.Enabled && tm_Send.Channel != mtb.Name)
-                FrameBuild.BuildFrame(DevRow, mess.GainList[tm_Send.Channel], (byte)0x06, false);
+                FrameBuild.BuildFrame(DevRow, mess.GainList[tm_Send.Channel], (byte)FrameFunction.ControlParameters, false);
             tm_Send.Channel = mtb.Name;
             tm_Send.Enabled = true;
         }
@@ -301,7 +301,7 @@ namespace AppClient
                 return;
 
             DevMess mess = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, mess.GainList[tm_Send.Channel], (byte)0x06, false);
+            FrameBuild.BuildFrame(DevRow, mess.GainList[tm_Send.Channel], (byte)FrameFunction.ControlParameters, false);
 
             CSysMess.IsReadVu = true;
         }
@@ -334,7 +334,7 @@ namespace AppClient
             String[] ss = mtb.Name.Split('_');
             mess.GainList[ss[1]].Gain.Mute = Convert.ToByte(mtb.Selected);
 
-            FrameBuild.BuildFrame(DevRow, mess.GainList[ss[1]], (byte)0x06, false);
+            FrameBuild.BuildFrame(DevRow, mess.GainList[ss[1]], (byte)FrameFunction.ControlParameters, false);
 
         }
 
@@ -349,7 +349,7 @@ namespace AppClient
             String[] ss = mtm.Name.Split('_');
             mess.GainList[ss[1]].Gain.Mute = mtm.Mute;
 
-            FrameBuild.BuildFrame(DevRow, mess.GainList[ss[1]], (byte)0x06, false);
+            FrameBuild.BuildFrame(DevRow, mess.GainList[ss[1]], (byte)FrameFunction.ControlParameters, false);
 
         }
         void mix_ItemClick(object sender, EventArgs e)
@@ -372,7 +372,7 @@ namespace AppClient
 
             RefreshMix();
 
-            FrameBuild.BuildFrame(DevRow, mess.MixerList[mkey], (byte)0x06, false);
+            FrameBuild.BuildFrame(DevRow, mess.MixerList[mkey], (byte)FrameFunction.ControlParameters, false);
         }
         private void btn_Preset_Click(object sender, EventArgs e)
         {
@@ -450,12 +450,12 @@ namespace AppClient
             _readMark = 2;
 
             mess.PresetIndex = val;
-            _tempDic = AppCommon.GetDevParam(DevRow, 0x05, val, false);
+            _tempDic = AppCommon.GetDevParam(DevRow, (byte)GetMode.GetArchive, val, false);
             if (mess.DevInf.GNumber == 0)
             {
                 ProPresetLoad pl = new ProPresetLoad();
                 pl.LoadNo = val;
-                DataFrame fm = FrameBuild.BuildFrame(DevRow, pl, (byte)0x0B);
+                DataFrame fm = FrameBuild.BuildFrame(DevRow, pl, (byte)CmdList.Cmd_PresetLoad);
                 _tempDic.Enqueue(fm);
             }else{
                 _add = true;
@@ -502,7 +502,7 @@ namespace AppClient
                         if(_tempDic.Count == 0)
                         {
                             if(_add){
-                                _tempDic = AppCommon.GetDevParam(DevRow, 0x06, 0, false);
+                                _tempDic = AppCommon.GetDevParam(DevRow, (byte)GetMode.OtherGet, 0, false);
                                 
                                 bar.BarValue = bar.Maximum;
                                 bar.BarValue = 0;
@@ -575,7 +575,7 @@ namespace AppClient
                         return ;
                     }
 
-                    _tempDic = AppCommon.GetDevParam(DevRow, 0x06, 0x00, false);
+                    _tempDic = AppCommon.GetDevParam(DevRow, (byte)GetMode.OtherGet, 0x00, false);
                     AppCommon.SetBar(this.FindForm());
 
                     FrmBar bar = this.FindForm().Controls["FrmBar"] as FrmBar;
