@@ -17,7 +17,7 @@ namespace AppClient
         private MyTimer tm_Vu;
 
         private MyContextMenuStrip pMenu;
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
 
         private bool _isRead = false;
         private int _readMark = 0;
@@ -149,8 +149,8 @@ namespace AppClient
                 return;
 
             DevMess mess = DevRow["mess"] as DevMess;
-            List<string> InList1 = new List<string>();
-            List<string> InList2 = new List<string>();
+            List<string> in0Routes = new List<string>();
+            List<string> in1Routes = new List<string>();
             foreach (string s in mess.GainList.Keys)
             {
                 
@@ -164,27 +164,26 @@ namespace AppClient
                     continue;
                 }
 
-                string inKey = "In0-" + s;
-                string inKey2 = "In1-" + s;
+                string in0Key = "In0-" + s;
+                string in1Key = "In1-" + s;
                 if ( mess.MixerList.Count > 0 )
                 {
-                    if ( mess.MixerList[inKey].Mixer.Mute == 0 )
-                        InList1.Add(inKey);
+                    if ( mess.MixerList[in0Key].Mixer.Mute == 0 )
+                        in0Routes.Add(in0Key);
                     
-                    if ( mess.MixerList[inKey2].Mixer.Mute == 0 )
-                        InList2.Add(inKey2);
+                    if ( mess.MixerList[in1Key].Mixer.Mute == 0 )
+                        in1Routes.Add(in1Key);
                 }
             }
-            mix_In0.RouteList = InList1;
+            mix_In0.RouteList = in0Routes;
             mix_In0.RefreshRoute();
 
-            mix_In1.RouteList = InList2;
+            mix_In1.RouteList = in1Routes;
             mix_In1.RefreshRoute();
 
             RefreshMix();
 
-            String str = mess.CurrentPreset + "_" + mess.ArchiveNames[mess.CurrentPreset];
-            btn_Preset.Text = str;
+            btn_Preset.Text = mess.CurrentPreset + "_" + mess.ArchiveNames[mess.CurrentPreset];
 
         }
 
@@ -204,11 +203,11 @@ namespace AppClient
                 if(mess.MixerList.Count == 0)
                     continue;
 
-                string inKey = "In0-" + s;
-                mtm.In0 = mess.MixerList[inKey].Mixer.Mute;
+                string in0Key = "In0-" + s;
+                mtm.In0 = mess.MixerList[in0Key].Mixer.Mute;
 
-                string inKey2 = "In1-" + s;
-                mtm.In1 = mess.MixerList[inKey2].Mixer.Mute;
+                string in1Key = "In1-" + s;
+                mtm.In1 = mess.MixerList[in1Key].Mixer.Mute;
             }
         }
 
@@ -325,14 +324,14 @@ namespace AppClient
 
         private void mute_Click(object sender, EventArgs e)
         {
-             SelectButton mtb = sender as SelectButton;
+            SelectButton sb = sender as SelectButton;
 
             if (DevRow == null)
                 return;
 
             DevMess mess = DevRow["mess"] as DevMess;
-            String[] ss = mtb.Name.Split('_');
-            mess.GainList[ss[1]].Gain.Mute = Convert.ToByte(mtb.Selected);
+            String[] ss = sb.Name.Split('_');
+            mess.GainList[ss[1]].Gain.Mute = Convert.ToByte(sb.Selected);
 
             FrameBuild.BuildFrame(DevRow, mess.GainList[ss[1]], (byte)FrameFunction.ControlParameters, false);
 
@@ -450,20 +449,20 @@ namespace AppClient
             _readMark = 2;
 
             mess.PresetIndex = val;
-            _tempDic = AppCommon.GetDevParam(DevRow, (byte)GetMode.GetArchive, val, false);
+            _frameQueue = AppCommon.GetDevParam(DevRow, (byte)GetMode.GetArchive, val, false);
             if (mess.DevInf.GNumber == 0)
             {
                 ProPresetLoad pl = new ProPresetLoad();
                 pl.LoadNo = val;
                 DataFrame fm = FrameBuild.BuildFrame(DevRow, pl, (byte)CmdList.Cmd_PresetLoad);
-                _tempDic.Enqueue(fm);
+                _frameQueue.Enqueue(fm);
             }else{
                 _add = true;
             }
-            bar.Maximum = _tempDic.Count;
+            bar.Maximum = _frameQueue.Count;
             mess.PresetIndex = 0;
             _isRead = true;
-            DataSend.DevFrameList[DevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+            DataSend.DevFrameList[DevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
 
         }
         void ReadForAck(string key, uint err)
@@ -481,7 +480,7 @@ namespace AppClient
                 switch (_readMark)
                 {
                     case 1:
-                        if (_tempDic.Count == 0)
+                        if (_frameQueue.Count == 0)
                         {
                             bar.BarValue = bar.Maximum;
                             _isRead = false;
@@ -493,23 +492,23 @@ namespace AppClient
                         }
                         else
                         {
-                            bar.BarValue = bar.Maximum - _tempDic.Count;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            bar.BarValue = bar.Maximum - _frameQueue.Count;
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
                         break;
 
                     case 2:
-                        if(_tempDic.Count == 0)
+                        if(_frameQueue.Count == 0)
                         {
                             if(_add){
-                                _tempDic = AppCommon.GetDevParam(DevRow, (byte)GetMode.OtherGet, 0, false);
+                                _frameQueue = AppCommon.GetDevParam(DevRow, (byte)GetMode.OtherGet, 0, false);
                                 
                                 bar.BarValue = bar.Maximum;
                                 bar.BarValue = 0;
 
-                                bar.Maximum = _tempDic.Count;
+                                bar.Maximum = _frameQueue.Count;
 
-                                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                                 _add = false;
                             }else{
                                 bar.BarValue = bar.Maximum;
@@ -523,8 +522,8 @@ namespace AppClient
                         }
                         else
                         {
-                            bar.BarValue = bar.Maximum - _tempDic.Count;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            bar.BarValue = bar.Maximum - _frameQueue.Count;
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
 
                         break;
@@ -541,8 +540,8 @@ namespace AppClient
 
             OpenFileDialog dlg = new OpenFileDialog();
 
-            string s_start = DevRow["unit"] + "Set";
-            dlg.Filter = s_start +" files(*."+ s_start + ")|*." + s_start;
+            string extension = DevRow["unit"] + "Set";
+            dlg.Filter = extension +" files(*."+ extension + ")|*." + extension;
             dlg.FilterIndex = 1;
             dlg.RestoreDirectory = true;
 
@@ -556,11 +555,9 @@ namespace AppClient
             try
             {
                 byte[] buffer = new byte[fs.Length];
-                fs.Read(buffer, 0, (int)fs.Length);
+                fs.Read(buffer, 0, buffer.Length);
                 fs.Close();
-                object obj = ObjHelper.DeserializeObject(buffer);
-
-                _fac = (DevFactory)obj;
+                _fac = (DevFactory)ObjHelper.DeserializeObject(buffer);
 
                 if ( Convert.ToUInt32(DevRow["proid"].ToString()) != _fac.ProId )
                     return;
@@ -575,15 +572,15 @@ namespace AppClient
                         return ;
                     }
 
-                    _tempDic = AppCommon.GetDevParam(DevRow, (byte)GetMode.OtherGet, 0x00, false);
+                    _frameQueue = AppCommon.GetDevParam(DevRow, (byte)GetMode.OtherGet, 0x00, false);
                     AppCommon.SetBar(this.FindForm());
 
                     FrmBar bar = this.FindForm().Controls["FrmBar"] as FrmBar;
-                    bar.Maximum = _tempDic.Count;
+                    bar.Maximum = _frameQueue.Count;
 
                     _readMark = 0x01;
                     _isRead = true;
-                    DataSend.DevFrameList[DevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[DevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 }
                 else
                 {
@@ -604,9 +601,9 @@ namespace AppClient
             if ( !mess.Online ) return ;
 
             SaveFileDialog dlg = new SaveFileDialog();
-            string s_start = DevRow["unit"] + "Set";
+            string extension = DevRow["unit"] + "Set";
 
-            dlg.Filter = s_start +" files(*."+ s_start + ")|*." + s_start;
+            dlg.Filter = extension +" files(*."+ extension + ")|*." + extension;
             dlg.FilterIndex = 1;
             dlg.RestoreDirectory = true;
 
@@ -647,8 +644,7 @@ namespace AppClient
             catch (Exception ex)
             {
 
-                string s = ex.ToString();
-                AppCommon.ShowTips(s);
+                AppCommon.ShowTips(ex.ToString());
             }
         }
         private void btn_SavePreset_Click(object sender, EventArgs e)
@@ -661,8 +657,7 @@ namespace AppClient
             frm.Del = false;
             frm.ShowDialog();
 
-            String str = mess.CurrentPreset + "_" + mess.ArchiveNames[mess.CurrentPreset];
-            btn_Preset.Text = str;
+            btn_Preset.Text = mess.CurrentPreset + "_" + mess.ArchiveNames[mess.CurrentPreset];
         }
 
         private void btn_Del_Click(object sender, EventArgs e)
