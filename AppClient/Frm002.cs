@@ -264,28 +264,27 @@ namespace AppClient
 
             try
             {
-                if (md == null)
-                    md = delegate
+                md = delegate
+                {
+                    if( DevRow == null || DevRow.RowState == DataRowState.Detached || DevRow.RowState == DataRowState.Deleted )
+                        return;
+
+                    if (key != DevRow["guid"].ToString() ) return;
+
+                    if (DevRow == null) return;
+
+                    DevMess mess = DevRow["mess"] as DevMess;
+                    if (!mess.Online) return;
+
+                    foreach (string s in mess.DspVuList.Keys)
                     {
-                        if( DevRow == null || DevRow.RowState == DataRowState.Detached || DevRow.RowState == DataRowState.Deleted )
-                            return;
+                        MyInputLevel mil = Controls.Find("level_"+s, true)[0] as MyInputLevel;
+                        float val = mess.DspVuList[s].DspVu.Level;
+                        if (float.IsInfinity(val)) val = -70;
 
-                        if (key != DevRow["guid"].ToString() ) return;
-
-                        if (DevRow == null) return;
-
-                        DevMess mess = DevRow["mess"] as DevMess;
-                        if (!mess.Online) return;
-
-                        foreach (string s in mess.DspVuList.Keys)
-                        {
-                            MyInputLevel mil = Controls.Find("level_"+s, true)[0] as MyInputLevel;
-                            float val = mess.DspVuList[s].DspVu.Level;
-                            if (float.IsInfinity(val)) val = -70;
-
-                            mil.Value = val;
-                        }
-                    };
+                        mil.Value = val;
+                    }
+                };
 
                 this.Invoke(md);
 
