@@ -45,16 +45,16 @@ namespace AppClient
             tm_Send.Elapsed     += tm_Send_Elapsed;
             tm_Com_Send.Elapsed += tm_Com_Send_Elapsed;
         }
-        private DataRow ac = null;
+        private DataRow _devRow = null;
         public DataRow DevRow
         {
-            get { return ac; }
-            set { ac = value; }
+            get { return _devRow; }
+            set { _devRow = value; }
         }
         public void InitiForm()
         {
             if (DevRow == null) return;
-            var DevMess = DevRow["mess"] as DevMess;
+            var mess = DevRow["mess"] as DevMess;
             
             _chn = "Out0";
             foreach (Control c in pnl_Chn.Controls)
@@ -63,10 +63,10 @@ namespace AppClient
                 var lb = c as LimitBypass;
                 // Bypass controls must be named "Out" plus a number, or int.Parse throws.
                 int Id = int.Parse(lb.Name.Replace("Out", ""));
-                lb.Visible = DevMess.ClipBypassList.ContainsKey(lb.Name);
+                lb.Visible = mess.ClipBypassList.ContainsKey(lb.Name);
                 // With four bypass entries the row starts at 213; otherwise it starts at 374. Each
                 // step is width + 57, for example 106 + 57 = 163, so Out1 sits at 213 + 163 = 376.
-                if (DevMess.ClipBypassList.Count == 4)
+                if (mess.ClipBypassList.Count == 4)
                      lb.Left = 213 + Id * (lb.Width + 57);
                 else lb.Left = 374 + Id * (lb.Width + 57);
             }
@@ -75,23 +75,23 @@ namespace AppClient
         public void RefreshForm()
         {
             if (DevRow == null) return;
-            var DevMess = DevRow["mess"] as DevMess;
+            var mess = DevRow["mess"] as DevMess;
 
-            com_Attack.Value = DevMess.CompList[_chn].RmsDrc.Attack;
-            com_Ratio.Value = DevMess.CompList[_chn].RmsDrc.Ratio;
-            com_Release.Value = DevMess.CompList[_chn].RmsDrc.Release;
-            com_Knee.Value = (float)DevMess.CompList[_chn].RmsDrc.Knee;
-            com_Thrd.Value = DevMess.CompList[_chn].RmsDrc.Thrd;
+            com_Attack.Value = mess.CompList[_chn].RmsDrc.Attack;
+            com_Ratio.Value = mess.CompList[_chn].RmsDrc.Ratio;
+            com_Release.Value = mess.CompList[_chn].RmsDrc.Release;
+            com_Knee.Value = (float)mess.CompList[_chn].RmsDrc.Knee;
+            com_Thrd.Value = mess.CompList[_chn].RmsDrc.Thrd;
 
-            clip_Release.Value = (float)DevMess.ClipList[_chn].PeakDrc.Release;
-            clip_Thrd.Value = DevMess.ClipList[_chn].PeakDrc.Thrd;
+            clip_Release.Value = (float)mess.ClipList[_chn].PeakDrc.Release;
+            clip_Thrd.Value = mess.ClipList[_chn].PeakDrc.Thrd;
             foreach (Control c in pnl_Chn.Controls)
             {
                 if (!(c is LimitBypass)) continue;
                 var lb = c as LimitBypass;
                 // Outputs without a bypass entry are hidden and keep their current state.
-                if (!DevMess.ClipBypassList.ContainsKey(lb.Name)) continue;
-                lb.Bypass = (byte)DevMess.ClipBypassList[lb.Name].Bypass.BpValue;
+                if (!mess.ClipBypassList.ContainsKey(lb.Name)) continue;
+                lb.Bypass = (byte)mess.ClipBypassList[lb.Name].Bypass.BpValue;
             }
         }
         private void clip_ValueChanged(object sender, EventArgs e)
@@ -101,7 +101,7 @@ namespace AppClient
             // after the frame is built.
             CSysMess.IsReadVu = false;
 
-            var DevMess = DevRow["mess"] as DevMess;
+            var mess = DevRow["mess"] as DevMess;
             var Clip = sender as MyNiceTextBar;
 
             switch (Clip.ChannelName)
@@ -114,23 +114,23 @@ namespace AppClient
                     if (Clip.Value < c.Value) 
                     {
                         c.Value = Clip.Value;
-                        DevMess.CompList[_chn].RmsDrc.Thrd = Clip.Value;
+                        mess.CompList[_chn].RmsDrc.Thrd = Clip.Value;
                         if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
-                            FrameBuild.BuildFrame(DevRow, DevMess.CompList[tm_Com_Send.Channel], 0x6, false);
+                            FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], 0x6, false);
                         tm_Com_Send.Channel = _chn;
                         tm_Com_Send.Enabled = true;
                     }
-                    DevMess.ClipList[_chn].PeakDrc.Thrd = Clip.Value;
+                    mess.ClipList[_chn].PeakDrc.Thrd = Clip.Value;
                     break;
                 case "Release":
-                    DevMess.ClipList[_chn].PeakDrc.Release = (uint)Clip.Value;
+                    mess.ClipList[_chn].PeakDrc.Release = (uint)Clip.Value;
                     break;
             }
             // The channel is captured on the timer, so a frame sent after the user switches
             // outputs still goes to the edited channel. The send happens once the 150 ms interval
             // elapses; another output's edit still waiting is sent at once.
             if (tm_Send.Enabled && tm_Send.Channel != _chn)
-                FrameBuild.BuildFrame(DevRow, DevMess.ClipList[tm_Send.Channel], 6, false);
+                FrameBuild.BuildFrame(DevRow, mess.ClipList[tm_Send.Channel], 6, false);
             tm_Send.Channel = _chn;
             tm_Send.Enabled = true;
         }
@@ -139,9 +139,9 @@ namespace AppClient
             // Disabled first so each edit burst builds a single frame.
             tm_Send.Enabled = false;
             if (DevRow == null) return;
-            var DevMess = DevRow["mess"] as DevMess;
+            var mess = DevRow["mess"] as DevMess;
 
-            FrameBuild.BuildFrame(DevRow, DevMess.ClipList[tm_Send.Channel], 6, false);
+            FrameBuild.BuildFrame(DevRow, mess.ClipList[tm_Send.Channel], 6, false);
             CSysMess.IsReadVu = true;
         }
 
@@ -150,7 +150,7 @@ namespace AppClient
             if (DevRow == null) return;
             CSysMess.IsReadVu = false;
 
-            var DevMess = DevRow["mess"] as DevMess;
+            var mess = DevRow["mess"] as DevMess;
             var Com = sender as MyNiceTextBar;
 
             switch (Com.ChannelName)
@@ -160,13 +160,13 @@ namespace AppClient
                     // Mirror of the clipper rule: the compressor threshold is capped at the
                     // current clipper threshold.
                     if (c.Value < Com.Value) Com.Value = c.Value;
-                    DevMess.CompList[_chn].RmsDrc.Thrd = Com.Value;
+                    mess.CompList[_chn].RmsDrc.Thrd = Com.Value;
                     break;
                 case "Release":
                     // Release is kept at or above attack; a lower release snaps up to the attack
                     // value.
                     if (Com.Value < com_Attack.Value) Com.Value = com_Attack.Value;
-                    DevMess.CompList[_chn].RmsDrc.Release = (uint)Com.Value;
+                    mess.CompList[_chn].RmsDrc.Release = (uint)Com.Value;
                     break;
                 case "Attack":
                     // Raising attack above release drags release up with it, and the stored
@@ -174,19 +174,19 @@ namespace AppClient
                     if (com_Release.Value < Com.Value)
                     {
                         com_Release.Value = Com.Value;
-                        DevMess.CompList[_chn].RmsDrc.Release = (uint)com_Release.Value;
+                        mess.CompList[_chn].RmsDrc.Release = (uint)com_Release.Value;
                     }
-                    DevMess.CompList[_chn].RmsDrc.Attack = (uint)Com.Value;
+                    mess.CompList[_chn].RmsDrc.Attack = (uint)Com.Value;
                     break;
                 case "Ratio":
-                    DevMess.CompList[_chn].RmsDrc.Ratio = Com.Value;
+                    mess.CompList[_chn].RmsDrc.Ratio = Com.Value;
                     break;
                 case "Knee":
-                    DevMess.CompList[_chn].RmsDrc.Knee = (uint)Com.Value;
+                    mess.CompList[_chn].RmsDrc.Knee = (uint)Com.Value;
                     break;
             }
             if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
-                FrameBuild.BuildFrame(DevRow, DevMess.CompList[tm_Com_Send.Channel], 0x6, false);
+                FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], 0x6, false);
             tm_Com_Send.Channel = _chn;
             tm_Com_Send.Enabled = true;
         }
@@ -196,18 +196,18 @@ namespace AppClient
             if (DevRow == null) return;
             CSysMess.IsReadVu = false;
 
-            var DevMess = DevRow["mess"] as DevMess;
+            var mess = DevRow["mess"] as DevMess;
 
-            FrameBuild.BuildFrame(DevRow, DevMess.CompList[tm_Com_Send.Channel], 0x6,false);
+            FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], 0x6,false);
             CSysMess.IsReadVu = true;
         }
         private void lb_BypassClick(object sender, EventArgs e)
         {
             var lb = sender as LimitBypass;
             if (DevRow == null) return;
-            var DevMess = DevRow["mess"] as DevMess;
-            DevMess.ClipBypassList[lb.Name].Bypass.BpValue = lb.Bypass;
-            FrameBuild.BuildFrame(DevRow, DevMess.ClipBypassList[lb.Name], 0x6, false);
+            var mess = DevRow["mess"] as DevMess;
+            mess.ClipBypassList[lb.Name].Bypass.BpValue = lb.Bypass;
+            FrameBuild.BuildFrame(DevRow, mess.ClipBypassList[lb.Name], 0x6, false);
         }
         private void lb_ChnClick(object sender, EventArgs e)
         {
