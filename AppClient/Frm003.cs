@@ -80,10 +80,10 @@ namespace AppClient
             com_Attack.Value = mess.CompList[_chn].RmsDrc.Attack;
             com_Ratio.Value = mess.CompList[_chn].RmsDrc.Ratio;
             com_Release.Value = mess.CompList[_chn].RmsDrc.Release;
-            com_Knee.Value = (float)mess.CompList[_chn].RmsDrc.Knee;
+            com_Knee.Value = mess.CompList[_chn].RmsDrc.Knee;
             com_Thrd.Value = mess.CompList[_chn].RmsDrc.Thrd;
 
-            clip_Release.Value = (float)mess.ClipList[_chn].PeakDrc.Release;
+            clip_Release.Value = mess.ClipList[_chn].PeakDrc.Release;
             clip_Thrd.Value = mess.ClipList[_chn].PeakDrc.Thrd;
             foreach (Control c in pnl_Chn.Controls)
             {
@@ -116,7 +116,7 @@ namespace AppClient
                         c.Value = Clip.Value;
                         mess.CompList[_chn].RmsDrc.Thrd = Clip.Value;
                         if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
-                            FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], 0x6, false);
+                            FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], (byte)FrameFunction.ControlParameters, false);
                         tm_Com_Send.Channel = _chn;
                         tm_Com_Send.Enabled = true;
                     }
@@ -130,7 +130,7 @@ namespace AppClient
             // outputs still goes to the edited channel. The send happens once the 150 ms interval
             // elapses; another output's edit still waiting is sent at once.
             if (tm_Send.Enabled && tm_Send.Channel != _chn)
-                FrameBuild.BuildFrame(DevRow, mess.ClipList[tm_Send.Channel], 6, false);
+                FrameBuild.BuildFrame(DevRow, mess.ClipList[tm_Send.Channel], (byte)FrameFunction.ControlParameters, false);
             tm_Send.Channel = _chn;
             tm_Send.Enabled = true;
         }
@@ -141,7 +141,7 @@ namespace AppClient
             if (DevRow == null) return;
             var mess = DevRow["mess"] as DevMess;
 
-            FrameBuild.BuildFrame(DevRow, mess.ClipList[tm_Send.Channel], 6, false);
+            FrameBuild.BuildFrame(DevRow, mess.ClipList[tm_Send.Channel], (byte)FrameFunction.ControlParameters, false);
             CSysMess.IsReadVu = true;
         }
 
@@ -186,7 +186,7 @@ namespace AppClient
                     break;
             }
             if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
-                FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], 0x6, false);
+                FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], (byte)FrameFunction.ControlParameters, false);
             tm_Com_Send.Channel = _chn;
             tm_Com_Send.Enabled = true;
         }
@@ -198,7 +198,7 @@ namespace AppClient
 
             var mess = DevRow["mess"] as DevMess;
 
-            FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], 0x6,false);
+            FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], (byte)FrameFunction.ControlParameters, false);
             CSysMess.IsReadVu = true;
         }
         private void lb_BypassClick(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace AppClient
             if (DevRow == null) return;
             var mess = DevRow["mess"] as DevMess;
             mess.ClipBypassList[lb.Name].Bypass.BpValue = lb.Bypass;
-            FrameBuild.BuildFrame(DevRow, mess.ClipBypassList[lb.Name], 0x6, false);
+            FrameBuild.BuildFrame(DevRow, mess.ClipBypassList[lb.Name], (byte)FrameFunction.ControlParameters, false);
         }
         private void lb_ChnClick(object sender, EventArgs e)
         {
