@@ -47,14 +47,14 @@ namespace AppClient
             }
         }
 
-        DataRow af;
+        DataRow _devRow;
 
         public DataRow DevRow
         {
-            get { return af; }
+            get { return _devRow; }
             set
             {
-                af = value;
+                _devRow = value;
             }
         }
         public Frm005()
@@ -62,23 +62,20 @@ namespace AppClient
             InitializeComponent();
             (this.tm_Send).Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Send_Elapsed);
             (this.tm_Dsend).Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Dsend_Elapsed);
-            Control item;
             MutePhase mp;
             MyHighLowTextBar bar;
             // Handlers are bound by control type rather than in the designer, so added MutePhase
             // or filter bars are wired automatically.
-            foreach (var item1 in pnl.Controls)
+            foreach (Control item in pnl.Controls)
             {
-                item = item1 as Control;
                 if (item is MutePhase)
                 {
                     mp = item as MutePhase;
                     mp.ValueChanged += new EventHandler(mp_ValueChanged);
                 }
             }
-            foreach (var item1 in pnl_Hlp.Controls)
+            foreach (Control item in pnl_Hlp.Controls)
             {
-                item = item1 as Control;
                 if (item is MyHighLowTextBar)
                 {
                     bar = item as MyHighLowTextBar;
@@ -158,9 +155,9 @@ namespace AppClient
             MyHighLowTextBar hMT, lMT;
             KobText d;
             SelectButton sb;
-            foreach (var item1 in dm.HpfList.Keys)
+            foreach (string key in dm.HpfList.Keys)
             {
-                ch = item1;
+                ch = key;
                 index = int.Parse(ch.Replace("Out", ""));
                 Eq.ColorList.Add(index, colorlist[index]);
                 // Each HPF key must match a PictureBox named like the key, such as "Out0", in
@@ -169,12 +166,11 @@ namespace AppClient
                 item.BackColor = colorlist[index];
             }
 
-            foreach (var item1 in pnl.Controls)
+            foreach (Control c in pnl.Controls)
             {
-                item = item1 as Control;
-                if (item is MutePhase)
+                if (c is MutePhase)
                 {
-                    mp = item as MutePhase;
+                    mp = c as MutePhase;
                     ch = mp.Name.Split('_')[1];
                     if (!dm.GainList.ContainsKey(ch)) continue;
                     chn = int.Parse(ch.Replace("Out", ""));
@@ -223,7 +219,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            Control item,it;
+            Control it;
             MutePhase mp;
             string ch;
             Control lable,line;
@@ -231,9 +227,8 @@ namespace AppClient
             Control dline;
             Control bp;
 
-            foreach (var item1 in pnl.Controls)
+            foreach (Control item in pnl.Controls)
             {
-                item = item1 as Control;
                 if (item is MutePhase)
                 {
                     mp = item as MutePhase;
@@ -257,16 +252,15 @@ namespace AppClient
                 }
             }
 
-            DataTable ColDt = DevRow["defdt"] as DataTable;
-            DataRow[] drs = ColDt.Select("module='HPF' and chntype='Out' and parmname='Type'");
+            DataTable defdt = DevRow["defdt"] as DataTable;
+            DataRow[] drs = defdt.Select("module='HPF' and chntype='Out' and parmname='Type'");
             // fixedval holds "names|values" with comma lists in each half, such as "A,B|0,1"; all
             // bars share one names list.
             string[] typeArr = drs[0]["fixedval"].ToString().Split('|');
             List<string> slopeItems = typeArr[0].Split(',').ToList<string>();
             byte[] slopeValues = CCommon.ArrStringToArrByte(typeArr[1].Split(','), true);
-            foreach (var item1 in pnl_Hlp.Controls)
+            foreach (Control item in pnl_Hlp.Controls)
             {
-                item = item1 as Control;
                 if (item is MyHighLowTextBar)
                 {
                     MyHighLowTextBar ht = item as MyHighLowTextBar;
@@ -359,9 +353,9 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             // Graph item names are "<index>_<H|L>", so the first part gives the output number;
             // HLpList[index][0] holds the high-pass point and [1] the low-pass.
-            string[] tem = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + tem[0];
-            int index = int.Parse(tem[0]);
+            string[] parts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + parts[0];
+            int index = int.Parse(parts[0]);
 
             string name = Eq.SelectedHlpItem.HorL + "_" + ch;
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
@@ -387,9 +381,9 @@ namespace AppClient
         {
             this.tmHlp.Enabled = false;
             DevMess dm = DevRow["mess"] as DevMess;
-            string[] tem = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + tem[0];
-            int index = int.Parse(tem[0]);
+            string[] parts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + parts[0];
+            int index = int.Parse(parts[0]);
 
             string name = Eq.SelectedHlpItem.HorL + "_" + ch;
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
@@ -430,34 +424,34 @@ namespace AppClient
         private void bar_ValueChanged(object sender, EventArgs e)
         {
             MyHighLowTextBar hlt = sender as MyHighLowTextBar;
-            string[] tem = hlt.Name.Split('_');
-            int index = int.Parse(tem[1].Replace("Out", ""));
+            string[] parts = hlt.Name.Split('_');
+            int index = int.Parse(parts[1].Replace("Out", ""));
             DevMess dm = DevRow["mess"] as DevMess;
-            if (tem[0] == "H")
+            if (parts[0] == "H")
             {
                 // Setting FcValue here may raise ValueChanged again; the second pass finds the
                 // value already clamped and falls through.
-                if (hlt.FcValue > dm.LpfList[tem[1]].Hlpf.Fc)
-                    hlt.FcValue = dm.LpfList[tem[1]].Hlpf.Fc;
-                dm.HpfList[tem[1]].Hlpf.Fc = (uint)hlt.FcValue;
-                dm.HpfList[tem[1]].Hlpf.Type = hlt.SlopeId;
-                dm.HpfList[tem[1]].Hlpf.Bypass = hlt.BypassValue;
-                Eq.SetOtherHlp(index, "H", dm.HpfList[tem[1]].Hlpf.Fc, hlt.SlopeValue, dm.HpfList[tem[1]].Hlpf.Bypass);
+                if (hlt.FcValue > dm.LpfList[parts[1]].Hlpf.Fc)
+                    hlt.FcValue = dm.LpfList[parts[1]].Hlpf.Fc;
+                dm.HpfList[parts[1]].Hlpf.Fc = (uint)hlt.FcValue;
+                dm.HpfList[parts[1]].Hlpf.Type = hlt.SlopeId;
+                dm.HpfList[parts[1]].Hlpf.Bypass = hlt.BypassValue;
+                Eq.SetOtherHlp(index, "H", dm.HpfList[parts[1]].Hlpf.Fc, hlt.SlopeValue, dm.HpfList[parts[1]].Hlpf.Bypass);
             }
             else
             {
-                if (hlt.FcValue < dm.HpfList[tem[1]].Hlpf.Fc)
-                    hlt.FcValue = dm.HpfList[tem[1]].Hlpf.Fc;
-                dm.LpfList[tem[1]].Hlpf.Fc = (uint)hlt.FcValue;
-                dm.LpfList[tem[1]].Hlpf.Type = hlt.SlopeId;
-                dm.LpfList[tem[1]].Hlpf.Bypass = hlt.BypassValue;
-                Eq.SetOtherHlp(index,"L", dm.LpfList[tem[1]].Hlpf.Fc, hlt.SlopeValue, dm.LpfList[tem[1]].Hlpf.Bypass);
+                if (hlt.FcValue < dm.HpfList[parts[1]].Hlpf.Fc)
+                    hlt.FcValue = dm.HpfList[parts[1]].Hlpf.Fc;
+                dm.LpfList[parts[1]].Hlpf.Fc = (uint)hlt.FcValue;
+                dm.LpfList[parts[1]].Hlpf.Type = hlt.SlopeId;
+                dm.LpfList[parts[1]].Hlpf.Bypass = hlt.BypassValue;
+                Eq.SetOtherHlp(index,"L", dm.LpfList[parts[1]].Hlpf.Fc, hlt.SlopeValue, dm.LpfList[parts[1]].Hlpf.Bypass);
             }
             // Restarting the shared timer means only the last changed bar's channel and type are
             // sent when it elapses; an earlier edit to another output is kept in the device data
             // but not sent by this timer.
-            tmHlp.Channel = tem[1];
-            tmHlp.HlpfType = tem[0];
+            tmHlp.Channel = parts[1];
+            tmHlp.HlpfType = parts[0];
             this.tmHlp.Enabled = true;
         }
     }
