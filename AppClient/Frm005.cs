@@ -60,8 +60,8 @@ namespace AppClient
         public Frm005()
         {
             InitializeComponent();
-            (this.tm_Send).Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Send_Elapsed);
-            (this.tm_Dsend).Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Dsend_Elapsed);
+            this.tm_Send.Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Send_Elapsed);
+            this.tm_Dsend.Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Dsend_Elapsed);
             MutePhase mp;
             MyHighLowTextBar bar;
             // Handlers are bound by control type rather than in the designer, so added MutePhase
@@ -84,7 +84,7 @@ namespace AppClient
                     bar.Places = 0;
                 }
             }
-            (this.tmHlp).Elapsed += new System.Timers.ElapsedEventHandler(this.tmHlp_Elapsed);
+            this.tmHlp.Elapsed += new System.Timers.ElapsedEventHandler(this.tmHlp_Elapsed);
             // AutoReset stays on, but each Elapsed handler disables the timer, so each arming
             // gives a single send.
             tmHlp.AutoReset = true;
@@ -289,7 +289,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, dm.PeqList[_chn][_eqIndex], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.PeqList[_chn][_eqIndex], (byte)FrameFunction.ControlParameters, false);
             this.tm_Send.Enabled = false;
         }
 
@@ -304,7 +304,7 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             dm.GainList[ch].Gain.Mute = mp.Mute;
             dm.GainList[ch].Gain.Phase = mp.Phase;
-            FrameBuild.BuildFrame(DevRow, dm.GainList[ch], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.GainList[ch], (byte)FrameFunction.ControlParameters, false);
         }
         /// <summary>
         /// Only stores the delay and arms tm_Dsend; the send happens when it elapses. Channel is
@@ -327,7 +327,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, dm.DelayList[tm_Dsend.Channel], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.DelayList[tm_Dsend.Channel], (byte)FrameFunction.ControlParameters, false);
             this.tm_Dsend.Enabled = false;
         }
 
@@ -342,7 +342,7 @@ namespace AppClient
             SelectButton bp = sender as SelectButton;
             string ch = bp.Name.Split('_')[1];
             dm.DelayList[ch].Delay.Bypass = Convert.ToByte(bp.Selected);
-            FrameBuild.BuildFrame(DevRow, dm.DelayList[ch], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.DelayList[ch], (byte)FrameFunction.ControlParameters, false);
         }
         /// <summary>
         /// While dragging, the cutoff is only stored and shown; the frame goes out through tmHlp,
@@ -361,12 +361,12 @@ namespace AppClient
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                dm.HpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][0].Fc;
+                dm.HpfList[ch].Hlpf.Fc = Eq.HLpList[index][0].Fc;
                 hlt.FcValue = dm.HpfList[ch].Hlpf.Fc;
             }
             else
             {
-                dm.LpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][1].Fc;
+                dm.LpfList[ch].Hlpf.Fc = Eq.HLpList[index][1].Fc;
                 hlt.FcValue = dm.LpfList[ch].Hlpf.Fc;
             }
             tmHlp.Channel = ch;
@@ -389,15 +389,15 @@ namespace AppClient
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                dm.HpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][0].Fc;
+                dm.HpfList[ch].Hlpf.Fc = Eq.HLpList[index][0].Fc;
                 hlt.FcValue = dm.HpfList[ch].Hlpf.Fc; 
-                FrameBuild.BuildFrame(DevRow, dm.HpfList[ch], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.HpfList[ch], (byte)FrameFunction.ControlParameters, false);
             }
             else
             {
-                dm.LpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][1].Fc;
+                dm.LpfList[ch].Hlpf.Fc = Eq.HLpList[index][1].Fc;
                 hlt.FcValue = dm.LpfList[ch].Hlpf.Fc;
-                FrameBuild.BuildFrame(DevRow, dm.LpfList[ch], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.LpfList[ch], (byte)FrameFunction.ControlParameters, false);
             }
         }
         /// <summary>
@@ -409,11 +409,11 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             if (tmHlp.HlpfType == "H")
             {
-                FrameBuild.BuildFrame(DevRow, dm.HpfList[tmHlp.Channel], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.HpfList[tmHlp.Channel], (byte)FrameFunction.ControlParameters, false);
             }
             else
             {
-                FrameBuild.BuildFrame(DevRow, dm.LpfList[tmHlp.Channel], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.LpfList[tmHlp.Channel], (byte)FrameFunction.ControlParameters, false);
             }
             this.tmHlp.Enabled = false;
         }
