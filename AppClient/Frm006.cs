@@ -98,7 +98,7 @@ namespace AppClient
             tm_Send.Enabled = false;
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, dm.PeqList[tm_Send.Channel][tm_Send.EqIndex], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.PeqList[tm_Send.Channel][tm_Send.EqIndex], (byte)FrameFunction.ControlParameters, false);
         }
     }
 }
