@@ -47,7 +47,7 @@ namespace AppClient
                 dlc.AttackValue = curMess.NoiseGateList[ch].RmsDrc.Attack;
                 dlc.IsByPass = Convert.ToBoolean(curMess.NgBypassList[ch].Bypass.BpValue);
                 // Only the control whose channel equals HotChn is marked active.
-                dlc.Activity = (ch == HotChn ? true : false);
+                dlc.Activity = ch == HotChn;
             }
         }
 
@@ -68,7 +68,7 @@ namespace AppClient
             // Changes within the 150 ms interval collapse into one send of the latest values.
             // Another channel's change still waiting is sent at once, before Channel moves on.
             if (tm_Send.Enabled && tm_Send.Channel != dlc.ChannelName)
-                DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NoiseGateList[tm_Send.Channel], 0x06, false);
+                DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NoiseGateList[tm_Send.Channel], (byte)DevOpt.FrameFunction.ControlParameters, false);
             tm_Send.Channel = dlc.ChannelName;
             tm_Send.Enabled = true;
         }
@@ -79,7 +79,7 @@ namespace AppClient
             DevOpt.DevMess curMess = DevOpt.CSysMess.CurDevRow["mess"] as DevOpt.DevMess;
             curMess.NgBypassList[dlc.ChannelName].Bypass.BpValue = Convert.ToUInt32(dlc.IsByPass);
             // Bypass changes are sent at once, not through the timer.
-            DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NgBypassList[dlc.ChannelName], 0x06, false);
+            DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NgBypassList[dlc.ChannelName], (byte)DevOpt.FrameFunction.ControlParameters, false);
         }
 
         private void tm_Send_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
@@ -88,7 +88,7 @@ namespace AppClient
             // this handler on the UI thread.
             tm_Send.Enabled = false;
             DevOpt.DevMess curMess = DevOpt.CSysMess.CurDevRow["mess"] as DevOpt.DevMess;
-            DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NoiseGateList[tm_Send.Channel], 0x06, false); 
+            DevOpt.FrameBuild.BuildFrame(DevOpt.CSysMess.CurDevRow, curMess.NoiseGateList[tm_Send.Channel], (byte)DevOpt.FrameFunction.ControlParameters, false); 
             DevOpt.CSysMess.IsReadVu = true;
         }
 
