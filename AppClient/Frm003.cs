@@ -102,28 +102,28 @@ namespace AppClient
             CSysMess.IsReadVu = false;
 
             var mess = DevRow["mess"] as DevMess;
-            var Clip = sender as MyNiceTextBar;
+            var clip = sender as MyNiceTextBar;
 
-            switch (Clip.ChannelName)
+            switch (clip.ChannelName)
             {
                 case "Thrd":
                     // The clipper threshold is never allowed below the compressor threshold, so
                     // lowering it pulls the compressor down too and schedules a compressor send as
                     // well. For example, clip -5 dB with com 0 dB sets com to -5 dB.
-                    var c = pnl_Limiter.Controls[Clip.Name.Replace("clip", "com")] as MyNiceTextBar;
-                    if (Clip.Value < c.Value) 
+                    var com = pnl_Limiter.Controls[clip.Name.Replace("clip", "com")] as MyNiceTextBar;
+                    if (clip.Value < com.Value) 
                     {
-                        c.Value = Clip.Value;
-                        mess.CompList[_chn].RmsDrc.Thrd = Clip.Value;
+                        com.Value = clip.Value;
+                        mess.CompList[_chn].RmsDrc.Thrd = clip.Value;
                         if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
                             FrameBuild.BuildFrame(DevRow, mess.CompList[tm_Com_Send.Channel], (byte)FrameFunction.ControlParameters, false);
                         tm_Com_Send.Channel = _chn;
                         tm_Com_Send.Enabled = true;
                     }
-                    mess.ClipList[_chn].PeakDrc.Thrd = Clip.Value;
+                    mess.ClipList[_chn].PeakDrc.Thrd = clip.Value;
                     break;
                 case "Release":
-                    mess.ClipList[_chn].PeakDrc.Release = (uint)Clip.Value;
+                    mess.ClipList[_chn].PeakDrc.Release = (uint)clip.Value;
                     break;
             }
             // The channel is captured on the timer, so a frame sent after the user switches
@@ -151,38 +151,38 @@ namespace AppClient
             CSysMess.IsReadVu = false;
 
             var mess = DevRow["mess"] as DevMess;
-            var Com = sender as MyNiceTextBar;
+            var com = sender as MyNiceTextBar;
 
-            switch (Com.ChannelName)
+            switch (com.ChannelName)
             {
                 case "Thrd":
-                    var c = pnl_Limiter.Controls[Com.Name.Replace("com", "clip")] as MyNiceTextBar;
+                    var clip = pnl_Limiter.Controls[com.Name.Replace("com", "clip")] as MyNiceTextBar;
                     // Mirror of the clipper rule: the compressor threshold is capped at the
                     // current clipper threshold.
-                    if (c.Value < Com.Value) Com.Value = c.Value;
-                    mess.CompList[_chn].RmsDrc.Thrd = Com.Value;
+                    if (clip.Value < com.Value) com.Value = clip.Value;
+                    mess.CompList[_chn].RmsDrc.Thrd = com.Value;
                     break;
                 case "Release":
                     // Release is kept at or above attack; a lower release snaps up to the attack
                     // value.
-                    if (Com.Value < com_Attack.Value) Com.Value = com_Attack.Value;
-                    mess.CompList[_chn].RmsDrc.Release = (uint)Com.Value;
+                    if (com.Value < com_Attack.Value) com.Value = com_Attack.Value;
+                    mess.CompList[_chn].RmsDrc.Release = (uint)com.Value;
                     break;
                 case "Attack":
                     // Raising attack above release drags release up with it, and the stored
                     // release is updated, so the pair stays ordered.
-                    if (com_Release.Value < Com.Value)
+                    if (com_Release.Value < com.Value)
                     {
-                        com_Release.Value = Com.Value;
+                        com_Release.Value = com.Value;
                         mess.CompList[_chn].RmsDrc.Release = (uint)com_Release.Value;
                     }
-                    mess.CompList[_chn].RmsDrc.Attack = (uint)Com.Value;
+                    mess.CompList[_chn].RmsDrc.Attack = (uint)com.Value;
                     break;
                 case "Ratio":
-                    mess.CompList[_chn].RmsDrc.Ratio = Com.Value;
+                    mess.CompList[_chn].RmsDrc.Ratio = com.Value;
                     break;
                 case "Knee":
-                    mess.CompList[_chn].RmsDrc.Knee = (uint)Com.Value;
+                    mess.CompList[_chn].RmsDrc.Knee = (uint)com.Value;
                     break;
             }
             if (tm_Com_Send.Enabled && tm_Com_Send.Channel != _chn)
