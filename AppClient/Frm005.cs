@@ -149,7 +149,7 @@ namespace AppClient
 
             string ch;
             int index;
-            Control item;
+            Control swatch;
             MutePhase mp;
             int chn;
             MyHighLowTextBar hMT, lMT;
@@ -162,8 +162,8 @@ namespace AppClient
                 Eq.ColorList.Add(index, colorlist[index]);
                 // Each HPF key must match a PictureBox named like the key, such as "Out0", in
                 // pnl_Hlp; its back colour is the output's colour swatch.
-                item = pnl_Hlp.Controls[ch];
-                item.BackColor = colorlist[index];
+                swatch = pnl_Hlp.Controls[ch];
+                swatch.BackColor = colorlist[index];
             }
 
             foreach (Control c in pnl.Controls)
@@ -219,7 +219,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            Control it;
+            Control swatch;
             MutePhase mp;
             string ch;
             Control lable,line;
@@ -274,8 +274,8 @@ namespace AppClient
                     lable.Visible = ht.Visible;
                     line = pnl_Hlp.Controls["pline_" + ch];
                     line.Visible = ht.Visible;
-                    it = pnl_Hlp.Controls[ch];
-                    it.Visible = ht.Visible;
+                    swatch = pnl_Hlp.Controls[ch];
+                    swatch.Visible = ht.Visible;
                 }
             }
 
