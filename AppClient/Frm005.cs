@@ -47,38 +47,35 @@ namespace AppClient
             }
         }
 
-        DataRow af;
+        DataRow _devRow;
 
         public DataRow DevRow
         {
-            get { return af; }
+            get { return _devRow; }
             set
             {
-                af = value;
+                _devRow = value;
             }
         }
         public Frm005()
         {
             InitializeComponent();
-            (this.tm_Send).Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Send_Elapsed);
-            (this.tm_Dsend).Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Dsend_Elapsed);
-            Control item;
+            this.tm_Send.Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Send_Elapsed);
+            this.tm_Dsend.Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Dsend_Elapsed);
             MutePhase mp;
             MyHighLowTextBar bar;
             // Handlers are bound by control type rather than in the designer, so added MutePhase
             // or filter bars are wired automatically.
-            foreach (var item1 in pnl.Controls)
+            foreach (Control item in pnl.Controls)
             {
-                item = item1 as Control;
                 if (item is MutePhase)
                 {
                     mp = item as MutePhase;
                     mp.ValueChanged += new EventHandler(mp_ValueChanged);
                 }
             }
-            foreach (var item1 in pnl_Hlp.Controls)
+            foreach (Control item in pnl_Hlp.Controls)
             {
-                item = item1 as Control;
                 if (item is MyHighLowTextBar)
                 {
                     bar = item as MyHighLowTextBar;
@@ -87,7 +84,7 @@ namespace AppClient
                     bar.Places = 0;
                 }
             }
-            (this.tmHlp).Elapsed += new System.Timers.ElapsedEventHandler(this.tmHlp_Elapsed);
+            this.tmHlp.Elapsed += new System.Timers.ElapsedEventHandler(this.tmHlp_Elapsed);
             // AutoReset stays on, but each Elapsed handler disables the timer, so each arming
             // gives a single send.
             tmHlp.AutoReset = true;
@@ -152,29 +149,28 @@ namespace AppClient
 
             string ch;
             int index;
-            Control item;
+            Control swatch;
             MutePhase mp;
             int chn;
             MyHighLowTextBar hMT, lMT;
             KobText d;
             SelectButton sb;
-            foreach (var item1 in dm.HpfList.Keys)
+            foreach (string key in dm.HpfList.Keys)
             {
-                ch = item1;
+                ch = key;
                 index = int.Parse(ch.Replace("Out", ""));
                 Eq.ColorList.Add(index, colorlist[index]);
                 // Each HPF key must match a PictureBox named like the key, such as "Out0", in
                 // pnl_Hlp; its back colour is the output's colour swatch.
-                item = pnl_Hlp.Controls[ch];
-                item.BackColor = colorlist[index];
+                swatch = pnl_Hlp.Controls[ch];
+                swatch.BackColor = colorlist[index];
             }
 
-            foreach (var item1 in pnl.Controls)
+            foreach (Control c in pnl.Controls)
             {
-                item = item1 as Control;
-                if (item is MutePhase)
+                if (c is MutePhase)
                 {
-                    mp = item as MutePhase;
+                    mp = c as MutePhase;
                     ch = mp.Name.Split('_')[1];
                     if (!dm.GainList.ContainsKey(ch)) continue;
                     chn = int.Parse(ch.Replace("Out", ""));
@@ -223,7 +219,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            Control item,it;
+            Control swatch;
             MutePhase mp;
             string ch;
             Control lable,line;
@@ -231,9 +227,8 @@ namespace AppClient
             Control dline;
             Control bp;
 
-            foreach (var item1 in pnl.Controls)
+            foreach (Control item in pnl.Controls)
             {
-                item = item1 as Control;
                 if (item is MutePhase)
                 {
                     mp = item as MutePhase;
@@ -257,16 +252,15 @@ namespace AppClient
                 }
             }
 
-            DataTable ColDt = DevRow["defdt"] as DataTable;
-            DataRow[] drs = ColDt.Select("module='HPF' and chntype='Out' and parmname='Type'");
+            DataTable defdt = DevRow["defdt"] as DataTable;
+            DataRow[] drs = defdt.Select("module='HPF' and chntype='Out' and parmname='Type'");
             // fixedval holds "names|values" with comma lists in each half, such as "A,B|0,1"; all
             // bars share one names list.
             string[] typeArr = drs[0]["fixedval"].ToString().Split('|');
             List<string> slopeItems = typeArr[0].Split(',').ToList<string>();
             byte[] slopeValues = CCommon.ArrStringToArrByte(typeArr[1].Split(','), true);
-            foreach (var item1 in pnl_Hlp.Controls)
+            foreach (Control item in pnl_Hlp.Controls)
             {
-                item = item1 as Control;
                 if (item is MyHighLowTextBar)
                 {
                     MyHighLowTextBar ht = item as MyHighLowTextBar;
@@ -280,8 +274,8 @@ namespace AppClient
                     lable.Visible = ht.Visible;
                     line = pnl_Hlp.Controls["pline_" + ch];
                     line.Visible = ht.Visible;
-                    it = pnl_Hlp.Controls[ch];
-                    it.Visible = ht.Visible;
+                    swatch = pnl_Hlp.Controls[ch];
+                    swatch.Visible = ht.Visible;
                 }
             }
 
@@ -295,7 +289,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, dm.PeqList[_chn][_eqIndex], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.PeqList[_chn][_eqIndex], (byte)FrameFunction.ControlParameters, false);
             this.tm_Send.Enabled = false;
         }
 
@@ -310,7 +304,7 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             dm.GainList[ch].Gain.Mute = mp.Mute;
             dm.GainList[ch].Gain.Phase = mp.Phase;
-            FrameBuild.BuildFrame(DevRow, dm.GainList[ch], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.GainList[ch], (byte)FrameFunction.ControlParameters, false);
         }
         /// <summary>
         /// Only stores the delay and arms tm_Dsend; the send happens when it elapses. Channel is
@@ -333,7 +327,7 @@ namespace AppClient
         {
             if (DevRow == null) return;
             DevMess dm = DevRow["mess"] as DevMess;
-            FrameBuild.BuildFrame(DevRow, dm.DelayList[tm_Dsend.Channel], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.DelayList[tm_Dsend.Channel], (byte)FrameFunction.ControlParameters, false);
             this.tm_Dsend.Enabled = false;
         }
 
@@ -348,7 +342,7 @@ namespace AppClient
             SelectButton bp = sender as SelectButton;
             string ch = bp.Name.Split('_')[1];
             dm.DelayList[ch].Delay.Bypass = Convert.ToByte(bp.Selected);
-            FrameBuild.BuildFrame(DevRow, dm.DelayList[ch], 6, false);
+            FrameBuild.BuildFrame(DevRow, dm.DelayList[ch], (byte)FrameFunction.ControlParameters, false);
         }
         /// <summary>
         /// While dragging, the cutoff is only stored and shown; the frame goes out through tmHlp,
@@ -359,20 +353,20 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             // Graph item names are "<index>_<H|L>", so the first part gives the output number;
             // HLpList[index][0] holds the high-pass point and [1] the low-pass.
-            string[] tem = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + tem[0];
-            int index = int.Parse(tem[0]);
+            string[] parts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + parts[0];
+            int index = int.Parse(parts[0]);
 
             string name = Eq.SelectedHlpItem.HorL + "_" + ch;
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                dm.HpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][0].Fc;
+                dm.HpfList[ch].Hlpf.Fc = Eq.HLpList[index][0].Fc;
                 hlt.FcValue = dm.HpfList[ch].Hlpf.Fc;
             }
             else
             {
-                dm.LpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][1].Fc;
+                dm.LpfList[ch].Hlpf.Fc = Eq.HLpList[index][1].Fc;
                 hlt.FcValue = dm.LpfList[ch].Hlpf.Fc;
             }
             tmHlp.Channel = ch;
@@ -387,23 +381,23 @@ namespace AppClient
         {
             this.tmHlp.Enabled = false;
             DevMess dm = DevRow["mess"] as DevMess;
-            string[] tem = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + tem[0];
-            int index = int.Parse(tem[0]);
+            string[] parts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + parts[0];
+            int index = int.Parse(parts[0]);
 
             string name = Eq.SelectedHlpItem.HorL + "_" + ch;
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
             if (Eq.SelectedHlpItem.HorL == "H")
             {
-                dm.HpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][0].Fc;
+                dm.HpfList[ch].Hlpf.Fc = Eq.HLpList[index][0].Fc;
                 hlt.FcValue = dm.HpfList[ch].Hlpf.Fc; 
-                FrameBuild.BuildFrame(DevRow, dm.HpfList[ch], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.HpfList[ch], (byte)FrameFunction.ControlParameters, false);
             }
             else
             {
-                dm.LpfList[ch].Hlpf.Fc = (uint)Eq.HLpList[index][1].Fc;
+                dm.LpfList[ch].Hlpf.Fc = Eq.HLpList[index][1].Fc;
                 hlt.FcValue = dm.LpfList[ch].Hlpf.Fc;
-                FrameBuild.BuildFrame(DevRow, dm.LpfList[ch], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.LpfList[ch], (byte)FrameFunction.ControlParameters, false);
             }
         }
         /// <summary>
@@ -415,11 +409,11 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             if (tmHlp.HlpfType == "H")
             {
-                FrameBuild.BuildFrame(DevRow, dm.HpfList[tmHlp.Channel], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.HpfList[tmHlp.Channel], (byte)FrameFunction.ControlParameters, false);
             }
             else
             {
-                FrameBuild.BuildFrame(DevRow, dm.LpfList[tmHlp.Channel], 6, false);
+                FrameBuild.BuildFrame(DevRow, dm.LpfList[tmHlp.Channel], (byte)FrameFunction.ControlParameters, false);
             }
             this.tmHlp.Enabled = false;
         }
@@ -430,34 +424,34 @@ namespace AppClient
         private void bar_ValueChanged(object sender, EventArgs e)
         {
             MyHighLowTextBar hlt = sender as MyHighLowTextBar;
-            string[] tem = hlt.Name.Split('_');
-            int index = int.Parse(tem[1].Replace("Out", ""));
+            string[] parts = hlt.Name.Split('_');
+            int index = int.Parse(parts[1].Replace("Out", ""));
             DevMess dm = DevRow["mess"] as DevMess;
-            if (tem[0] == "H")
+            if (parts[0] == "H")
             {
                 // Setting FcValue here may raise ValueChanged again; the second pass finds the
                 // value already clamped and falls through.
-                if (hlt.FcValue > dm.LpfList[tem[1]].Hlpf.Fc)
-                    hlt.FcValue = dm.LpfList[tem[1]].Hlpf.Fc;
-                dm.HpfList[tem[1]].Hlpf.Fc = (uint)hlt.FcValue;
-                dm.HpfList[tem[1]].Hlpf.Type = hlt.SlopeId;
-                dm.HpfList[tem[1]].Hlpf.Bypass = hlt.BypassValue;
-                Eq.SetOtherHlp(index, "H", dm.HpfList[tem[1]].Hlpf.Fc, hlt.SlopeValue, dm.HpfList[tem[1]].Hlpf.Bypass);
+                if (hlt.FcValue > dm.LpfList[parts[1]].Hlpf.Fc)
+                    hlt.FcValue = dm.LpfList[parts[1]].Hlpf.Fc;
+                dm.HpfList[parts[1]].Hlpf.Fc = (uint)hlt.FcValue;
+                dm.HpfList[parts[1]].Hlpf.Type = hlt.SlopeId;
+                dm.HpfList[parts[1]].Hlpf.Bypass = hlt.BypassValue;
+                Eq.SetOtherHlp(index, "H", dm.HpfList[parts[1]].Hlpf.Fc, hlt.SlopeValue, dm.HpfList[parts[1]].Hlpf.Bypass);
             }
             else
             {
-                if (hlt.FcValue < dm.HpfList[tem[1]].Hlpf.Fc)
-                    hlt.FcValue = dm.HpfList[tem[1]].Hlpf.Fc;
-                dm.LpfList[tem[1]].Hlpf.Fc = (uint)hlt.FcValue;
-                dm.LpfList[tem[1]].Hlpf.Type = hlt.SlopeId;
-                dm.LpfList[tem[1]].Hlpf.Bypass = hlt.BypassValue;
-                Eq.SetOtherHlp(index,"L", dm.LpfList[tem[1]].Hlpf.Fc, hlt.SlopeValue, dm.LpfList[tem[1]].Hlpf.Bypass);
+                if (hlt.FcValue < dm.HpfList[parts[1]].Hlpf.Fc)
+                    hlt.FcValue = dm.HpfList[parts[1]].Hlpf.Fc;
+                dm.LpfList[parts[1]].Hlpf.Fc = (uint)hlt.FcValue;
+                dm.LpfList[parts[1]].Hlpf.Type = hlt.SlopeId;
+                dm.LpfList[parts[1]].Hlpf.Bypass = hlt.BypassValue;
+                Eq.SetOtherHlp(index,"L", dm.LpfList[parts[1]].Hlpf.Fc, hlt.SlopeValue, dm.LpfList[parts[1]].Hlpf.Bypass);
             }
             // Restarting the shared timer means only the last changed bar's channel and type are
             // sent when it elapses; an earlier edit to another output is kept in the device data
             // but not sent by this timer.
-            tmHlp.Channel = tem[1];
-            tmHlp.HlpfType = tem[0];
+            tmHlp.Channel = parts[1];
+            tmHlp.HlpfType = parts[0];
             this.tmHlp.Enabled = true;
         }
     }
