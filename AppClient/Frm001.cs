@@ -44,7 +44,7 @@ namespace AppClient
         /// Frames still waiting to be sent for the current read. While it is not empty, the click
         /// and menu handlers return early, so group edits cannot overlap a read.
         /// </summary>
-        Queue<DataFrame> _readQueue = new Queue<DataFrame>();
+        Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         bool _reading = false;
         /// <summary>
         /// 0 means the read targets CurDevRow. 1 means it targets the device named by _key and was
@@ -217,7 +217,7 @@ namespace AppClient
         /// </summary>
         void dev_Click(object sender, EventArgs e)
         {
-            if (_readQueue.Count > 0) return;
+            if (_frameQueue.Count > 0) return;
 
             DeviceControl t_dev = sender as DeviceControl;
 
@@ -237,7 +237,7 @@ namespace AppClient
                 // "T" marks a device whose presets and parameters were already read, so it is not
                 // read again.
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _readQueue.Clear();
+                _frameQueue.Clear();
 
                 _getPreset = true;
                 CSysMess.IsReadVu = false;
@@ -355,7 +355,7 @@ namespace AppClient
                     {
                         case 0:
                             {
-                                if (_readQueue.Count == 0)
+                                if (_frameQueue.Count == 0)
                                 {
                                     bar.BarValue = bar.Maximum;
                                     _reading = false;
@@ -373,16 +373,16 @@ namespace AppClient
                                     // 40 and 10 still queued, the bar shows 30 before the next
                                     // frame is sent.
                                     bar.BarValue = bar.Maximum -
-                                        _readQueue.Count;
+                                        _frameQueue.Count;
                                     DataSend.DevFrameList[CSysMess.
                                         CurDevRow["guid"].ToString()].
-                                        Enqueue(_readQueue.Dequeue());
+                                        Enqueue(_frameQueue.Dequeue());
                                 }
                                 break;
                             }
                         case 1:
                             {
-                                if (_readQueue.Count == 0)
+                                if (_frameQueue.Count == 0)
                                 {
                                     bar.BarValue = bar.Maximum;
                                     _reading = false;
@@ -427,9 +427,9 @@ namespace AppClient
                                 else
                                 {
                                     bar.BarValue = bar.Maximum -
-                                        _readQueue.Count;
+                                        _frameQueue.Count;
                                     DataSend.DevFrameList[_key].Enqueue(
-                                        _readQueue.Dequeue());
+                                        _frameQueue.Dequeue());
                                 }
                                 break;
                             }
@@ -460,9 +460,9 @@ namespace AppClient
                 AppCommon.SetBar(frm);
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
 
-                _readQueue = AppCommon.GetDevParam(CSysMess.CurDevRow,
+                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow,
                     (byte)GetMode.GetArchive, 0, true);
-                bar.Maximum = _readQueue.Count;
+                bar.Maximum = _frameQueue.Count;
 
                 _getPreset = false;
                 _readMark = 0;
@@ -470,7 +470,7 @@ namespace AppClient
 
                 DataSend.DevFrameList[
                     CSysMess.CurDevRow["guid"].ToString()].
-                    Enqueue(_readQueue.Dequeue());
+                    Enqueue(_frameQueue.Dequeue());
 
             }));
 
@@ -688,7 +688,7 @@ namespace AppClient
             if (t_Dev.Online)
             {
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _readQueue.Clear();
+                _frameQueue.Clear();
 
                 Form frm = FindMain();
                 AppCommon.SetBar(frm);
@@ -724,7 +724,7 @@ namespace AppClient
         /// </summary>
         void gp_Click(object sender, EventArgs e)
         {
-            if (_readQueue.Count > 0) return;
+            if (_frameQueue.Count > 0) return;
 
             GroupControl t_Gp = null;
             if (sender is GroupControl)
@@ -766,7 +766,7 @@ namespace AppClient
             if (t_dev.Online)
             {
                 if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-                _readQueue.Clear();
+                _frameQueue.Clear();
 
                 AppCommon.SetBar(t_Main);
                 FrmBar bar = t_Main.Controls["FrmBar"] as FrmBar;
@@ -787,7 +787,7 @@ namespace AppClient
         void ts_Click(object sender, EventArgs e)
         {
             // 停止轮询时方可操作
-            if (_readQueue.Count > 0) return;
+            if (_frameQueue.Count > 0) return;
 
             // Adds the device under the context menu to the group named by the menu item. The
             // device joins as leader if the group is empty, or as member otherwise.
@@ -949,7 +949,7 @@ namespace AppClient
 
                 // 分组读取设备参数和部件设置
 
-                _readQueue.Clear();
+                _frameQueue.Clear();
 
                 FrameBuild.BuildFrame(t_rows[0], t_Pro,
                     (byte)EProFrame.NetGroup ,false);
@@ -959,13 +959,13 @@ namespace AppClient
                 t_dvm1.BaseMode.GMember = t_dvm1.DevInf.GMember;
                 t_dvm1.BaseMode.GNumber = t_dvm1.DevInf.GNumber;
 
-                _readQueue = AppCommon.GetDevParam(t_rows3[0], (byte)GetMode.OtherGet, 
+                _frameQueue = AppCommon.GetDevParam(t_rows3[0], (byte)GetMode.OtherGet, 
                     0, false);
 
                 Form frm = FindMain();
                 AppCommon.SetBar(frm);
                 FrmBar bar = frm.Controls["FrmBar"] as FrmBar;
-                bar.Maximum = _readQueue.Count;
+                bar.Maximum = _frameQueue.Count;
 
 
                 _grouping = true;
@@ -976,7 +976,7 @@ namespace AppClient
                 // The first frame is sent here. ReadForAck sends the rest, one per ack, through
                 // _key.
                 DataSend.DevFrameList[_key].Enqueue(
-                    _readQueue.Dequeue());
+                    _frameQueue.Dequeue());
 
                 _reading = true;
             }
@@ -1019,7 +1019,7 @@ namespace AppClient
         void ts_Del_Click(object sender, EventArgs e)
         {
             // 停止轮询时方可操作
-            if (_readQueue.Count > 0) return;
+            if (_frameQueue.Count > 0) return;
 
             GroupItem t_gi = pMenu_Del.SourceControl
                 as GroupItem;
@@ -1136,7 +1136,7 @@ namespace AppClient
             // info request starts its read.
             CSysMess.CurDevRow = t_rows[0];
             if (CSysMess.CurDevRow["read"].ToString() == "T") return;
-            _readQueue.Clear();
+            _frameQueue.Clear();
 
             Form t_Form2 = FindMain();
             AppCommon.SetBar(t_Form2);
@@ -1154,7 +1154,7 @@ namespace AppClient
         /// <summary>
         /// 清除设备（通讯改变时清除）
         /// </summary>
-        public void ClearDeives()
+        public void ClearDevices()
         {
             // Controls are first collected and then removed, because removing them while
             // enumerating the Controls collection would change the collection mid-loop.
@@ -1212,7 +1212,7 @@ namespace AppClient
         void dev_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (_readQueue.Count > 0) return;
+            if (_frameQueue.Count > 0) return;
 
             DeviceControl t_dev = sender as DeviceControl;
             
@@ -1233,7 +1233,7 @@ namespace AppClient
         void gitem_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (_readQueue.Count > 0) return;
+            if (_frameQueue.Count > 0) return;
 
             GroupItem t_gi = sender as GroupItem;
 

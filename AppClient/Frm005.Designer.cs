@@ -796,7 +796,7 @@ namespace AppClient
             this.d_Out3.Size = new System.Drawing.Size(95, 103);
             this.d_Out3.TabIndex = 31;
             this.d_Out3.TabStop = false;
-            this.d_Out3.Uint = "ms";
+            this.d_Out3.Unit = "ms";
             this.d_Out3.Value = 0F;
             this.d_Out3.ValueChanged += new System.EventHandler(this.delay_ValueChanged);
             // 
@@ -854,7 +854,7 @@ namespace AppClient
             this.d_Out2.Size = new System.Drawing.Size(95, 103);
             this.d_Out2.TabIndex = 27;
             this.d_Out2.TabStop = false;
-            this.d_Out2.Uint = "ms";
+            this.d_Out2.Unit = "ms";
             this.d_Out2.Value = 0F;
             this.d_Out2.ValueChanged += new System.EventHandler(this.delay_ValueChanged);
             // 
@@ -912,7 +912,7 @@ namespace AppClient
             this.d_Out1.Size = new System.Drawing.Size(95, 103);
             this.d_Out1.TabIndex = 23;
             this.d_Out1.TabStop = false;
-            this.d_Out1.Uint = "ms";
+            this.d_Out1.Unit = "ms";
             this.d_Out1.Value = 0F;
             this.d_Out1.ValueChanged += new System.EventHandler(this.delay_ValueChanged);
             // 
@@ -970,7 +970,7 @@ namespace AppClient
             this.d_Out0.Size = new System.Drawing.Size(95, 103);
             this.d_Out0.TabIndex = 0;
             this.d_Out0.TabStop = false;
-            this.d_Out0.Uint = "ms";
+            this.d_Out0.Unit = "ms";
             this.d_Out0.Value = 0F;
             this.d_Out0.ValueChanged += new System.EventHandler(this.delay_ValueChanged);
             // 

@@ -19,7 +19,7 @@ namespace AppClient
         /// <summary>
         /// 临时缓存不通知界面刷新的指令队列
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
 
         /// <summary>
         /// 是否正在从设备同步数据
@@ -587,10 +587,10 @@ namespace AppClient
                 //生成临时代码集
                 if (_isAddFrame)
                 {
-                    _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.GetArchive, 0, true);
-                    Bar.Maximum = _tempDic.Count;
+                    _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.GetArchive, 0, true);
+                    Bar.Maximum = _frameQueue.Count;
                     _isAddFrame = false;
-                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 }
             }));
         }
@@ -612,7 +612,7 @@ namespace AppClient
                 switch (_readMark)
                 {
                     case 0://同步当前设备
-                        if (_tempDic.Count == 0)
+                        if (_frameQueue.Count == 0)
                         {
                             CSysMess.CurDevRow["read"] = "T";
                             Bar.BarValue = Bar.Maximum;
@@ -630,12 +630,12 @@ namespace AppClient
                         }
                         else
                         {
-                            Bar.BarValue = Bar.Maximum - _tempDic.Count;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            Bar.BarValue = Bar.Maximum - _frameQueue.Count;
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
                         break;
                     case 1://读档
-                        if (_tempDic.Count == 0)//临时命令集有指令
+                        if (_frameQueue.Count == 0)//临时命令集有指令
                         {
                             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
                             _fac.Presets[_presetIndex] = AppCommon.BuildArchive(CSysMess.CurDevRow);
@@ -646,8 +646,8 @@ namespace AppClient
                             {
                                 if (mess.PresetFlag[i] != 1) continue;
                                 _presetIndex = (byte)i;
-                                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.GetArchive, _presetIndex, false);
-                                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.GetArchive, _presetIndex, false);
+                                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                                 hasData = true;
                                 break;
                             }
@@ -667,11 +667,11 @@ namespace AppClient
                         else
                         {
                             Bar.BarValue += 1;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
                         break;
                     case 2://写档
-                        if (_tempDic.Count == 0)//临时命令集有指令
+                        if (_frameQueue.Count == 0)//临时命令集有指令
                         {
                             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
                             bool hasData = false;
@@ -684,7 +684,7 @@ namespace AppClient
                                 mess.ArchiveNames[_presetIndex] = _fac.PresetNames[_presetIndex];
                                 mess.Aarhive[_presetIndex] = _fac.Presets[_presetIndex];
                                 AppCommon.TbCurrPreset(mess, _fac.Presets[_presetIndex]);
-                                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.OtherGet, _presetIndex, false);
+                                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.OtherGet, _presetIndex, false);
 
                                 #region 写入二进制
 
@@ -692,13 +692,13 @@ namespace AppClient
                                 save.PresetNo = _presetIndex;
                                 save.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
                                 DataFrame saveFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
-                                _tempDic.Enqueue(saveFrame);
+                                _frameQueue.Enqueue(saveFrame);
 
                                 ProPresetCopy copy = new ProPresetCopy();
                                 copy.PresetNo = _presetIndex;
                                 copy.SaveFlag = 2;
                                 DataFrame copyFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
-                                _tempDic.Enqueue(copyFrame);
+                                _frameQueue.Enqueue(copyFrame);
                                 //启动设置为当前不同时
                                 if (_fac.BootPreset == _presetIndex)
                                 {
@@ -706,7 +706,7 @@ namespace AppClient
                                     ProPresetLoad load = new ProPresetLoad();
                                     load.LoadNo = mess.CurrentPreset;
                                     DataFrame loadFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, load, (byte)CmdList.Cmd_PresetLoad);
-                                    _tempDic.Enqueue(loadFrame);
+                                    _frameQueue.Enqueue(loadFrame);
                                 }
                                 #endregion
 
@@ -748,7 +748,7 @@ namespace AppClient
                         else
                         {
                             Bar.BarValue += 1;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
                         break;
                 }
@@ -898,9 +898,9 @@ namespace AppClient
                 SetEnable(false);
                 _presetIndex = (byte)i;
                 mess.PresetIndex = _presetIndex;
-                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.GetArchive, _presetIndex, false);
-                Bar.Maximum = _tempDic.Count * presetTotalCount;
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.GetArchive, _presetIndex, false);
+                Bar.Maximum = _frameQueue.Count * presetTotalCount;
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 break;
             }
             if (!hasData)
@@ -965,7 +965,7 @@ namespace AppClient
 
 
                     AppCommon.TbCurrPreset(mess, _fac.Presets[_presetIndex]);
-                    _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.OtherGet, _presetIndex, false);
+                    _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, (byte)GetMode.OtherGet, _presetIndex, false);
 
                     #region 写入二进制
 
@@ -974,16 +974,16 @@ namespace AppClient
                     save.PresetName = _fac.PresetNames[i].PadRight(20, ' ').ToCharArray();
 
                     DataFrame saveFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, save, (byte)CmdList.Cmd_PresetSave);
-                    _tempDic.Enqueue(saveFrame);
+                    _frameQueue.Enqueue(saveFrame);
 
                     ProPresetCopy copy = new ProPresetCopy();
                     copy.PresetNo = _presetIndex;
                     copy.SaveFlag = 2;
                     DataFrame copyFrame = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy);
-                    _tempDic.Enqueue(copyFrame);
+                    _frameQueue.Enqueue(copyFrame);
                     #endregion
 
-                    Bar.Maximum = _tempDic.Count * presetTotalCount;
+                    Bar.Maximum = _frameQueue.Count * presetTotalCount;
                     copy.SaveFlag = 1;
                     FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, (byte)CmdList.Cmd_PresetCopy, false);
                     break;
@@ -1078,7 +1078,7 @@ namespace AppClient
             }
             if (!portOpen) return;
             Frm001 f = AppCommon.OpenForm["Frm001"] as Frm001;
-            f.ClearDeives();
+            f.ClearDevices();
             //暂停发包
             DataSend.SetWait(true);
             CSysMess.ProjectDt.Rows.Clear();

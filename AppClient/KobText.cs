@@ -18,7 +18,7 @@ namespace AppClient
         /// <summary>
         /// 填充单位
         /// </summary>
-        public string Uint
+        public string Unit
         {
             get { return uptxt.Unit; }
             set { uptxt.Unit = value; }
