@@ -335,7 +335,7 @@ namespace DevOpt
                         // they continue a frame that has already started.
                         if (received_count == 0)
                         {
-                            int headIndex = Array.IndexOf(readBuffer, Convert.ToByte("55", 16));
+                            int headIndex = Array.IndexOf(readBuffer, (byte)0x55);
                             // If a chunk has no start byte, it is thrown away and the wait goes
                             // on. A reply that never shows 0x55 ends in the normal timeout.
                             if (headIndex < 0)
