@@ -353,9 +353,9 @@ namespace AppClient
             DevMess dm = DevRow["mess"] as DevMess;
             // Graph item names are "<index>_<H|L>", so the first part gives the output number;
             // HLpList[index][0] holds the high-pass point and [1] the low-pass.
-            string[] parts = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + parts[0];
-            int index = int.Parse(parts[0]);
+            string[] nameParts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + nameParts[0];
+            int index = int.Parse(nameParts[0]);
 
             string name = Eq.SelectedHlpItem.HorL + "_" + ch;
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
@@ -381,9 +381,9 @@ namespace AppClient
         {
             this.tmHlp.Enabled = false;
             DevMess dm = DevRow["mess"] as DevMess;
-            string[] parts = Eq.SelectedHlpItem.Name.Split('_');
-            string ch = "Out" + parts[0];
-            int index = int.Parse(parts[0]);
+            string[] nameParts = Eq.SelectedHlpItem.Name.Split('_');
+            string ch = "Out" + nameParts[0];
+            int index = int.Parse(nameParts[0]);
 
             string name = Eq.SelectedHlpItem.HorL + "_" + ch;
             MyHighLowTextBar hlt = pnl_Hlp.Controls[name] as MyHighLowTextBar;
@@ -424,34 +424,34 @@ namespace AppClient
         private void bar_ValueChanged(object sender, EventArgs e)
         {
             MyHighLowTextBar hlt = sender as MyHighLowTextBar;
-            string[] parts = hlt.Name.Split('_');
-            int index = int.Parse(parts[1].Replace("Out", ""));
+            string[] nameParts = hlt.Name.Split('_');
+            int index = int.Parse(nameParts[1].Replace("Out", ""));
             DevMess dm = DevRow["mess"] as DevMess;
-            if (parts[0] == "H")
+            if (nameParts[0] == "H")
             {
                 // Setting FcValue here may raise ValueChanged again; the second pass finds the
                 // value already clamped and falls through.
-                if (hlt.FcValue > dm.LpfList[parts[1]].Hlpf.Fc)
-                    hlt.FcValue = dm.LpfList[parts[1]].Hlpf.Fc;
-                dm.HpfList[parts[1]].Hlpf.Fc = (uint)hlt.FcValue;
-                dm.HpfList[parts[1]].Hlpf.Type = hlt.SlopeId;
-                dm.HpfList[parts[1]].Hlpf.Bypass = hlt.BypassValue;
-                Eq.SetOtherHlp(index, "H", dm.HpfList[parts[1]].Hlpf.Fc, hlt.SlopeValue, dm.HpfList[parts[1]].Hlpf.Bypass);
+                if (hlt.FcValue > dm.LpfList[nameParts[1]].Hlpf.Fc)
+                    hlt.FcValue = dm.LpfList[nameParts[1]].Hlpf.Fc;
+                dm.HpfList[nameParts[1]].Hlpf.Fc = (uint)hlt.FcValue;
+                dm.HpfList[nameParts[1]].Hlpf.Type = hlt.SlopeId;
+                dm.HpfList[nameParts[1]].Hlpf.Bypass = hlt.BypassValue;
+                Eq.SetOtherHlp(index, "H", dm.HpfList[nameParts[1]].Hlpf.Fc, hlt.SlopeValue, dm.HpfList[nameParts[1]].Hlpf.Bypass);
             }
             else
             {
-                if (hlt.FcValue < dm.HpfList[parts[1]].Hlpf.Fc)
-                    hlt.FcValue = dm.HpfList[parts[1]].Hlpf.Fc;
-                dm.LpfList[parts[1]].Hlpf.Fc = (uint)hlt.FcValue;
-                dm.LpfList[parts[1]].Hlpf.Type = hlt.SlopeId;
-                dm.LpfList[parts[1]].Hlpf.Bypass = hlt.BypassValue;
-                Eq.SetOtherHlp(index,"L", dm.LpfList[parts[1]].Hlpf.Fc, hlt.SlopeValue, dm.LpfList[parts[1]].Hlpf.Bypass);
+                if (hlt.FcValue < dm.HpfList[nameParts[1]].Hlpf.Fc)
+                    hlt.FcValue = dm.HpfList[nameParts[1]].Hlpf.Fc;
+                dm.LpfList[nameParts[1]].Hlpf.Fc = (uint)hlt.FcValue;
+                dm.LpfList[nameParts[1]].Hlpf.Type = hlt.SlopeId;
+                dm.LpfList[nameParts[1]].Hlpf.Bypass = hlt.BypassValue;
+                Eq.SetOtherHlp(index,"L", dm.LpfList[nameParts[1]].Hlpf.Fc, hlt.SlopeValue, dm.LpfList[nameParts[1]].Hlpf.Bypass);
             }
             // Restarting the shared timer means only the last changed bar's channel and type are
             // sent when it elapses; an earlier edit to another output is kept in the device data
             // but not sent by this timer.
-            tmHlp.Channel = parts[1];
-            tmHlp.HlpfType = parts[0];
+            tmHlp.Channel = nameParts[1];
+            tmHlp.HlpfType = nameParts[0];
             this.tmHlp.Enabled = true;
         }
     }
